@@ -654,5 +654,23 @@ namespace SydeNia.GalteniaCTXDataService {
             // Forwards to the overload that takes userState, passing null.
             this.GetAssembledDocumentAsync(CompanyName, CompanyGUID, DocumentId, null);
         }
+        
+        /// <remarks/>
+        public void GetAssembledDocumentAsync(string CompanyName, string CompanyGUID, int DocumentId, object userState) {
+            if ((this.GetAssembledDocumentOperationCompleted == null)) {
+                this.GetAssembledDocumentOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetAssembledDocumentOperationCompleted);
+            }
+            this.InvokeAsync("GetAssembledDocument", new object[] {
+                        CompanyName,
+                        CompanyGUID,
+                        DocumentId}, this.GetAssembledDocumentOperationCompleted, userState);
+        }
+        
+        private void OnGetAssembledDocumentOperationCompleted(object arg) {
+            if ((this.GetAssembledDocumentCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.GetAssembledDocumentCompleted(this, new GetAssembledDocumentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
     }
 }

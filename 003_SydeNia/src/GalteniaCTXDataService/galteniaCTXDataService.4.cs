@@ -10,12 +10,6 @@ namespace SydeNia.GalteniaCTXDataService {
 
 
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3761.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="galteniaCTXDataServiceSoap", Namespace="http://rss.galtenia.com/")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(DataRoomInformation[]))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(BusinessProcessInformation[]))]
     public partial class galteniaCTXDataService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         private System.Threading.SendOrPostCallback UploadSupportingDocumentToListItemRetrievesDocumentNoIndexOperationCompleted;

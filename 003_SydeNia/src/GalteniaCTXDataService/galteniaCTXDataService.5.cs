@@ -863,5 +863,12 @@ namespace SydeNia.GalteniaCTXDataService {
                         Password,
                         User}, this.GetActiveDirectoryEmailOperationCompleted, userState);
         }
+        
+        private void OnGetActiveDirectoryEmailOperationCompleted(object arg) {
+            if ((this.GetActiveDirectoryEmailCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.GetActiveDirectoryEmailCompleted(this, new GetActiveDirectoryEmailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
     }
 }
