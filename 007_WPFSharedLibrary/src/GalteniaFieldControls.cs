@@ -4,6 +4,8 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using WPFSharedLibrary;
 
+namespace PrileNex;
+
 /// <summary>
 /// Menu item that carries the field it stands for, so a click handler can read FieldInformation off
 /// the sender.

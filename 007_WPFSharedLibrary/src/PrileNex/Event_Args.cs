@@ -6,12 +6,12 @@ namespace PrileNex
     public class AddFilingEventArgs : EventArgs
     {
         /// <summary>
-        /// The fetcher the filing was added through, so handlers can act on the same source.
+        /// The taxonomy entry whose Add button was pressed.
         /// </summary>
-        public DocumentFetcher FetcherUsed { get; set; }
-        public AddFilingEventArgs(DocumentFetcher fetcher)
+        public TaxonomyEntry NewItem { get; set; }
+        public AddFilingEventArgs(TaxonomyEntry newItem)
         {
-            FetcherUsed = fetcher;
+            NewItem = newItem;
         }
     }
 
@@ -46,13 +46,11 @@ namespace PrileNex
     }
     public class BookmarkEventArgs : EventArgs
     {
-        public string DisplayName { get; set; }
-        public string Path { get; set; }
+        public Bookmark Bookmark { get; set; }
 
-        public BookmarkEventArgs(string displayName, string path)
+        public BookmarkEventArgs(Bookmark bookmark)
         {
-            DisplayName = displayName;
-            Path = path;
+            Bookmark = bookmark;
         }
     }
 
@@ -70,50 +68,50 @@ namespace PrileNex
     public class DocumentInformationEventArgs : EventArgs
     {
         /// <summary>
-        /// Carries no data; the event itself is the signal.
+        /// Null when the raising control had nothing selected; handlers must allow for that.
         /// </summary>
-        public DocumentInformationEventArgs() { }
-    }
-
-    public class GalteniaFieldEventArgs : EventArgs
-    {
-        public GalteniaField SelectedField { get; set; }
-        public GalteniaFieldEventArgs(GalteniaField selectedField)
+        public DocumentInformation DocumentInformation { get; set; }
+        public DocumentInformationEventArgs(DocumentInformation documentInformation)
         {
-            SelectedField = selectedField;
+            DocumentInformation = documentInformation;
         }
     }
 
     /// <summary>
-    /// Setting is passed as a string, so handlers must agree on its accepted values.
+    /// CountOfChecked is taken after the changed attachment's flag is updated, so it already
+    /// includes this change.
     /// </summary>
     public class SecureAttachmentCheckChangedArgs : EventArgs
     {
-        public String SecuritySetting;
+        public AttachmentToSecure Attachment;
+        public int CountOfChecked;
+        public bool IsChecked;
 
-        public SecureAttachmentCheckChangedArgs(String securitySetting)
+        public SecureAttachmentCheckChangedArgs(AttachmentToSecure attachment, int countOfChecked, bool isChecked)
         {
-            this.SecuritySetting = securitySetting;
+            this.Attachment = attachment;
+            this.CountOfChecked = countOfChecked;
+            this.IsChecked = isChecked;
         }
     }
 
     public class TextEnteredEventArgs : EventArgs
     {
-        public String Text;
-        public TextEnteredEventArgs(String text)
+        public String EnteredText;
+        public TextEnteredEventArgs(String enteredText)
         {
-            this.Text = text;
+            this.EnteredText = enteredText;
         }
     }
     #endregion
 
     public class NavigateEventArgs : EventArgs
     {
-        public FileSystemModel Model { get; set; }
+        public TaxonomyEntry NavigateItem { get; set; }
 
-        public NavigateEventArgs(FileSystemModel model)
+        public NavigateEventArgs(TaxonomyEntry navigateItem)
         {
-            Model = model;
+            NavigateItem = navigateItem;
         }
     }
 
@@ -142,19 +140,13 @@ namespace PrileNex
     public class RemoveFilingEventArgs : EventArgs
     {
         /// <summary>
-        /// Public fields rather than properties; handlers may reassign them before later
-        /// subscribers run.
+        /// The filing whose Remove button was pressed.
         /// </summary>
-        public DocumentFetcher FetcherUsed;
-        /// <summary>
-        /// An array so several filings can be removed through one event.
-        /// </summary>
-        public String[] FilingToRemove;
+        public TaxonomyEntry RemovedItem;
 
-        public RemoveFilingEventArgs(DocumentFetcher fetcher, String[] filingToRemove)
+        public RemoveFilingEventArgs(TaxonomyEntry removedItem)
         {
-            this.FetcherUsed = fetcher;
-            this.FilingToRemove = filingToRemove;
+            this.RemovedItem = removedItem;
         }
     }
 

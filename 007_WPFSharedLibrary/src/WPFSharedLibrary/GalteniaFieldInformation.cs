@@ -76,6 +76,30 @@ namespace WPFSharedLibrary
         ChoiceList,   //chooses the name of a field from the document to store
         FormattedChoice,
         NumberDependentText,
-        ChildSection //reference an additional sub-section of the form (useful in repeater fields)
+        ChildSection, //reference an additional sub-section of the form (useful in repeater fields)
+        /// <summary>
+        /// The kinds the Word add-in reads from content-control tags and uses in its field
+        /// dialogs.
+        /// </summary>
+        TextField,
+        NumberField,
+        DateField,
+        BooleanField,
+        HisTitle,
+        HerTitle,
+        TheirTitle,
+        GenderField,
+        StaticField,
+        RepeatTag,
+        SameExampleTag,
+        SimpleChoice,
+        MultiChoice,
+        CountDependent,
+        ChoiceSimpleText,
+        ChoiceDependentText,
+        ChoiceDependentAdvanced,
+        ChildQuestionnaire,
+        ChildQuestionnaireClause,
+        ChildQuestionnaireRepeater
     }
 }

@@ -1,0 +1,46 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Etier.IconHelper
+{
+	/// <summary>
+	/// Native shell32 call and values that IconReader uses to fetch file and folder icons.
+	/// </summary>
+	public class Shell32
+	{
+		public const uint SHGFI_ICON = 0x000000100;			// get icon
+		public const uint SHGFI_LINKOVERLAY = 0x000008000;	// put a link overlay on icon
+		public const uint SHGFI_LARGEICON = 0x000000000;	// get large icon
+		public const uint SHGFI_SMALLICON = 0x000000001;	// get small icon
+		public const uint SHGFI_OPENICON = 0x000000002;		// get open icon
+		public const uint SHGFI_USEFILEATTRIBUTES = 0x000000010;	// use passed dwFileAttribute
+
+		public const uint FILE_ATTRIBUTE_DIRECTORY = 0x00000010;
+		public const uint FILE_ATTRIBUTE_NORMAL = 0x00000080;
+
+		[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
+		public struct SHFILEINFO
+		{
+			public IntPtr hIcon;
+			public int iIcon;
+			public uint dwAttributes;
+			[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
+			public string szDisplayName;
+			[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 80)]
+			public string szTypeName;
+		}
+
+		/// <summary>
+		/// Fills psfi with the information asked for by uFlags; the icon handle in hIcon must be
+		/// released with User32.DestroyIcon.
+		/// </summary>
+		[DllImport("Shell32.dll", CharSet = CharSet.Auto)]
+		public static extern IntPtr SHGetFileInfo(
+			string pszPath,
+			uint dwFileAttributes,
+			ref SHFILEINFO psfi,
+			uint cbFileInfo,
+			uint uFlags
+			);
+	}
+}
