@@ -445,7 +445,7 @@ namespace WPFSharedLibrary
                     multiChoice.Click += CustomValueDependent_Click;
                     cm.Items.Add(multiChoice);
                 }
-                else if (FieldInformation.FieldType == GalteniaFieldType.Date) {
+                if (FieldInformation.FieldType == GalteniaFieldType.Date) {
                     GalteniaFieldContextMenuItem customDateFormatting = new GalteniaFieldContextMenuItem() { FieldInformation = FieldInformation, Header = "Insert custom date format" };
                     customDateFormatting.Click += CustomDateFormatItem_Click;
                     cm.Items.Add(customDateFormatting);
