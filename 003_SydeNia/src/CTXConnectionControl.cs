@@ -1005,7 +1005,7 @@ namespace SydeNia
         private void AdjustZoomChrome(int ZoomFactor)
         {
             //Change Zoom of Display
-            chromeBrowser.WebView.Zoom22(ZoomFactor * 0.01);
+            chromeBrowser.WebView.Zoom(ZoomFactor * 0.01);
         }
 
 

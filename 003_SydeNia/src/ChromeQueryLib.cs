@@ -4,8 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 using EO.WebBrowser;
-using EO.WebBrowser.DOM;
-using EO.WebBrowser.Base;
 using PrileNex;
 namespace SydeNia
 {

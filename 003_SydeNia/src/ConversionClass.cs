@@ -1,5 +1,4 @@
 using PrileNex;
-using PrileNex.WPF;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -11,7 +10,7 @@ namespace SydeNia
     /// Converts category trees and document details between web service types and user interface
     /// types in both directions.
     /// </summary>
-    public class ConversionClass
+    public static class ConversionClass
     {
         /// <summary>
         /// Each entry is converted together with its whole child tree; a null sequence throws.
@@ -143,7 +142,7 @@ namespace SydeNia
         /// The extension is taken from FileName and DocumentName from ShownText, so the reverse
         /// conversion rebuilds both fields from these values.
         /// </summary>
-        public static GalteniaCTXDataService.SupportingDocumentInformation ConvertDocumentInformation(DocumentInformation doc)
+        public static GalteniaCTXDataService.SupportingDocumentInformation ConvertDocumentInformation(this DocumentInformation doc)
         {
             return new GalteniaCTXDataService.SupportingDocumentInformation()
             {

@@ -228,12 +228,12 @@ namespace SydeNia
                     if (datarooms != null)
                     {
                         DataRoomList = datarooms.ToList();
-                        return DataRoomList;
+                        return (List<DataRoomInformation2>)DataRoomList;
                     }
                     else
                     {
                         DataRoomList = new List<DataRoomInformation2>();
-                        return DataRoomList;
+                        return (List<DataRoomInformation2>)DataRoomList;
                     }
                 }
             }
@@ -694,7 +694,7 @@ namespace SydeNia
                 // Marked as changed, so Word asks before the user closes the document.
                 tdoc.Saved = false;
                 // The cached file is set read-only, so edits have to be saved somewhere else.
-                this.SetReadOnly(SaveLocation);
+                SetReadOnly(SaveLocation);
 
                 string ClaimID = ExtractProperties("EWSID", tdoc);
                 int applicationID = GalteniaExtensions.ToIntOrNullToDefault(ExtractProperties(OfficeGlobals.ApplicationWordPropertyName, tdoc), 0);

@@ -7,8 +7,6 @@ using System.Data.SqlClient;
 using Microsoft.CSharp.RuntimeBinder;
 using System.Security.Principal;
 using SydeNia.GalteniaCTXDataService;
-using SydeNia.AutoFiling;
-using SydeNia.Forms;
 using System.DirectoryServices;
 using Microsoft.Office.Interop.Outlook;
 using System.Diagnostics;
@@ -205,7 +203,7 @@ namespace SydeNia
 							// runs on its thread rather than the caller's.
 							void OpenEditItem()
 							{
-								CTXConnection(string.Format("{0}/editclaimtabbed.aspx?companyid={1}&listitemid={2}{3}", GalteniaCTX_WebRoot, GalteniaCTX_DefaultCompanyID, newClaim.DataID, TransactionPart), DialogAction.Browser);
+								CTXConnection(string.Format("{0}/editclaimtabbed.aspx?companyid={1}&listitemid={2}{3}", GalteniaCTX_WebRoot, GalteniaCTX_DefaultCompanyID, newClaim.DataID, TransactionPart), DialogAction.Default, null, new List<string>());
 							}
 							Dispatcher.Invoke((System.Action)OpenEditItem);
 						}
@@ -224,7 +222,7 @@ namespace SydeNia
 						{
 							void OpenBrowser()
 							{
-								CTXConnection(string.Format("{0}/editclaim.aspx?companyid={1}&listitemid={2}{3}", GalteniaCTX_WebRoot, GalteniaCTX_DefaultCompanyID, newClaim.DataID, TransactionPart), DialogAction.Browser);
+								CTXConnection(string.Format("{0}/editclaim.aspx?companyid={1}&listitemid={2}{3}", GalteniaCTX_WebRoot, GalteniaCTX_DefaultCompanyID, newClaim.DataID, TransactionPart), DialogAction.Default, null, new List<string>());
 							}
 							Dispatcher.Invoke((System.Action)OpenBrowser);
 						}

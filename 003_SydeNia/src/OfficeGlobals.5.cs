@@ -9,7 +9,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Automation;
 using Microsoft.Office.Core;
 using System.IO;
-using SydeNia.GalteniaCTXDocumentService;
 using SydeNia.GalteniaCTXDataService;
 using Microsoft.Win32;
 using System.Diagnostics;

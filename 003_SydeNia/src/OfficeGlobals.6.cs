@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using SydeNia.CTX;
 using SydeNia.GalteniaCTXDataService;
 using System.Diagnostics;
 using System.Windows.Forms;

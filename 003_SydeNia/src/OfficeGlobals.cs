@@ -4,14 +4,10 @@ using System.Linq;
 using PrileNex;
 using SydeNia.GalteniaCTXDataService;
 using System.Windows.Threading;
-using SydeNia.UPMarketService;
-using SydeNia.WorksiteCustomWS;
-using GalteniaEncryptedNotes;
 using System.Diagnostics;
 using System.Web;
 using System.Web.Configuration;
 using System.Xml.Serialization;
-using GalteniaLibrary;
 
 namespace SydeNia
 {
@@ -232,7 +228,7 @@ namespace SydeNia
         {
             try
             {
-                if (oGlobals.OfficeApp != OfficeAppType.Word15) return "";
+                if (oGlobals.OfficeApp != OfficeAppType.Word) return "";
                 if (exeCommandWordOpen == "") return "";
 
                 string[] items = exeCommandWordOpen.Split(';');

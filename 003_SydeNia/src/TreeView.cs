@@ -12,12 +12,6 @@ using System.Linq;
 
 namespace SydeNia
 {
-    public delegate void OpenDocumentEventHandler(object sender, OpenDocumentEventArgs e);
-    public delegate void InsertDocumentEventHandler(object sender, InsertDocumentEventArgs e);
-    public delegate void InsertHyperlinkEventHandler(object sender, InsertHyperlinkEventArgs e);
-    public delegate void EasyCompleteEventHandler(object sender, EasyCompleteEventArgs e);
-    public delegate void AttachDocumentEventHandler(object sender, AttachDocumentEventArgs e);
-
     public class TreeView2 : UserControl
     {
         public WebControl chromeBrowser;
@@ -364,7 +358,7 @@ namespace SydeNia
                 {
                     var attr = queryString["id"].ToIntOrNullToDefault(0);
                     string url = System.Web.HttpUtility.UrlDecode(queryString["url"].ToStringOrNullToDefault(""));
-                    officeGlobals.CTXConnection(officeGlobals, url, DialogAction.Default, application, new List<string>(), true, true);
+                    officeGlobals.CTXConnection(url, DialogAction.Default, application, new List<string>(), true, true);
                     return true;
                 }
                 else if (label && pageMatch.ToLower() == "editdocument")
@@ -392,7 +386,7 @@ namespace SydeNia
                     if (officeGlobals.CanEditClaim(attr2))
                     {
                         string url = System.Web.HttpUtility.UrlDecode(queryString["url"].ToStringOrNullToDefault(""));
-                        officeGlobals.CTXConnection(officeGlobals, url, DialogAction.Default, application, new List<string>(), true, true);
+                        officeGlobals.CTXConnection(url, DialogAction.Default, application, new List<string>(), true, true);
                     }
                     else
                     {
@@ -450,7 +444,7 @@ namespace SydeNia
                 }
                 else if (officeGlobals.IsExternalURL(URL) == false)
                 {
-                    officeGlobals.CTXConnection(officeGlobals, URL, DialogAction.Default, application, new List<string>(), true, true);
+                    officeGlobals.CTXConnection(URL, DialogAction.Default, application, new List<string>(), true, true);
                     return true;
                 }
                 else

@@ -52,7 +52,7 @@ namespace SydeNia
             browser1.New_Clicked += new EventHandler(btnNew_Click);
             browser1.SearchEntered += new TextEnteredEventHandler(browser1_SearchEntered);
 
-            listOfFilings1.ItemNavigated += new NavigateEventHandler(listOfFilings1_ItemNavigated);
+            listOfFilings1.ItemNavigated += new PrileNex.NavigateEventHandler(listOfFilings1_ItemNavigated);
             listOfFilings1.AddFiling += new AddFilingEventHandler(listOfFilings1_AddFiling);
             listOfFilings1.RemoveFiling += new RemoveFilingEventHandler(listOfFilings1_RemoveFiling);
             listOfFilings1.AttachmentChanged += new SecureAttachmentCheckChangeEventHandler(listOfFilings1_AttachmentChanged);
@@ -172,7 +172,7 @@ namespace SydeNia
 
         }
 
-        private void listOfFilings1_ItemNavigated(object sender, NavigateEventArgs e)
+        private void listOfFilings1_ItemNavigated(object sender, PrileNex.NavigateEventArgs e)
         {
             officeGlobals.Logger("Loading Folder: " + e.NavigateItem.ShownText + " (" + e.NavigateItem.ID.ToString() + ")", "", "frmSaveToCache.listOfFilings1_ItemNavigated");
            

@@ -136,7 +136,7 @@ namespace SydeNia
             }
         }
 
-        private void listOfFilings1_ItemNavigated(object sender, NavigateEventArgs e)
+        private void listOfFilings1_ItemNavigated(object sender, PrileNex.NavigateEventArgs e)
         {
             // A navigation with no item is ignored.
             if (e.NavigateItem != null)

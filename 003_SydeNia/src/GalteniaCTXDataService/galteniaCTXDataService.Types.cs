@@ -703,6 +703,17 @@ namespace SydeNia.GalteniaCTXDataService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://rss.galtenia.com/")]
     public partial class RolePermission {
+
+        private string permissionNameField;
+
+        public string PermissionName {
+            get {
+                return this.permissionNameField;
+            }
+            set {
+                this.permissionNameField = value;
+            }
+        }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]

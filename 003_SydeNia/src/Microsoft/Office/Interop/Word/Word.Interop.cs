@@ -15,7 +15,7 @@ namespace Microsoft.Office.Interop.Word
     [Guid("00020962-0000-0000-C000-000000000046")]
     [TypeIdentifier()]
     [ComImport()]
-    public interface Window
+    public partial interface Window
     {
         /// <summary>
         /// Returns a Selection object that represents the active selection. Each window has a single Selection object. The Selection object for the active window is the same object returned by the Selection property of the Application object. If the specified window is not the active window, this property returns a collapsed selection (an insertion point) in the first pane.
@@ -75,7 +75,7 @@ namespace Microsoft.Office.Interop.Word
     [Guid("00020961-0000-0000-C000-000000000046")]
     [TypeIdentifier()]
     [ComImport()]
-    public interface Windows : IEnumerable
+    public partial interface Windows : IEnumerable
     {
         /// <summary>
         /// Returns the specified document window. Read-only.
@@ -95,7 +95,7 @@ namespace Microsoft.Office.Interop.Word
     [Guid("00020970-0000-0000-C000-000000000046")]
     [TypeIdentifier()]
     [ComImport()]
-    public interface _Application
+    public partial interface _Application
     {
         /// <summary>
         /// Returns an Application object that represents the Microsoft Word application.

@@ -14,7 +14,7 @@ namespace Microsoft.Office.Tools.Ribbon
     [Guid("b57e6217-33f2-46bf-9625-c313526de60c")]
     [TypeIdentifier()]
     [ComImport()]
-    public interface RibbonButton : RibbonControl, RibbonComponent, IComponent, IDisposable
+    public partial interface RibbonButton : RibbonControl, RibbonComponent, IComponent, IDisposable
     {
         event RibbonControlEventHandler Click;
         string Label { get;
@@ -34,7 +34,7 @@ namespace Microsoft.Office.Tools.Ribbon
     [Guid("09b06894-74de-44ff-9d48-9661ae639f41")]
     [TypeIdentifier()]
     [ComImport()]
-    public interface RibbonComponent : IComponent, IDisposable
+    public partial interface RibbonComponent : IComponent, IDisposable
     {
         object Tag { get;
         set; }
@@ -46,7 +46,7 @@ namespace Microsoft.Office.Tools.Ribbon
     [Guid("19509b89-9091-4063-a495-f688299c8c3a")]
     [TypeIdentifier()]
     [ComImport()]
-    public interface RibbonControl : RibbonComponent, IComponent, IDisposable
+    public partial interface RibbonControl : RibbonComponent, IComponent, IDisposable
     {
         bool Enabled { get;
         set; }
@@ -66,7 +66,7 @@ namespace Microsoft.Office.Tools.Ribbon
     [Guid("dbee9dd2-d9b1-4d37-bb31-099fd6d64a68")]
     [TypeIdentifier()]
     [ComImport()]
-    public interface RibbonDropDown : RibbonControl, RibbonComponent, IComponent, IDisposable
+    public partial interface RibbonDropDown : RibbonControl, RibbonComponent, IComponent, IDisposable
     {
         string Label { get;
         set; }
@@ -85,7 +85,7 @@ namespace Microsoft.Office.Tools.Ribbon
     [Guid("e715f92b-e5a0-434e-b8d2-9c43f4a6c0c2")]
     [TypeIdentifier()]
     [ComImport()]
-    public interface RibbonDropDownItem
+    public partial interface RibbonDropDownItem
     {
         string Label { get;
         set; }
@@ -107,7 +107,7 @@ namespace Microsoft.Office.Tools.Ribbon
     [TypeIdentifier()]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     [ComImport()]
-    public interface RibbonFactory
+    public partial interface RibbonFactory
     {
         RibbonButton CreateRibbonButton();
         RibbonDropDownItem CreateRibbonDropDownItem();
@@ -117,7 +117,7 @@ namespace Microsoft.Office.Tools.Ribbon
     [Guid("c1cff037-81e7-44a0-8f9d-150237dfd312")]
     [TypeIdentifier()]
     [ComImport()]
-    public interface RibbonGallery : RibbonControl, RibbonComponent, IComponent, IDisposable
+    public partial interface RibbonGallery : RibbonControl, RibbonComponent, IComponent, IDisposable
     {
         IList<RibbonDropDownItem> Items { get;
         }
@@ -137,7 +137,7 @@ namespace Microsoft.Office.Tools.Ribbon
     [TypeIdentifier()]
     [Guid("5d8ffee9-0105-497d-af15-6dcc5cc78310")]
     [ComImport()]
-    public interface RibbonGroup : RibbonComponent, IComponent, IDisposable
+    public partial interface RibbonGroup : RibbonComponent, IComponent, IDisposable
     {
         string Label { get;
         set; }
@@ -150,7 +150,7 @@ namespace Microsoft.Office.Tools.Ribbon
     [Guid("59dc7f42-aca2-484a-9622-1ee34a6cfd7d")]
     [TypeIdentifier()]
     [ComImport()]
-    public interface RibbonMenu : RibbonControl, RibbonComponent, IComponent, IDisposable
+    public partial interface RibbonMenu : RibbonControl, RibbonComponent, IComponent, IDisposable
     {
         IList<RibbonControl> Items { get;
         }
@@ -181,7 +181,7 @@ namespace Microsoft.Office.Tools.Ribbon
     [Guid("b2c81178-b119-41af-b358-46460ae005d9")]
     [TypeIdentifier()]
     [ComImport()]
-    public interface RibbonTab : RibbonComponent, IComponent, IDisposable
+    public partial interface RibbonTab : RibbonComponent, IComponent, IDisposable
     {
         string Label { get;
         set; }

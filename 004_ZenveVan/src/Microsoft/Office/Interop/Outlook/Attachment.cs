@@ -10,7 +10,7 @@ namespace Microsoft.Office.Interop.Outlook
     /// Embedded interop type: the GUID and dispatch ids must match the client's interface exactly.
     /// </summary>
     [TypeIdentifier, Guid("00063007-0000-0000-C000-000000000046"), ComImport]
-    public interface Attachment
+    public partial interface Attachment
     {
         /// <summary>
         /// Getter and setter share one dispatch id; only the access direction differs.

@@ -12,7 +12,7 @@ namespace Microsoft.Office.Interop.Outlook
     /// Only Add is declared; enumeration comes from IEnumerable and the default Item member.
     /// </summary>
     [Guid("0006303C-0000-0000-C000-000000000046"), DefaultMember("Item"), TypeIdentifier, ComImport]
-    public interface Attachments : IEnumerable
+    public partial interface Attachments : IEnumerable
     {
         /// <summary>
         /// Type, Position and DisplayName are optional variants; omitting them passes missing

@@ -11,7 +11,7 @@ namespace Microsoft.Office.Interop.Outlook
     /// Only Count is declared; items are reached by enumeration or the default Item member.
     /// </summary>
     [DefaultMember("Item"), Guid("00063087-0000-0000-C000-000000000046"), TypeIdentifier, ComImport]
-    public interface Selection : IEnumerable
+    public partial interface Selection : IEnumerable
     {
         /// <summary>
         /// Dispatch id must stay as declared, or Count reads the wrong member.
