@@ -58,14 +58,14 @@ namespace AlteRel
                         {
                             // A failed step is logged and later steps are skipped; the exception
                             // is not rethrown.
-                            AppGlobals.officeGlobals.Logger("Error WebServiceCalls (1) " + position + " " + ex.Message, "AlteRelRibbon.WebServiceCalls", ex.StackTrace, false, false, true, OfficeGlobals.ErrorType.Error);
+                            AppGlobals.officeGlobals.Logger("Error WebServiceCalls (1) " + position + " " + ex.Message, "AlteRelRibbon.WebServiceCalls", ex.StackTrace, false, false, true, OfficeGlobals.ErrorType.CriticalError);
                         }
                     }
                 }
             }
             catch (Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("Error WebServiceCalls (2) " + ex.Message, "AlteRelRibbon.WebServiceCalls", ex.StackTrace, false, false, true, OfficeGlobals.ErrorType.Error);
+                AppGlobals.officeGlobals.Logger("Error WebServiceCalls (2) " + ex.Message, "AlteRelRibbon.WebServiceCalls", ex.StackTrace, false, false, true, OfficeGlobals.ErrorType.CriticalError);
             }
         }
     }

@@ -77,14 +77,14 @@ namespace AlteRel
 
                 if (enableExplorer)
                 {
-                    string searchExplorerPath = AppGlobals.officeGlobals.GetSearchURL(AppGlobals.officeGlobals.DataID(appID), OfficeGlobals.SearchURLMode.Explorer);
-                    AppGlobals.officeGlobals.CTXConnection(searchExplorerPath, DialogAction.Custom, appID, new List<string>(), false);
+                    string searchExplorerPath = AppGlobals.officeGlobals.GetSearchURL(appID.DataID, OfficeGlobals.SearchURLMode.Open);
+                    AppGlobals.officeGlobals.CTXConnection(searchExplorerPath, DialogAction.SearchOpen, appID, new List<string>(), false);
                 }
                 else
                 {
                     // The query ends with an empty k= parameter, so the page opens with no search
                     // term, scoped to the default company and this application's data ID.
-                    string searchURL = string.Format("{0}/indexsearch.aspx?companyid={1}&showarchived=false&application={2}&k=", AppGlobals.officeGlobals.GalteniaCTX_WebRoot, AppGlobals.officeGlobals.GalteniaCTX_DefaultCompanyID, AppGlobals.officeGlobals.DataID(appID));
+                    string searchURL = string.Format("{0}/indexsearch.aspx?companyid={1}&showarchived=false&application={2}&k=", AppGlobals.officeGlobals.GalteniaCTX_WebRoot, AppGlobals.officeGlobals.GalteniaCTX_DefaultCompanyID, appID.DataID);
 
                     // Process.Start can return null when the shell hands the URL to a browser that
                     // is already running.
@@ -97,7 +97,7 @@ namespace AlteRel
                                 // ExitCode throws while the process is still running. The empty
                                 // catch keeps that from reaching the outer handler and showing an
                                 // error box.
-                                AppGlobals.officeGlobals.Logger(proc.ExitCode.ToStringOrNullToDefault(),"", "AlteRelRibbon.OpenSearchExplorer", false, false, false, OfficeGlobals.ErrorType.Ranged);
+                                AppGlobals.officeGlobals.Logger(proc.ExitCode.ToStringOrNullToDefault(),"", "AlteRelRibbon.OpenSearchExplorer", false, false, false, OfficeGlobals.ErrorType.MinorError);
                             }
                         }
                         catch
@@ -111,14 +111,14 @@ namespace AlteRel
             {
 
                 MessageBox.Show("Error Opening Search Explorer : " + exe.Message);
-                AppGlobals.officeGlobals.Logger("Error OpenSearchExplorer " + exe.Message, "AlteRelRibbon.OpenSearchExplorer", exe.StackTrace, false, false, true, OfficeGlobals.ErrorType.Ranged);
+                AppGlobals.officeGlobals.Logger("Error OpenSearchExplorer " + exe.Message, "AlteRelRibbon.OpenSearchExplorer", exe.StackTrace, false, false, true, OfficeGlobals.ErrorType.MinorError);
             }
         }
 
         private void btnSave_Click(object sender, RibbonControlEventArgs e)
         {
             // Open Submit Document for Editing this document based on current settings.
-            AppGlobals.officeGlobals.SubmitUpdate(Globals.ThisAddIn.Application.ActiveWorkbook);
+            AppGlobals.officeGlobals.SubmitUpdate(Globals.ThisAddIn.Application.ActiveWorkbook, 0);
             LoadRibbonButtons(GetEWSID(GetCurrentDocument()), GetAdminCompanyGUID(GetCurrentDocument()));
             RefreshLists(true);
         }
@@ -179,7 +179,7 @@ namespace AlteRel
             }
             catch (Exception exe)
             {
-                AppGlobals.officeGlobals.Logger("Error Company Change " + exe.Message, exe.StackTrace, "wordRibbon.ddlCompany_SelectionChanged", false, false, true, OfficeGlobals.ErrorType.Ranged);
+                AppGlobals.officeGlobals.Logger("Error Company Change " + exe.Message, exe.StackTrace, "wordRibbon.ddlCompany_SelectionChanged", false, false, true, OfficeGlobals.ErrorType.MinorError);
             }
         }
 
@@ -221,7 +221,7 @@ namespace AlteRel
             }
             catch (Exception exe)
             {
-                AppGlobals.officeGlobals.Logger("Error LoadLists (2) " + exe.Message, "AlteRelRibbon.LoadLists", exe.StackTrace, false, false, true, OfficeGlobals.ErrorType.Ranged);
+                AppGlobals.officeGlobals.Logger("Error LoadLists (2) " + exe.Message, "AlteRelRibbon.LoadLists", exe.StackTrace, false, false, true, OfficeGlobals.ErrorType.MinorError);
                 AppGlobals.officeGlobals.SetListToLoadingText(Globals.Factory.GetRibbonFactory(), mnuLists, mnuListsTabs, OfficeGlobals.ListErrorText);
             }
         }
@@ -416,7 +416,7 @@ namespace AlteRel
             }
             catch (Exception exe)
             {
-                AppGlobals.officeGlobals.Logger("Error GetAndBindLists " + exe.Message, "AlteRelRibbon.GetAndBindLists", exe.StackTrace, false, false, true, OfficeGlobals.ErrorType.Ranged);
+                AppGlobals.officeGlobals.Logger("Error GetAndBindLists " + exe.Message, "AlteRelRibbon.GetAndBindLists", exe.StackTrace, false, false, true, OfficeGlobals.ErrorType.MinorError);
             }
         }
 

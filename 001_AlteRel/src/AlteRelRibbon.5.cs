@@ -75,7 +75,7 @@ namespace AlteRel
                     openButton.Label = "EasyComplete™";
                     // The lambda captures supportingDoc itself, so each button keeps the URL of
                     // its own document even when this is called inside a loop.
-                    openButton.Click += (o, e) => AppGlobals.officeGlobals.CTXConnection(supportingDoc.QuestionnaireURL, DialogAction.None, null, new List<string>(), false, true, null, false);
+                    openButton.Click += (o, e) => AppGlobals.officeGlobals.CTXConnection(supportingDoc.QuestionnaireURL, DialogAction.Default, null, new List<string>(), false, true, null, false);
                 }
                 else
                 {
@@ -86,7 +86,7 @@ namespace AlteRel
 
                 var previewButton = (Globals.Factory).GetRibbonFactory().CreateRibbonButton();
                 previewButton.Label = "Preview";
-                previewButton.Click += (o, e) => AppGlobals.officeGlobals.CTXConnection(supportingDoc.OfficePreviewURL, DialogAction.None, null, new List<string>(), false, true, null, false);
+                previewButton.Click += (o, e) => AppGlobals.officeGlobals.CTXConnection(supportingDoc.OfficePreviewURL, DialogAction.Default, null, new List<string>(), false, true, null, false);
                 AppGlobals.officeGlobals.AddRibbonMenuItem(subMenu, previewButton);
             }
         }
@@ -99,7 +99,7 @@ namespace AlteRel
             // open questionnaire here too!
             if (doc.QuestionnaireURL != "" && AppGlobals.officeGlobals.SkipPreviewOnAssembled(doc.DocumentID, DataRoomList))
             {
-                AppGlobals.officeGlobals.CTXConnection(doc.QuestionnaireURL, DialogAction.None, null, new List<string>(), false, true, null, false);
+                AppGlobals.officeGlobals.CTXConnection(doc.QuestionnaireURL, DialogAction.Default, null, new List<string>(), false, true, null, false);
             }
             else if (doc.FilePath.StartsWith("http", StringComparison.CurrentCultureIgnoreCase) || doc.FilePath.StartsWith("iwl", StringComparison.CurrentCultureIgnoreCase))
             {
@@ -120,11 +120,11 @@ namespace AlteRel
                     insertPopup.DataRoomsList = DataRoomList;
                     insertPopup.ShowDialog();
 
-                    if (insertPopup.InsertResult == frmInsertClause.InsertClauseResult.None)
+                    if (insertPopup.InsertResult == frmInsertClause.InsertClauseResult.Cancel)
                     {
                         //Nothing selected do nothing!
                     }
-                    else if (insertPopup.InsertResult == frmInsertClause.InsertClauseResult.Hyperlink)
+                    else if (insertPopup.InsertResult == frmInsertClause.InsertClauseResult.HyperLink)
                     {
                         // With a questionnaire the link points to it; without one it points to the
                         // docx download for the document ID. For example, with ID 42 the link is
@@ -139,15 +139,15 @@ namespace AlteRel
                             AppGlobals.officeGlobals.InsertHyperlinkClipBoard(docURL, insertPopup.documentInformation.ShownText);
                         }
                     }
-                    else if (insertPopup.InsertResult == frmInsertClause.InsertClauseResult.StartQuestionnaire)
+                    else if (insertPopup.InsertResult == frmInsertClause.InsertClauseResult.EasyComplete)
                     {
-                        AppGlobals.officeGlobals.CTXConnection(insertPopup.documentInformation.QuestionnaireURL, DialogAction.None, null, new List<string>(), false, true, null, false);
+                        AppGlobals.officeGlobals.CTXConnection(insertPopup.documentInformation.QuestionnaireURL, DialogAction.Default, null, new List<string>(), false, true, null, false);
                     }
-                    else if (insertPopup.InsertResult == frmInsertClause.InsertClauseResult.ViewWord)
+                    else if (insertPopup.InsertResult == frmInsertClause.InsertClauseResult.Open)
                     {
                         AppGlobals.officeGlobals.OpenDocumentCommon(ConversionClass.ConvertDocumentInformation(insertPopup.documentInformation));
                     }
-                    else if (insertPopup.InsertResult == frmInsertClause.InsertClauseResult.ViewWordPreview)
+                    else if (insertPopup.InsertResult == frmInsertClause.InsertClauseResult.Insert)
                     {
                         AppGlobals.officeGlobals.OpenDocumentCommon(ConversionClass.ConvertDocumentInformation(insertPopup.documentInformation));
                     }
@@ -173,7 +173,7 @@ namespace AlteRel
             int EWSID = Convert.ToInt32(AppGlobals.officeGlobals.ExtractProperties("EWSID", Globals.ThisAddIn.Application.ActiveWorkbook));
 
             var docURL = AppGlobals.officeGlobals.OpenDocumentProfile(EWSID);
-            AppGlobals.officeGlobals.CTXConnection(docURL, DialogAction.None, null, new List<string>(), false, true, null, false);
+            AppGlobals.officeGlobals.CTXConnection(docURL, DialogAction.Default, null, new List<string>(), false, true, null, false);
 
         }
 
@@ -221,17 +221,17 @@ namespace AlteRel
                     }
                     else
                     {
-                        AppGlobals.officeGlobals.Logger("RibbonButton Tag is 0", "AlteRelRibbon.btnSearch_Click", "", true, false, true, OfficeGlobals.ErrorType.Error);
+                        AppGlobals.officeGlobals.Logger("RibbonButton Tag is 0", "AlteRelRibbon.btnSearch_Click", "", true, false, true, OfficeGlobals.ErrorType.CriticalError);
                     }
                 }
                 else
                 {
-                    AppGlobals.officeGlobals.Logger("RibbonButton Tag is NULL", "AlteRelRibbon.btnSearch_Click", "", true, false, true, OfficeGlobals.ErrorType.Error);
+                    AppGlobals.officeGlobals.Logger("RibbonButton Tag is NULL", "AlteRelRibbon.btnSearch_Click", "", true, false, true, OfficeGlobals.ErrorType.CriticalError);
                 }
             }
             catch (Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("Error Opening Search : " + ex.Message, "AlteRelRibbon.btnSearch_Click", ex.StackTrace, true, false, true, OfficeGlobals.ErrorType.Error);
+                AppGlobals.officeGlobals.Logger("Error Opening Search : " + ex.Message, "AlteRelRibbon.btnSearch_Click", ex.StackTrace, true, false, true, OfficeGlobals.ErrorType.CriticalError);
             }
         }
         public void RefreshLists(object sender, EventArgs args)
@@ -258,7 +258,7 @@ namespace AlteRel
                 }
                 catch (Exception ex)
                 {
-                    AppGlobals.officeGlobals.Logger("Error RefreshLists " + ex.Message, "AlteRelRibbon.RefreshLists", ex.StackTrace, false, false, true, OfficeGlobals.ErrorType.Error);
+                    AppGlobals.officeGlobals.Logger("Error RefreshLists " + ex.Message, "AlteRelRibbon.RefreshLists", ex.StackTrace, false, false, true, OfficeGlobals.ErrorType.CriticalError);
                 }
             });
             

@@ -7,7 +7,6 @@ using System.Diagnostics;
 using SydeNia;
 using SydeNia.GalteniaCTXDataService;
 using Microsoft.Office.Tools.Ribbon;
-using SydeNia.Logging;
 using System.Web;
 
 namespace AlteRel
@@ -57,7 +56,7 @@ namespace AlteRel
                 if (defaultInternalBrowser == true)
                 {
                     string url = string.Format("{0}/editclaimtabbed.aspx?companyid={1}&listitemid={2}{3}&ctxoformat=true&ctxomode=open", AppGlobals.officeGlobals.GalteniaCTX_WebRoot, AppGlobals.officeGlobals.GalteniaCTX_DefaultCompanyID, CachedDataID.ItemID, Itemre);
-                    AppGlobals.officeGlobals.CTXConnection(url, DialogAction.other);
+                    AppGlobals.officeGlobals.CTXConnection(url, DialogAction.Default, null, new List<string>());
                 }
                 else
                 {
@@ -77,7 +76,7 @@ namespace AlteRel
             }
             catch (Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("List Error : " + ex.Message, ex.StackTrace, "AlteRelRibbon.ddlLinks_Click", true, true, false, OfficeGlobals.ErrorType.Both);
+                AppGlobals.officeGlobals.Logger("List Error : " + ex.Message, ex.StackTrace, "AlteRelRibbon.ddlLinks_Click", true, true, false, OfficeGlobals.ErrorType.CriticalError);
             }
         }
 
@@ -128,7 +127,7 @@ namespace AlteRel
             }
             catch (Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("Error closing all tree panes: " + ex.Message, ex.StackTrace, "CloseAllTreeViewPanels", false, false, false, OfficeGlobals.ErrorType.Both);
+                AppGlobals.officeGlobals.Logger("Error closing all tree panes: " + ex.Message, ex.StackTrace, "CloseAllTreeViewPanels", false, false, false, OfficeGlobals.ErrorType.CriticalError);
             }
             
         }
@@ -240,13 +239,13 @@ namespace AlteRel
             var dataRoomInfo = (sender as RibbonButton).Tag as DataRoomInformation2;
             // Opens the search page in add-existing mode for this data room; the data room is also
             // passed to the connection so the existing-claim action can use it.
-            AppGlobals.officeGlobals.CTXConnection(AppGlobals.officeGlobals.GetSearchURL(dataRoomInfo.DataID, OfficeGlobals.SearchURLMode.addExisting), DialogAction.useExistingClaim, dataRoomInfo);
+            AppGlobals.officeGlobals.CTXConnection(AppGlobals.officeGlobals.GetSearchURL(dataRoomInfo.DataID, OfficeGlobals.SearchURLMode.Save), DialogAction.SearchSave, dataRoomInfo, new List<string>());
         }
 
         private void ddlSaveExisting_Click(object sender, RibbonControlEventArgs e)
         {
             var dataRoomInfo = (sender as RibbonGallery).SelectedItem.Tag as DataRoomInformation2;
-            AppGlobals.officeGlobals.CTXConnection(AppGlobals.officeGlobals.GetSearchURL(dataRoomInfo.DataID, OfficeGlobals.SearchURLMode.addExisting), DialogAction.useExistingClaim, dataRoomInfo);
+            AppGlobals.officeGlobals.CTXConnection(AppGlobals.officeGlobals.GetSearchURL(dataRoomInfo.DataID, OfficeGlobals.SearchURLMode.Save), DialogAction.SearchSave, dataRoomInfo, new List<string>());
         }
 
         private void btnHomeLoading_Click(object sender, RibbonControlEventArgs e)

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using SydeNia;
+using GalteniaCTXDataService = SydeNia.GalteniaCTXDataService;
 
 namespace AlteRel
 {
@@ -76,7 +77,7 @@ namespace AlteRel
             }
             catch (Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("Error LoaddisplayValues " + ex.Message, "AlteRelRibbon.LoadDisplayValues", ex.StackTrace, false, false, true, SydeNia.OfficeGlobals.ErrorType.Debug);
+                AppGlobals.officeGlobals.Logger("Error LoaddisplayValues " + ex.Message, "AlteRelRibbon.LoadDisplayValues", ex.StackTrace, false, false, true, SydeNia.OfficeGlobals.ErrorType.MinorError);
             }
         }
 
@@ -128,7 +129,7 @@ namespace AlteRel
             }
             catch (Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("Error LoadRibbonButtons " + ex.Message, "AlteRelRibbon.LoadRibbonButtons", ex.StackTrace, false, false, true, SydeNia.OfficeGlobals.ErrorType.Debug);
+                AppGlobals.officeGlobals.Logger("Error LoadRibbonButtons " + ex.Message, "AlteRelRibbon.LoadRibbonButtons", ex.StackTrace, false, false, true, SydeNia.OfficeGlobals.ErrorType.MinorError);
             }
         }
 
@@ -163,7 +164,7 @@ namespace AlteRel
         {
             try
             {
-                AppGlobals.officeGlobals.Logger("Load buttons before Lock " + System.Environment.NewLine + System.Environment.StackTrace + System.Environment.NewLine + System.Environment.NewLine, "", "AlteRelRibbon.SetButtonVisibilites", false, false, false, SydeNia.OfficeGlobals.ErrorType.Debug);
+                AppGlobals.officeGlobals.Logger("Load buttons before Lock " + System.Environment.NewLine + System.Environment.StackTrace + System.Environment.NewLine + System.Environment.NewLine, "", "AlteRelRibbon.SetButtonVisibilites", false, false, false, SydeNia.OfficeGlobals.ErrorType.MinorError);
                 lock (thisLock)
                 {
                     //Turning off first - Search
@@ -242,14 +243,14 @@ namespace AlteRel
                     }
 
 
-                    AppGlobals.officeGlobals.Logger("Load buttons inside Lock", "", "AlteRelRibbon.SetButtonVisibilites", false, false, false, SydeNia.OfficeGlobals.ErrorType.Debug);
+                    AppGlobals.officeGlobals.Logger("Load buttons inside Lock", "", "AlteRelRibbon.SetButtonVisibilites", false, false, false, SydeNia.OfficeGlobals.ErrorType.MinorError);
 
                     CachedEWSSetting = extractedEWSID;
                     CachedAdminCoGUID = extractedAdmincoGuid;
                     string CompanyGUID = AppGlobals.officeGlobals.GalteniaCTX_CompanyGUID;
                     if (string.IsNullOrEmpty(extractedEWSID) || extractedAdmincoGuid.ToStringOrNullToDefault("").Split(':')[0] != CompanyGUID.ToStringOrNullToDefault("").Split(':')[0]) // Empty job number or company doesn't match 
                     {
-                        AppGlobals.officeGlobals.Logger("Start Setting correct buttons - Extracted ewsid and adminco no setting", "", "AlteRelRibbon.SetButtonVisibilities", false, false, false, SydeNia.OfficeGlobals.ErrorType.Debug);
+                        AppGlobals.officeGlobals.Logger("Start Setting correct buttons - Extracted ewsid and adminco no setting", "", "AlteRelRibbon.SetButtonVisibilities", false, false, false, SydeNia.OfficeGlobals.ErrorType.MinorError);
 
                         if (DisplayValues != null)
                         {
@@ -268,7 +269,7 @@ namespace AlteRel
                     }
                     else
                     {
-                        AppGlobals.officeGlobals.Logger("Start Setting correct buttons - Extracted ewsid and adminco", "", "AlteRelRibbon.SetButtonVisibilities", false, false, false, SydeNia.OfficeGlobals.ErrorType.Debug);
+                        AppGlobals.officeGlobals.Logger("Start Setting correct buttons - Extracted ewsid and adminco", "", "AlteRelRibbon.SetButtonVisibilities", false, false, false, SydeNia.OfficeGlobals.ErrorType.MinorError);
                         //validate whether this is the right room
                         int theDataID = AppGlobals.officeGlobals.GetApplicationID(CachedEWSSetting.ToIntOrNullToDefault(0));
                         bool AllowUploadSupportingDocumentsFound = false;
@@ -318,12 +319,12 @@ namespace AlteRel
                         AppGlobals.officeGlobals.SetVisible(btnCommentsHome, enableCommentsButton);
                         AppGlobals.officeGlobals.SetVisible(btnCommentsTab, enableCommentsButton);
                     }
-                    AppGlobals.officeGlobals.Logger("End setting button visibilities in method", "", "AlteRelRibbon.SetButtonVisibilities", false, false, false, SydeNia.OfficeGlobals.ErrorType.Debug);
+                    AppGlobals.officeGlobals.Logger("End setting button visibilities in method", "", "AlteRelRibbon.SetButtonVisibilities", false, false, false, SydeNia.OfficeGlobals.ErrorType.MinorError);
                 }
             }
             catch (Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("Error SetButtonVisibilities " + ex.Message, "AlteRelRibbon.SetButtonVisibilities", ex.StackTrace, false, false, true, SydeNia.OfficeGlobals.ErrorType.Debug);
+                AppGlobals.officeGlobals.Logger("Error SetButtonVisibilities " + ex.Message, "AlteRelRibbon.SetButtonVisibilities", ex.StackTrace, false, false, true, SydeNia.OfficeGlobals.ErrorType.MinorError);
             }
         }
     }

@@ -13,17 +13,8 @@ namespace AlteRel
         private System.Collections.Generic.Dictionary<string, string> DisplayValues;
         public string CachedEWSSetting;
         private string CachedAdminCoGUID;
-        public object DataRoomList;
+        public dynamic DataRoomList;
         public DateTime LastListLoad;
-        internal RibbonTab tab1;
-        internal RibbonGroup GalteniaCTX;
-        internal RibbonTab tabOptions;
-        internal RibbonGroup group1;
-        internal RibbonGroup groupOptions;
-        internal RibbonDropDown ddlCompany;
-        internal RibbonGroup grpLogin;
-        internal RibbonGroup grpLoading;
-        internal RibbonGroup grpNotEnabled;
 
         /// <summary>
         /// Wires the shared logout, refresh and activate callbacks to this ribbon, then starts in
@@ -48,7 +39,7 @@ namespace AlteRel
             }
             catch (Exception exc)
             {
-                AppGlobals.officeGlobals.Logger("Error ribbon " + exc.Message, "AlteRelRibbon.AlteRelRibbon_Load", exc.StackTrace, false, false, true, SydeNia.OfficeGlobals.ErrorType.Deal);
+                AppGlobals.officeGlobals.Logger("Error ribbon " + exc.Message, "AlteRelRibbon.AlteRelRibbon_Load", exc.StackTrace, false, false, true, SydeNia.OfficeGlobals.ErrorType.CriticalError);
             }
         }
 
@@ -77,7 +68,7 @@ namespace AlteRel
             }
             catch (Exception exc)
             {
-                AppGlobals.officeGlobals.Logger("Error Logout " + exc.Message, "AlteRelRibbon.Logout", exc.StackTrace, false, false, true, SydeNia.OfficeGlobals.ErrorType.Deal);
+                AppGlobals.officeGlobals.Logger("Error Logout " + exc.Message, "AlteRelRibbon.Logout", exc.StackTrace, false, false, true, SydeNia.OfficeGlobals.ErrorType.CriticalError);
             }
         }
 
@@ -95,7 +86,7 @@ namespace AlteRel
             }
             catch (Exception exc)
             {
-                AppGlobals.officeGlobals.Logger("Error DisableAddExisting " + exc.Message, "AlteRelRibbon.DisableAddExisting", exc.StackTrace, false, false, true, SydeNia.OfficeGlobals.ErrorType.Deal);
+                AppGlobals.officeGlobals.Logger("Error DisableAddExisting " + exc.Message, "AlteRelRibbon.DisableAddExisting", exc.StackTrace, false, false, true, SydeNia.OfficeGlobals.ErrorType.CriticalError);
             }
         }
 
@@ -132,7 +123,7 @@ namespace AlteRel
             }
             catch (Exception exc)
             {
-                AppGlobals.officeGlobals.Logger("Error DisableSave " + exc.Message, "AlteRelRibbon.DisableSave", exc.StackTrace, false, false, true, SydeNia.OfficeGlobals.ErrorType.Deal);
+                AppGlobals.officeGlobals.Logger("Error DisableSave " + exc.Message, "AlteRelRibbon.DisableSave", exc.StackTrace, false, false, true, SydeNia.OfficeGlobals.ErrorType.CriticalError);
             }
         }
 
@@ -156,7 +147,7 @@ namespace AlteRel
             }
             catch (Exception exc)
             {
-                AppGlobals.officeGlobals.Logger("Error FullRibbonLoad (1) " + exc.Message, exc.StackTrace, "AlteRel.FullRibbonLoad", false, false, true, SydeNia.OfficeGlobals.ErrorType.Deal);
+                AppGlobals.officeGlobals.Logger("Error FullRibbonLoad (1) " + exc.Message, exc.StackTrace, "AlteRel.FullRibbonLoad", false, false, true, SydeNia.OfficeGlobals.ErrorType.CriticalError);
             }
          
             // The login check, permission checks and service calls run on a new thread so the
@@ -179,7 +170,7 @@ namespace AlteRel
                         }
                         catch (Exception exc)
                         {
-                            AppGlobals.officeGlobals.Logger("Error Removing Privilages FullRibbonLoad (2) " + exc.Message, exc.StackTrace, "AlteRel.FullRibbonLoad", false, true, true, SydeNia.OfficeGlobals.ErrorType.Deal);
+                            AppGlobals.officeGlobals.Logger("Error Removing Privilages FullRibbonLoad (2) " + exc.Message, exc.StackTrace, "AlteRel.FullRibbonLoad", false, true, true, SydeNia.OfficeGlobals.ErrorType.CriticalError);
                         }
                     }
                         else
@@ -244,7 +235,7 @@ namespace AlteRel
                                         LoadRibbonButtons(documentIDSetting, extractedAdminGuid);
                                     }
 
-                                    AppGlobals.officeGlobals.Logger("After Main load sequence", "", "AlteRel.FullRibbonLoad", false, false, false, SydeNia.OfficeGlobals.ErrorType.Deal);
+                                    AppGlobals.officeGlobals.Logger("After Main load sequence", "", "AlteRel.FullRibbonLoad", false, false, false, SydeNia.OfficeGlobals.ErrorType.CriticalError);
 
                                     // If WebServiceCalls or LoadRibbonButtons throws, this line is
                                     // not reached and the flag stays true.
@@ -253,12 +244,12 @@ namespace AlteRel
                             }
                             catch (Exception exc)
                             {
-                                AppGlobals.officeGlobals.Logger("Error FullRibbonLoad (3) " + exc.Message, exc.StackTrace, "AlteRel.FullRibbonLoad", false, false, true, SydeNia.OfficeGlobals.ErrorType.Deal);
+                                AppGlobals.officeGlobals.Logger("Error FullRibbonLoad (3) " + exc.Message, exc.StackTrace, "AlteRel.FullRibbonLoad", false, false, true, SydeNia.OfficeGlobals.ErrorType.CriticalError);
                             }
 
                             try
                             {
-                                AppGlobals.officeGlobals.Logger("Begin setting visibilities", "", "AlteRel.FullRibbonLoad", false, false, false, SydeNia.OfficeGlobals.ErrorType.Deal);
+                                AppGlobals.officeGlobals.Logger("Begin setting visibilities", "", "AlteRel.FullRibbonLoad", false, false, false, SydeNia.OfficeGlobals.ErrorType.CriticalError);
 
                                 // The home tab follows HideHomeTab, while the options tab is
                                 // always shown once the user is authenticated.
@@ -266,11 +257,11 @@ namespace AlteRel
                                 AppGlobals.officeGlobals.SetVisible(tabOptions, true);
                                 AppGlobals.officeGlobals.SetVisible(grpLogin, false);
 
-                                AppGlobals.officeGlobals.Logger("End setting visibilities", "", "AlteRel.FullRibbonLoad", false, false, false, SydeNia.OfficeGlobals.ErrorType.Deal);
+                                AppGlobals.officeGlobals.Logger("End setting visibilities", "", "AlteRel.FullRibbonLoad", false, false, false, SydeNia.OfficeGlobals.ErrorType.CriticalError);
                             }
                             catch (Exception exc)
                             {
-                                AppGlobals.officeGlobals.Logger("Error Completing Authentication FullRibbonLoad (4) " + exc.Message, exc.StackTrace, "AlteRel.FullRibbonLoad", false, true, true, SydeNia.OfficeGlobals.ErrorType.Deal);
+                                AppGlobals.officeGlobals.Logger("Error Completing Authentication FullRibbonLoad (4) " + exc.Message, exc.StackTrace, "AlteRel.FullRibbonLoad", false, true, true, SydeNia.OfficeGlobals.ErrorType.CriticalError);
                             }
                         }
 
@@ -278,13 +269,13 @@ namespace AlteRel
                         // group is hidden either way unless the no-access path returned above.
                         try
                         {
-                            AppGlobals.officeGlobals.Logger("Hiding loading group start", "", "AlteRel.FullRibbonLoad", false, false, false, SydeNia.OfficeGlobals.ErrorType.Deal);
+                            AppGlobals.officeGlobals.Logger("Hiding loading group start", "", "AlteRel.FullRibbonLoad", false, false, false, SydeNia.OfficeGlobals.ErrorType.CriticalError);
                             AppGlobals.officeGlobals.SetVisible(grpLoading, false);
-                            AppGlobals.officeGlobals.Logger("Hiding loading group end", "", "AlteRel.FullRibbonLoad", false, false, false, SydeNia.OfficeGlobals.ErrorType.Deal);
+                            AppGlobals.officeGlobals.Logger("Hiding loading group end", "", "AlteRel.FullRibbonLoad", false, false, false, SydeNia.OfficeGlobals.ErrorType.CriticalError);
                         }
                         catch(Exception exc)
                         {
-                            AppGlobals.officeGlobals.Logger("Error FullRibbonLoad (5) " + exc.Message, "", "AlteRel.FullRibbonLoad", false, false, true, SydeNia.OfficeGlobals.ErrorType.Deal);
+                            AppGlobals.officeGlobals.Logger("Error FullRibbonLoad (5) " + exc.Message, "", "AlteRel.FullRibbonLoad", false, false, true, SydeNia.OfficeGlobals.ErrorType.CriticalError);
                         }
                         
                         // With no sheet there is nothing to save, so the save, submit, comments
@@ -292,11 +283,11 @@ namespace AlteRel
                         // been set up.
                         if (noSheetMode)
                         {
-                            AppGlobals.officeGlobals.Logger("No Doc Mode", "", "AlteRel.FullRibbonLoad", false, false, false, SydeNia.OfficeGlobals.ErrorType.Deal);
+                            AppGlobals.officeGlobals.Logger("No Doc Mode", "", "AlteRel.FullRibbonLoad", false, false, false, SydeNia.OfficeGlobals.ErrorType.CriticalError);
                             DisableSave();
                         }
 
-                    AppGlobals.officeGlobals.Logger("-----------------------------------*************-------------------------------", "", "AlteRel.FullRibbonLoad", false, false, false, SydeNia.OfficeGlobals.ErrorType.Deal);
+                    AppGlobals.officeGlobals.Logger("-----------------------------------*************-------------------------------", "", "AlteRel.FullRibbonLoad", false, false, false, SydeNia.OfficeGlobals.ErrorType.CriticalError);
                 }
             })).Start();
         }
@@ -312,13 +303,11 @@ namespace AlteRel
             }
             catch (Exception exc)
             {
-                AppGlobals.officeGlobals.Logger("Error DisableSearch " + exc.Message, "AlteRelRibbon.DisableSearch", exc.StackTrace, false, false, true, SydeNia.OfficeGlobals.ErrorType.Deal);
+                AppGlobals.officeGlobals.Logger("Error DisableSearch " + exc.Message, "AlteRelRibbon.DisableSearch", exc.StackTrace, false, false, true, SydeNia.OfficeGlobals.ErrorType.CriticalError);
             }
         }
 
 
-        private object thisLockAll = new object();
-        bool InProgressLoad = false;
 
         /// <summary>
         /// Leaves only the "not enabled" notice visible; login, loading and both tabs are hidden.

@@ -44,16 +44,16 @@ namespace AlteRel
             {
                 try
                 {
-                    AppGlobals.officeGlobals.Logger("Loading task pane", "", "OpenTaskPane", false, false, false, OfficeGlobals.ErrorType.INFORMATION);
+                    AppGlobals.officeGlobals.Logger("Loading task pane", "", "OpenTaskPane", false, false, false, OfficeGlobals.ErrorType.MinorError);
                     CreateDraftingNoteControl(Contents, draftingDocuments, thisAddin);
-                    AppGlobals.officeGlobals.Logger("End load task pane", "", "OpenTaskPane", false, false, false, OfficeGlobals.ErrorType.INFORMATION);
+                    AppGlobals.officeGlobals.Logger("End load task pane", "", "OpenTaskPane", false, false, false, OfficeGlobals.ErrorType.MinorError);
                 }
                 catch (Exception ex)
                 {
                     // The note is queued on the ribbon so it can be opened later, instead of being
                     // lost when pane creation fails.
                     Globals.Ribbons.AlteRelRibbon.FailedNotesToOpen.Add(new DraftingNotesObject { Contents = Contents, DocInfo = draftingDocuments });
-                    AppGlobals.officeGlobals.Logger("Error creating task pane:" + ex.Message, ex.StackTrace, "OpenTaskPane", false, false, false, OfficeGlobals.ErrorType.INFORMATION);
+                    AppGlobals.officeGlobals.Logger("Error creating task pane:" + ex.Message, ex.StackTrace, "OpenTaskPane", false, false, false, OfficeGlobals.ErrorType.MinorError);
                 }
             }
 
@@ -71,7 +71,7 @@ namespace AlteRel
                 {
                     TreeView ctxTreeView = new TreeView(AppGlobals.officeGlobals, dataRoomInfo, Globals.Ribbons.AlteRelRibbon.DataRoomList)
                     {
-                        Action = DialogAction.UserTaskRightClick,
+                        Action = DialogAction.TreeView,
                         IsAuthor = AppGlobals.officeGlobals.IsAuthor,
                         DocumentOpen = AppGlobals.officeGlobals.IsDocumentOpen(),
                     };
@@ -152,7 +152,7 @@ namespace AlteRel
                 {
                     TreeView2 ctxTreeView = new TreeView2(AppGlobals.officeGlobals, dataRoomInfo, Globals.Ribbons.AlteRelRibbon.DataRoomList)
                     {
-                        Action = DialogAction.UserTaskRightClick,
+                        Action = DialogAction.TreeView,
                         IsAuthor = AppGlobals.officeGlobals.IsAuthor,
                         DocumentOpen = AppGlobals.officeGlobals.IsDocumentOpen(),
                     };
@@ -239,7 +239,7 @@ namespace AlteRel
             // exception goes back to whatever raised the DraftingNote event.
             int EWSDocID = Convert.ToInt32(AppGlobals.officeGlobals.ExtractProperties("EWSID", Globals.ThisAddIn.Application.ActiveWorkbook));
             string docurl = AppGlobals.officeGlobals.OpenDocumentProfile(EWSDocID);
-            AppGlobals.officeGlobals.CTXConnection(docurl, DialogAction.UserTaskDefault, null, new List<string>(), false, true, null, false);
+            AppGlobals.officeGlobals.CTXConnection(docurl, DialogAction.Profile, null, new List<string>(), false, true, null, false);
         }
 
         /// <summary>
@@ -277,7 +277,7 @@ namespace AlteRel
                 }
             }
             catch (Exception ex) {
-                AppGlobals.officeGlobals.Logger("Error Closing Task Panes:" + ex.Message, ex.StackTrace, "CloseTaskPane", false, false, false, OfficeGlobals.ErrorType.INFORMATION);
+                AppGlobals.officeGlobals.Logger("Error Closing Task Panes:" + ex.Message, ex.StackTrace, "CloseTaskPane", false, false, false, OfficeGlobals.ErrorType.MinorError);
             }
         }
     }

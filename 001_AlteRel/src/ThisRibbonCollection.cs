@@ -5,16 +5,8 @@ namespace AlteRel
 
     [DebuggerNonUserCode]
     [GeneratedCode("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "12.0.0.0")]
-    internal sealed class ThisRibbonCollection : Microsoft.Office.Tools.Ribbon.RibbonCollectionBase
+    internal sealed partial class ThisRibbonCollection : Microsoft.Office.Tools.Ribbon.RibbonCollectionBase
     {
-
-        internal AlteRelRibbon AlteRelRibbon
-        {
-            get
-            {
-                return this.GetRibbon<AlteRelRibbon>();
-            }
-        }
 
         internal ThisRibbonCollection(Microsoft.Office.Tools.Ribbon.RibbonFactory factory) : 
                 base(factory)

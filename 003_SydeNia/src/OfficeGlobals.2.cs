@@ -918,7 +918,7 @@ namespace SydeNia
         }
 
         /// <summary>
-        /// Returns the name from GalteniaCTX_SiteList whose stored credentials hold a company GUID
+        /// Returns the URL of the site in GalteniaCTX_SiteList whose stored credentials hold a company GUID
         /// equal to AdminGUID, compared case-insensitively. Returns "" when the list is empty, no
         /// entry matches, or anything fails while reading.
         /// </summary>
@@ -932,10 +932,10 @@ namespace SydeNia
                     {
                         using (RegistryKey Key = Hive.OpenSubKey("SOFTWARE\\Galtenia\\tortedex"))
                         {
-                            // Each comma-separated site name maps to a registry value
-                            // "GalteniaCTX_SiteAuth_<name>". A missing key or value leaves Out
-                            // empty, and that site is skipped.
-                            foreach (string of in GalteniaCTX_SiteList.Split(new[] { ',' }))
+                            // Each comma-separated site's URL (the part before any "|name")
+                            // maps to a registry value "GalteniaCTX_SiteAuth_<url>". A missing
+                            // key or value leaves Out empty, and that site is skipped.
+                            foreach (string of in GalteniaCTX_SiteList.Split(new[] { ',' }).Select(site => site.Split('|')[0]))
                             {
                                 string Out = "";
                                 if (Key != null)

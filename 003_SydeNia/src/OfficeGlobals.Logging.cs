@@ -11,7 +11,7 @@ namespace SydeNia
         /// or isSilentCrash send it to the server's exception log (WriteToExceptionEventLog, which
         /// sends at most 15 per session). LogAllEvents sends every event to the server.
         /// </summary>
-        public void Logger(string Message, string StackTrace, string EventSource, bool showMessage = false, bool writeToServer = false, bool isSilentCrash = false, ErrorType errorType = ErrorType.MinorError)
+        public void Logger(string Message, string StackTrace = "", string EventSource = "", bool showMessage = false, bool writeToServer = false, bool isSilentCrash = false, ErrorType errorType = ErrorType.MinorError)
         {
             try
             {

@@ -4,18 +4,11 @@ using System.Dynamic;
 using System.Linq;
 using Microsoft.Office.Tools.Ribbon;
 using MSPowerpoint = Microsoft.Office.Interop.PowerPoint;
-using TorteDex;
-using GalteniaCommon;
 using EO.WebBrowser;
 using System.Threading;
 using SydeNia;
 using System.ServiceModel;
-using EO.WebBrowser.DOM;
-using Newtonsoft.Json;
-using GalteniaCommon.ViewModels;
-using WpfPropertyGrid;
 using System.Web;
-using GalteniaOCTODAL;
 
 namespace CynoFen
 {

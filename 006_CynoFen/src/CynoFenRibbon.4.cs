@@ -8,7 +8,6 @@ using SydeNia;
 using System.Net.Sockets;
 using CynoFen.Properties;
 using System.IO.Compression;
-using AppResources = SydeNia.Properties.Resources;
 using GalteniaCTXDataService = SydeNia.GalteniaCTXDataService;
 
 namespace CynoFen

@@ -102,8 +102,8 @@ namespace CynoFen
 
                 if(useExplorer)
                 {
-                    string url = AppGlobals.officeGlobals.GetSearchURL(appID.DataID, OfficeGlobals.SearchURLMode.ClassifyPickerView);
-                    AppGlobals.officeGlobals.CTXConnection(url, DialogAction.Open, appID, new List<string>(), false);
+                    string url = AppGlobals.officeGlobals.GetSearchURL(appID.DataID, OfficeGlobals.SearchURLMode.Open);
+                    AppGlobals.officeGlobals.CTXConnection(url, DialogAction.SearchOpen, appID, new List<string>(), false);
                 }
                 else
                 {
@@ -120,7 +120,7 @@ namespace CynoFen
                         {
                             if (searchProc != null)
                             {
-                                AppGlobals.officeGlobals.Logger(searchProc.ExitCode.ToStringOrNullToDefault(""), "", "CynoFenRibbon.OpenSearchExplorer", false, false, false, OfficeGlobals.ErrorType.Information);
+                                AppGlobals.officeGlobals.Logger(searchProc.ExitCode.ToStringOrNullToDefault(""), "", "CynoFenRibbon.OpenSearchExplorer", false, false, false, OfficeGlobals.ErrorType.MinorError);
                             }
                         }
                         catch {}
@@ -129,7 +129,7 @@ namespace CynoFen
             }
             catch (Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("Error OpenSearchExplorer " + ex.Message, ex.StackTrace, "CynoFenRibbon.OpenSearchExplorer", true, false, true, OfficeGlobals.ErrorType.Information);
+                AppGlobals.officeGlobals.Logger("Error OpenSearchExplorer " + ex.Message, ex.StackTrace, "CynoFenRibbon.OpenSearchExplorer", true, false, true, OfficeGlobals.ErrorType.MinorError);
             }
         }
 
@@ -171,7 +171,7 @@ namespace CynoFen
             }
             catch (Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("Error Company Change " + ex.Message, ex.StackTrace, "wordRibbon.ddlCompany_SelectionChanged", false, false, true, OfficeGlobals.ErrorType.Information);
+                AppGlobals.officeGlobals.Logger("Error Company Change " + ex.Message, ex.StackTrace, "wordRibbon.ddlCompany_SelectionChanged", false, false, true, OfficeGlobals.ErrorType.MinorError);
             }
         }
 
@@ -211,7 +211,7 @@ namespace CynoFen
             }
             catch (Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("Error LoadLists (2) " + ex.Message, ex.StackTrace, "CynoFenRibbon.LoadLists", false, false, true, OfficeGlobals.ErrorType.Information);
+                AppGlobals.officeGlobals.Logger("Error LoadLists (2) " + ex.Message, ex.StackTrace, "CynoFenRibbon.LoadLists", false, false, true, OfficeGlobals.ErrorType.MinorError);
                 AppGlobals.officeGlobals.SetListToLoadingText(Globals.Factory.GetRibbonFactory(), this.mnuLists, this.mnuListsTabs, OfficeGlobals.ListErrorText);
             }
         }
@@ -277,7 +277,7 @@ namespace CynoFen
                             // submenu.
                             if(AppGlobals.officeGlobals.ServerVersionChecker("1.22.1118"))
                             {
-                                this.BuildListMenuItem(tabmenu, listitem, allowFullDocDownloads);
+                                BuildListMenuItem(tabmenu, listitem, allowFullDocDownloads);
                             }
                             else if (listitem.supportingDocs.Count() == 1)
                             {
@@ -374,7 +374,7 @@ namespace CynoFen
             }
             catch (Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("Error GetAndBindLists " + ex.Message, ex.StackTrace, "CynoFenRibbon.GetAndBindLists", false, false, true, OfficeGlobals.ErrorType.Information);
+                AppGlobals.officeGlobals.Logger("Error GetAndBindLists " + ex.Message, ex.StackTrace, "CynoFenRibbon.GetAndBindLists", false, false, true, OfficeGlobals.ErrorType.MinorError);
             }
 
         }

@@ -82,7 +82,7 @@ namespace CynoFen
                     // was built for.
                     btnOpen.Click += (o, e) =>
                     {
-                        AppGlobals.officeGlobals.CTXConnection(supportingDoc.QuestionnaireURL);
+                        AppGlobals.officeGlobals.CTXConnection(supportingDoc.QuestionnaireURL, DialogAction.Default, null, new List<string>());
                     };
                 }
                 else
@@ -101,7 +101,7 @@ namespace CynoFen
 
                 btnPreview.Click += (o, e) =>
                 {
-                    AppGlobals.officeGlobals.CTXConnection(supportingDoc.OfficePreviewURL);
+                    AppGlobals.officeGlobals.CTXConnection(supportingDoc.OfficePreviewURL, DialogAction.Default, null, new List<string>());
                 };
                 AppGlobals.officeGlobals.AddRibbonMenuItem(subMenu, btnPreview);
             }
@@ -129,7 +129,7 @@ namespace CynoFen
             // agrees. Otherwise the file-path checks below decide.
             if (x.QuestionnaireURL != "" && AppGlobals.officeGlobals.SkipPreviewOnAssembled(x.DocumentID, DataRoomList))
             {
-                AppGlobals.officeGlobals.CTXConnection(x.QuestionnaireURL);
+                AppGlobals.officeGlobals.CTXConnection(x.QuestionnaireURL, DialogAction.Default, null, new List<string>());
             }
             else if (x.FilePath.StartsWith("http", StringComparison.CurrentCultureIgnoreCase) || x.FilePath.StartsWith("iwl", StringComparison.CurrentCultureIgnoreCase))
             {
@@ -153,7 +153,7 @@ namespace CynoFen
                     {
 
                     }
-                    else if (ins.InsertResult == frmInsertClause.InsertClauseResult.InsertAsClause)
+                    else if (ins.InsertResult == frmInsertClause.InsertClauseResult.HyperLink)
                     {
                         if (ins.documentInformation.QuestionnaireURL != "")
                         {
@@ -167,19 +167,19 @@ namespace CynoFen
                             AppGlobals.officeGlobals.InsertHyperlinkClipBoard(docLink, ins.documentInformation.ShownText);
                         }
                     }
-                    else if (ins.InsertResult == frmInsertClause.InsertClauseResult.SubmitDocument)
+                    else if (ins.InsertResult == frmInsertClause.InsertClauseResult.EasyComplete)
                     {
-                        AppGlobals.officeGlobals.CTXConnection(ins.documentInformation.QuestionnaireURL);
+                        AppGlobals.officeGlobals.CTXConnection(ins.documentInformation.QuestionnaireURL, DialogAction.Default, null, new List<string>());
                     }
-                    else if (ins.InsertResult == frmInsertClause.InsertClauseResult.BrowseTemplate)
-                    {
-                        AppGlobals.officeGlobals.OpenDocumentCommon(ConversionClass.ConvertDocumentInformation(ins.documentInformation));
-                    }
-                    else if (ins.InsertResult == frmInsertClause.InsertClauseResult.EditTemplate)
+                    else if (ins.InsertResult == frmInsertClause.InsertClauseResult.Open)
                     {
                         AppGlobals.officeGlobals.OpenDocumentCommon(ConversionClass.ConvertDocumentInformation(ins.documentInformation));
                     }
-                    else if (ins.InsertResult == frmInsertClause.InsertClauseResult.CopyTemplate)
+                    else if (ins.InsertResult == frmInsertClause.InsertClauseResult.Edit)
+                    {
+                        AppGlobals.officeGlobals.OpenDocumentCommon(ConversionClass.ConvertDocumentInformation(ins.documentInformation));
+                    }
+                    else if (ins.InsertResult == frmInsertClause.InsertClauseResult.Insert)
                     {
                     }
                 }
@@ -212,7 +212,7 @@ namespace CynoFen
             // Convert throws.
             int EWSDataRoomID = Convert.ToInt32(AppGlobals.officeGlobals.ExtractProperties("EWSID", Globals.ThisAddIn.Application.ActivePresentation));
             string Profile = AppGlobals.officeGlobals.OpenDocumentProfile(EWSDataRoomID);
-            AppGlobals.officeGlobals.CTXConnection(Profile);
+            AppGlobals.officeGlobals.CTXConnection(Profile, DialogAction.Default, null, new List<string>());
         }
 
         private void btnOpenDraftingNote_Click(object sender, RibbonControlEventArgs e)

@@ -53,7 +53,7 @@ namespace CynoFen
                 {
                     //Open in the internal browser
                     string OpenUrlInLinkedObjects = string.Format("{0}/editclaimtabbed.aspx?companyid={1}&listitemid={2}{3}&ctxoformat=true&ctxomode=open", AppGlobals.officeGlobals.GalteniaCTX_WebRoot, AppGlobals.officeGlobals.GalteniaCTX_DefaultCompanyID, Tag.ItemID, url);
-                    AppGlobals.officeGlobals.CTXConnection(OpenUrlInLinkedObjects);
+                    AppGlobals.officeGlobals.CTXConnection(OpenUrlInLinkedObjects, DialogAction.Default, null, new List<string>());
                 }
                 else
                 {
@@ -69,7 +69,7 @@ namespace CynoFen
             }
             catch (Exception x)
             {
-                AppGlobals.officeGlobals.Logger("List Error : " + x.Message, x.StackTrace, "CynoFenRibbon.ddlLinks_Click", true, true, isSilentCrash: false, SydeNia.OfficeGlobals.ErrorType.Error);
+                AppGlobals.officeGlobals.Logger("List Error : " + x.Message, x.StackTrace, "CynoFenRibbon.ddlLinks_Click", true, true, isSilentCrash: false, SydeNia.OfficeGlobals.ErrorType.CriticalError);
             }
         }
 
@@ -115,7 +115,7 @@ namespace CynoFen
             }
             catch (Exception x)
             {
-                AppGlobals.officeGlobals.Logger("Error closing all tree paens:" + x.Message, x.StackTrace, "CloseAllTreeViewPanels", false, false, false, SydeNia.OfficeGlobals.ErrorType.Error);
+                AppGlobals.officeGlobals.Logger("Error closing all tree paens:" + x.Message, x.StackTrace, "CloseAllTreeViewPanels", false, false, false, SydeNia.OfficeGlobals.ErrorType.CriticalError);
             }
         }
         public void OpenTreeView(int ApplicationID,int FolderID)
@@ -219,13 +219,13 @@ namespace CynoFen
             DataRoomInformation2 dr = (sender as RibbonButton).Tag as DataRoomInformation2;
             // The button's Tag must hold the target record. The search URL in WordExisting mode
             // lets the user pick where the file is saved.
-            AppGlobals.officeGlobals.CTXConnection(AppGlobals.officeGlobals.GetSearchURL(dr.DataID, OfficeGlobals.SearchURLMode.WordExisting), DialogAction.WordSaveExisting, dr);
+            AppGlobals.officeGlobals.CTXConnection(AppGlobals.officeGlobals.GetSearchURL(dr.DataID, OfficeGlobals.SearchURLMode.Save), DialogAction.SearchSave, dr, new List<string>());
         }
 
         private void ddlSaveExisting_Click(object sender, RibbonControlEventArgs e)
         {
             DataRoomInformation2 dr = (sender as RibbonGallery).SelectedItem.Tag as DataRoomInformation2;
-            AppGlobals.officeGlobals.CTXConnection(AppGlobals.officeGlobals.GetSearchURL(dr.DataID, OfficeGlobals.SearchURLMode.WordExisting), DialogAction.WordSaveExisting, dr);
+            AppGlobals.officeGlobals.CTXConnection(AppGlobals.officeGlobals.GetSearchURL(dr.DataID, OfficeGlobals.SearchURLMode.Save), DialogAction.SearchSave, dr, new List<string>());
         }
 
         protected override void Dispose(bool disposing)

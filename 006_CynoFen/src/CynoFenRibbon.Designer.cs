@@ -466,5 +466,34 @@ namespace CynoFen
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup grpLogin;
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup grpLoading;
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup grpNotEnabled;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnSave;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnSubmit;
+        internal Microsoft.Office.Tools.Ribbon.RibbonGallery ddlSubmit;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnCommentsHome;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnSearch;
+        internal Microsoft.Office.Tools.Ribbon.RibbonGallery ddlSearches;
+        internal Microsoft.Office.Tools.Ribbon.RibbonMenu mnuLists;
+        internal Microsoft.Office.Tools.Ribbon.RibbonMenu mnuLinks;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnHomeBrowse;
+        internal Microsoft.Office.Tools.Ribbon.RibbonGallery ddlHomeBrowse;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnLogin;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnHomeLoading;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnConnection;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnTabSave;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnTabSubmit;
+        internal Microsoft.Office.Tools.Ribbon.RibbonGallery ddlTabSubmit;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnSaveExisting;
+        internal Microsoft.Office.Tools.Ribbon.RibbonGallery ddlSaveExisting;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnCommentsTab;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnTabSearch;
+        internal Microsoft.Office.Tools.Ribbon.RibbonGallery ddlTabSearch;
+        internal Microsoft.Office.Tools.Ribbon.RibbonMenu mnuListsTabs;
+        internal Microsoft.Office.Tools.Ribbon.RibbonMenu mnuLinksTab;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnTabBrowse;
+        internal Microsoft.Office.Tools.Ribbon.RibbonGallery ddlTabBrowse;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnOptions;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnRefresh;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnOpenDraftingNote;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnProfile;
     }
 }

@@ -17,18 +17,9 @@ namespace CynoFen
         string CachedEWSSetting;
         string CachedAdminCoGUID;
 
-        public Object DataRoomList;
+        public dynamic DataRoomList;
         public DateTime LastListLoad;
 
-        internal Microsoft.Office.Tools.Ribbon.RibbonTab tab1;
-        internal Microsoft.Office.Tools.Ribbon.RibbonGroup GalteniaCTX;
-        internal Microsoft.Office.Tools.Ribbon.RibbonTab tabOptions;
-        internal Microsoft.Office.Tools.Ribbon.RibbonGroup group1;
-        internal Microsoft.Office.Tools.Ribbon.RibbonGroup groupOptions;
-        internal Microsoft.Office.Tools.Ribbon.RibbonDropDown ddlCompany;
-        internal Microsoft.Office.Tools.Ribbon.RibbonGroup grpLogin;
-        internal Microsoft.Office.Tools.Ribbon.RibbonGroup grpLoading;
-        internal Microsoft.Office.Tools.Ribbon.RibbonGroup grpNotEnabled;
 
         public void ForceRefresh(Object sender, EventArgs args)
         {
@@ -56,7 +47,7 @@ namespace CynoFen
             }
             catch (Exception x)
             {
-                AppGlobals.officeGlobals.Logger("Error ribbon " + x.Message, x.StackTrace, "CynoFenRibbon.CynoFenRibbon_Load", false, false, true, OfficeGlobals.ErrorType.Critical);
+                AppGlobals.officeGlobals.Logger("Error ribbon " + x.Message, x.StackTrace, "CynoFenRibbon.CynoFenRibbon_Load", false, false, true, OfficeGlobals.ErrorType.CriticalError);
             }
         }
 
@@ -87,7 +78,7 @@ namespace CynoFen
             }
             catch (Exception x)
             {
-                AppGlobals.officeGlobals.Logger("Error Logout " + x.Message, x.StackTrace, "CynoFenRibbon.Logout", false, false, true, OfficeGlobals.ErrorType.Critical);
+                AppGlobals.officeGlobals.Logger("Error Logout " + x.Message, x.StackTrace, "CynoFenRibbon.Logout", false, false, true, OfficeGlobals.ErrorType.CriticalError);
             }
         }
 
@@ -105,7 +96,7 @@ namespace CynoFen
             }
             catch (Exception x)
             {
-                AppGlobals.officeGlobals.Logger("Error DisableAddExisting " + x.Message, x.StackTrace, "CynoFenRibbon.DisableAddExisting", false, false, true, OfficeGlobals.ErrorType.Critical);
+                AppGlobals.officeGlobals.Logger("Error DisableAddExisting " + x.Message, x.StackTrace, "CynoFenRibbon.DisableAddExisting", false, false, true, OfficeGlobals.ErrorType.CriticalError);
             }
         }
 
@@ -131,7 +122,7 @@ namespace CynoFen
             }
             catch (Exception x)
             {
-                AppGlobals.officeGlobals.Logger("Error DisableSave " + x.Message, x.StackTrace, "CynoFenRibbon.DisableSave", false, false, true, OfficeGlobals.ErrorType.Critical);
+                AppGlobals.officeGlobals.Logger("Error DisableSave " + x.Message, x.StackTrace, "CynoFenRibbon.DisableSave", false, false, true, OfficeGlobals.ErrorType.CriticalError);
             }
         }
 
@@ -153,7 +144,7 @@ namespace CynoFen
             }
             catch (Exception x)
             {
-                AppGlobals.officeGlobals.Logger("Error FullRibbonLoad (1) " + x.Message, x.StackTrace, "CynoFenRibbon.FullRibbonLoad", false, false, true, OfficeGlobals.ErrorType.Critical);
+                AppGlobals.officeGlobals.Logger("Error FullRibbonLoad (1) " + x.Message, x.StackTrace, "CynoFenRibbon.FullRibbonLoad", false, false, true, OfficeGlobals.ErrorType.CriticalError);
             }
 
             // The work runs on a new thread so the authentication and service calls do not block
@@ -177,7 +168,7 @@ namespace CynoFen
                         }
                         catch (Exception x)
                         {
-                            AppGlobals.officeGlobals.Logger("Error Removing Privilages " + "FullRibbonLoad (2) " + x.Message, x.StackTrace, "CynoFenRibbon.FullRibbonLoad", false, true, true, OfficeGlobals.ErrorType.Critical);
+                            AppGlobals.officeGlobals.Logger("Error Removing Privilages " + "FullRibbonLoad (2) " + x.Message, x.StackTrace, "CynoFenRibbon.FullRibbonLoad", false, true, true, OfficeGlobals.ErrorType.CriticalError);
                         }
                     }
                     else
@@ -243,7 +234,7 @@ namespace CynoFen
                         }
                         catch (Exception x)
                         {
-                            AppGlobals.officeGlobals.Logger("Error FullRibbonLoad (3) " + x.Message, x.StackTrace, "CynoFenRibbon.FullRibbonLoad", false, false, true, OfficeGlobals.ErrorType.Critical);
+                            AppGlobals.officeGlobals.Logger("Error FullRibbonLoad (3) " + x.Message, x.StackTrace, "CynoFenRibbon.FullRibbonLoad", false, false, true, OfficeGlobals.ErrorType.CriticalError);
                         }
 
                         try
@@ -258,7 +249,7 @@ namespace CynoFen
                         }
                         catch (Exception x)
                         {
-                            AppGlobals.officeGlobals.Logger("Error Completing Authentication " + "FullRibbonLoad (4) " + x.Message, x.StackTrace, "CynoFenRibbon.FullRibbonLoad", false, true, true, OfficeGlobals.ErrorType.Critical);
+                            AppGlobals.officeGlobals.Logger("Error Completing Authentication " + "FullRibbonLoad (4) " + x.Message, x.StackTrace, "CynoFenRibbon.FullRibbonLoad", false, true, true, OfficeGlobals.ErrorType.CriticalError);
                         }
                     }
 
@@ -273,7 +264,7 @@ namespace CynoFen
                     }
                     catch (Exception x)
                     {
-                        AppGlobals.officeGlobals.Logger("Error FullRibbonLoad (5) " + x.Message, x.StackTrace, "CynoFenRibbon.FullRibbonLoad", false, false, true, OfficeGlobals.ErrorType.Critical);
+                        AppGlobals.officeGlobals.Logger("Error FullRibbonLoad (5) " + x.Message, x.StackTrace, "CynoFenRibbon.FullRibbonLoad", false, false, true, OfficeGlobals.ErrorType.CriticalError);
                     }
 
                     // Applied last so the save and submit controls stay hidden even though the

@@ -9,7 +9,7 @@ namespace Enterprise.Tests
     // Runs BraviZo.exe itself, as an administrator would, with Mono's registry pointed at a folder of the test's own.
     public class BraviZoTests
     {
-        static string RunBraviZo(string configXml, string work)
+        internal static string RunBraviZo(string configXml, string work, string registry = null)
         {
             Directory.CreateDirectory(Path.Combine(work, "cfg"));
             File.WriteAllText(Path.Combine(work, "cfg", "config.xml"), configXml);
@@ -18,7 +18,7 @@ namespace Enterprise.Tests
             {
                 UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, RedirectStandardInput = true
             };
-            start.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(work, "reg");
+            start.EnvironmentVariables["MONO_REGISTRY_PATH"] = registry ?? Path.Combine(work, "reg");
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
             using (Process p = Process.Start(start))
             {

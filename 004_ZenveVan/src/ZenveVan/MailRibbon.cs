@@ -35,6 +35,14 @@ namespace ZenveVan
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup grpSubmit;
         internal Microsoft.Office.Tools.Ribbon.RibbonTab ls;
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup group1;
+        internal Microsoft.Office.Tools.Ribbon.RibbonGallery ddlSubmit;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnSendAndFileAsSingle;
+        internal Microsoft.Office.Tools.Ribbon.RibbonGallery ddlSearches;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnSearchSingle;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnHomeBrowse;
+        internal Microsoft.Office.Tools.Ribbon.RibbonGallery ddlHomeBrowse;
+        internal Microsoft.Office.Tools.Ribbon.RibbonGallery ddlSubmitRead;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnFileAs;
 
         public bool defaultInternalBrowser = false;
         private object thisLockAll = new object();
@@ -795,7 +803,7 @@ namespace ZenveVan
                 XmlDocument xmlDoc = AppGlobals.officeGlobals.ExtractIntegrationXML(appID);
 
                 //New Taxonomy Variables
-                AppGlobals.officeGlobals.ExtractTaxonomySettings(xmlDoc, ref iTaxonomyID, ref iDefaultTaxonomyParent, ref iDomainLocation, ref AutoClassify, ref TaxonomyPrimarySection, ref SecureAttachmentsMode, ref SendAndFileMode);
+                AppGlobals.officeGlobals.ExtractTaxonomySettings(xmlDoc, out iTaxonomyID, out iDefaultTaxonomyParent, out iDomainLocation, out AutoClassify, out TaxonomyPrimarySection, out SecureAttachmentsMode, out SendAndFileMode);
 
                 bool blExplorer;
                 string strExplorer = AppGlobals.officeGlobals.GetXmlSetting(xmlDoc, "EnableExplorer", "false");
@@ -804,8 +812,8 @@ namespace ZenveVan
                 if (!(bool.TryParse(strExplorer, out blExplorer))) blExplorer = false;
                 if (blExplorer == true)
                 {
-                    string strDocURL = AppGlobals.officeGlobals.GetSearchURL(appID.DataID, OfficeGlobals.SearchURLMode.INTERNAL_NOHEADER);
-                    AppGlobals.officeGlobals.CTXConnection(strDocURL, DialogAction.OPENEXPLORERINSPECTOR, appID, new List<string>(), false, true, null, true);
+                    string strDocURL = AppGlobals.officeGlobals.GetSearchURL(appID.DataID, OfficeGlobals.SearchURLMode.Open);
+                    AppGlobals.officeGlobals.CTXConnection(strDocURL, DialogAction.SearchOpen, appID, new List<string>(), false, true, null, true);
                 }
                 else
                 {

@@ -48,7 +48,7 @@ namespace ZenveVan
                 }
                 catch (Exception thread)
                 {
-                    AppGlobals.officeGlobals.Logger("Error loading Ribbon: " + message + Environment.NewLine + thread.Message, thread.StackTrace, "OutlookRibbon.FullRibbonLoad", false, false, false, OfficeGlobals.ErrorType.Technical);
+                    AppGlobals.officeGlobals.Logger("Error loading Ribbon: " + message + Environment.NewLine + thread.Message, thread.StackTrace, "OutlookRibbon.FullRibbonLoad", false, false, false, OfficeGlobals.ErrorType.MinorError);
                 }
             }
             catch { }
@@ -73,7 +73,7 @@ namespace ZenveVan
                 GalteniaLinkItem[] links = null;
                 // GetLists fills lists and links through ref; a false result shows the error text
                 // in both menus instead of binding.
-                if (!AppGlobals.officeGlobals.GetLists(ref lists, ref links))
+                if (!AppGlobals.officeGlobals.GetLists(out lists, out links))
                 {
                     AppGlobals.officeGlobals.SetListToLoadingText(Globals.Factory.GetRibbonFactory(), mnuLists, mnuListsTabs, OfficeGlobals.ListErrorText);
                     return;
@@ -87,7 +87,7 @@ namespace ZenveVan
             {
                 // Any exception also replaces the loading text, so the menus never stay stuck on
                 // loading after a failure.
-                AppGlobals.officeGlobals.Logger("Error LoadLists (2) " + e.Message, e.StackTrace, "OutlookRibbon.LoadLists", false, false, true, OfficeGlobals.ErrorType.Technical);
+                AppGlobals.officeGlobals.Logger("Error LoadLists (2) " + e.Message, e.StackTrace, "OutlookRibbon.LoadLists", false, false, true, OfficeGlobals.ErrorType.MinorError);
                 AppGlobals.officeGlobals.SetListToLoadingText(Globals.Factory.GetRibbonFactory(), mnuLists, mnuListsTabs, OfficeGlobals.ListErrorText);
             }
         }
@@ -107,7 +107,7 @@ namespace ZenveVan
             }
             catch (Exception a)
             {
-                AppGlobals.officeGlobals.Logger("Error DisableBrowse " + a.Message, a.StackTrace, "OutlookRibbon.DisableBrowse", false, false, true, OfficeGlobals.ErrorType.Technical);
+                AppGlobals.officeGlobals.Logger("Error DisableBrowse " + a.Message, a.StackTrace, "OutlookRibbon.DisableBrowse", false, false, true, OfficeGlobals.ErrorType.MinorError);
             }
         }
         public void DisableSearch()
@@ -121,7 +121,7 @@ namespace ZenveVan
             }
             catch (Exception a)
             {
-                AppGlobals.officeGlobals.Logger("Error DisableSearch " + a.Message, a.StackTrace, "OutlookRibbon.DisableSearch", false, false, true, OfficeGlobals.ErrorType.Technical);
+                AppGlobals.officeGlobals.Logger("Error DisableSearch " + a.Message, a.StackTrace, "OutlookRibbon.DisableSearch", false, false, true, OfficeGlobals.ErrorType.MinorError);
             }
         }
         public void DisableSave()
@@ -135,7 +135,7 @@ namespace ZenveVan
             }
             catch (Exception a)
             {
-                AppGlobals.officeGlobals.Logger("Error DisableSave " + a.Message, a.StackTrace, "OutlookRibbon.DisableSave", false, false, true, OfficeGlobals.ErrorType.Technical);
+                AppGlobals.officeGlobals.Logger("Error DisableSave " + a.Message, a.StackTrace, "OutlookRibbon.DisableSave", false, false, true, OfficeGlobals.ErrorType.MinorError);
             }
         }
         #endregion //end hide ribbon controls

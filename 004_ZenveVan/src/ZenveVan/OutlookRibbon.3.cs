@@ -5,6 +5,7 @@ using System.Xml;
 using Microsoft.Office.Interop.Outlook;
 using Microsoft.Office.Tools;
 using Microsoft.Office.Tools.Ribbon;
+using SydeNia;
 using SydeNia.GalteniaCTXDataService;
 
 namespace ZenveVan

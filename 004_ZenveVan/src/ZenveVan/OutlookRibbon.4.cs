@@ -26,7 +26,7 @@ namespace ZenveVan
             }
             catch (Exception ex1)
             {
-                AppGlobals.officeGlobals.Logger(ex1.Message, ex1.StackTrace, "OutlookRibbon.btnOptions_Click", false, true, false, OfficeGlobals.ErrorType.ChangeError);
+                AppGlobals.officeGlobals.Logger(ex1.Message, ex1.StackTrace, "OutlookRibbon.btnOptions_Click", false, true, false, OfficeGlobals.ErrorType.MinorError);
             }
         }
 
@@ -233,7 +233,7 @@ namespace ZenveVan
             }
             catch (Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("Error GetAndBindLists " + ex.Message, ex.StackTrace, "OutlookRibbon.GetAndBindLists", false, false, true, OfficeGlobals.ErrorType.ChangeError);
+                AppGlobals.officeGlobals.Logger("Error GetAndBindLists " + ex.Message, ex.StackTrace, "OutlookRibbon.GetAndBindLists", false, false, true, OfficeGlobals.ErrorType.MinorError);
             }
         }
 
@@ -304,7 +304,7 @@ namespace ZenveVan
                     // built for after the loop moves on.
                     openButton.Click += delegate (object sender, RibbonControlEventArgs e)
                     {
-                        AppGlobals.officeGlobals.CTXConnection(supportingDoc.QuestionnaireURL, DialogAction.none, null, new List<string>(), false, true, null);
+                        AppGlobals.officeGlobals.CTXConnection(supportingDoc.QuestionnaireURL, DialogAction.Default, null, new List<string>(), false, true, null);
                     };
                 }
                 else
@@ -325,7 +325,7 @@ namespace ZenveVan
                 previewButton.Label = "Preview";
                 previewButton.Click += delegate (object sender, RibbonControlEventArgs e)
                 {
-                    AppGlobals.officeGlobals.CTXConnection(supportingDoc.OfficePreviewURL, DialogAction.none, null, new List<string>(), false, true, null);
+                    AppGlobals.officeGlobals.CTXConnection(supportingDoc.OfficePreviewURL, DialogAction.Default, null, new List<string>(), false, true, null);
                 };
 
                 AppGlobals.officeGlobals.AddRibbonMenuItem(subMenu, previewButton);
@@ -355,12 +355,12 @@ namespace ZenveVan
                 }
                 else
                 {
-                    AppGlobals.officeGlobals.Logger("ditem_Click Error unsupported link " + link, string.Empty, "OutlookRibbon.ditem_Click", true, true, false, OfficeGlobals.ErrorType.ChangeError);
+                    AppGlobals.officeGlobals.Logger("ditem_Click Error unsupported link " + link, string.Empty, "OutlookRibbon.ditem_Click", true, true, false, OfficeGlobals.ErrorType.MinorError);
                 }
             }
             catch (Exception ex1)
             {
-                AppGlobals.officeGlobals.Logger("ditem_Click Error " + ex1.Message, ex1.StackTrace, "OutlookRibbon.ditem_Click", true, true, false, OfficeGlobals.ErrorType.ChangeError);
+                AppGlobals.officeGlobals.Logger("ditem_Click Error " + ex1.Message, ex1.StackTrace, "OutlookRibbon.ditem_Click", true, true, false, OfficeGlobals.ErrorType.MinorError);
             }
         }
 
@@ -384,7 +384,7 @@ namespace ZenveVan
                 // QuestionnaireURL is not equal to "", so it also enters this test.
                 if ((doc.QuestionnaireURL != "") && AppGlobals.officeGlobals.SkipPreviewOnAssembled(doc.DocumentID, DataRoomList))
                 {
-                    AppGlobals.officeGlobals.CTXConnection(doc.QuestionnaireURL, DialogAction.none, null, new List<string>(), false, true, null);
+                    AppGlobals.officeGlobals.CTXConnection(doc.QuestionnaireURL, DialogAction.Default, null, new List<string>(), false, true, null);
 
                     return;
                 }
@@ -401,7 +401,7 @@ namespace ZenveVan
                     }
                     catch (Exception ex1)
                     {
-                        AppGlobals.officeGlobals.Logger("ddlFavs_Click Error " + ex1.Message, ex1.StackTrace, "OutlookRibbon.ddlFavs_Click", true, true, false, OfficeGlobals.ErrorType.ChangeError);
+                        AppGlobals.officeGlobals.Logger("ddlFavs_Click Error " + ex1.Message, ex1.StackTrace, "OutlookRibbon.ddlFavs_Click", true, true, false, OfficeGlobals.ErrorType.MinorError);
                     }
                 }
                 else
@@ -418,11 +418,11 @@ namespace ZenveVan
 
                         insertDialog.ShowDialog();
 
-                        if (insertDialog.InsertResult == frmInsertClause.InsertClauseResult.cancelInsert)
+                        if (insertDialog.InsertResult == frmInsertClause.InsertClauseResult.Cancel)
                         {
 
                         }
-                        else if (insertDialog.InsertResult == frmInsertClause.InsertClauseResult.insertHyperlink)
+                        else if (insertDialog.InsertResult == frmInsertClause.InsertClauseResult.HyperLink)
                         {
                             // A hyperlink points to the questionnaire when one exists. Otherwise
                             // it points to the download page, built from the web root and the
@@ -439,21 +439,21 @@ namespace ZenveVan
                                 AppGlobals.officeGlobals.InsertHyperlinkOutlook(documentURL, insertDialog.documentInformation.ShownText);
                             }
                         }
-                        else if (insertDialog.InsertResult == frmInsertClause.InsertClauseResult.viewQuestionnaire)
+                        else if (insertDialog.InsertResult == frmInsertClause.InsertClauseResult.EasyComplete)
                         {
-                            AppGlobals.officeGlobals.CTXConnection(insertDialog.documentInformation.QuestionnaireURL, DialogAction.none, null, new List<string>(), false, true, null);
+                            AppGlobals.officeGlobals.CTXConnection(insertDialog.documentInformation.QuestionnaireURL, DialogAction.Default, null, new List<string>(), false, true, null);
                         }
-                        else if (insertDialog.InsertResult == frmInsertClause.InsertClauseResult.reAssembleDoc)
+                        else if (insertDialog.InsertResult == frmInsertClause.InsertClauseResult.Edit)
                         {
                             // Re-assemble and view-and-re-assemble both convert the dialog's
                             // result and open it the same way.
                             AppGlobals.officeGlobals.OpenDocumentCommon(ConversionClass.ConvertDocumentInformation(insertDialog.documentInformation));
                         }
-                        else if (insertDialog.InsertResult == frmInsertClause.InsertClauseResult.viewandreAssembleDoc)
+                        else if (insertDialog.InsertResult == frmInsertClause.InsertClauseResult.Open)
                         {
                             AppGlobals.officeGlobals.OpenDocumentCommon(ConversionClass.ConvertDocumentInformation(insertDialog.documentInformation));
                         }
-                        else if (insertDialog.InsertResult == frmInsertClause.InsertClauseResult.viewDocument)
+                        else if (insertDialog.InsertResult == frmInsertClause.InsertClauseResult.Insert)
                         {
                             
                         }
@@ -462,7 +462,7 @@ namespace ZenveVan
             }
             catch (Exception ex1)
             {
-                AppGlobals.officeGlobals.Logger("ddlFavs_Click Error " + ex1.Message, ex1.StackTrace, "OutlookRibbon.ddlFavs_Click", true, true, false, OfficeGlobals.ErrorType.ChangeError);
+                AppGlobals.officeGlobals.Logger("ddlFavs_Click Error " + ex1.Message, ex1.StackTrace, "OutlookRibbon.ddlFavs_Click", true, true, false, OfficeGlobals.ErrorType.MinorError);
 
             }
         }

@@ -117,7 +117,7 @@ namespace ZenveVan
             }
             catch (System.Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("Copy Error " + ex.Message, ex.StackTrace, "OutlookRibbon.CopyEmail", true, true, false, ErrorType.Error);
+                AppGlobals.officeGlobals.Logger("Copy Error " + ex.Message, ex.StackTrace, "OutlookRibbon.CopyEmail", true, true, false, ErrorType.CriticalError);
                 return null;
             }
         }
@@ -144,7 +144,7 @@ namespace ZenveVan
             }
             catch (System.Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("Submit Click : " + ex.Message, ex.StackTrace, "OutlookRibbon.ddlSubmit_Click", false, true, false, ErrorType.Error);
+                AppGlobals.officeGlobals.Logger("Submit Click : " + ex.Message, ex.StackTrace, "OutlookRibbon.ddlSubmit_Click", false, true, false, ErrorType.CriticalError);
             }
         }
 
@@ -199,7 +199,7 @@ namespace ZenveVan
             }
             catch(System.Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("Searches Click : " + ex.Message, ex.StackTrace, "OutlookRibbon.ddlSearches_Click", false, true, false, ErrorType.Error);
+                AppGlobals.officeGlobals.Logger("Searches Click : " + ex.Message, ex.StackTrace, "OutlookRibbon.ddlSearches_Click", false, true, false, ErrorType.CriticalError);
             }
         }
 
@@ -218,7 +218,7 @@ namespace ZenveVan
                 string strURLMode1WaitTimeAfterPageLoadMilliSecs = null;
                 bool blnURLMode1_UseJQuery = false;
                 bool blnExplorerMasterTabVisible = false, blnRemoveTopicSelection = false;
-                AppGlobals.officeGlobals.ExtractTaxonomySettings(appDoc, ref topRow, ref columns, ref intExplorerTimeOutSecs, ref blnURLMode1_UseJQuery, ref strURLMode1WaitTimeAfterPageLoadMilliSecs, ref blnExplorerMasterTabVisible, ref blnRemoveTopicSelection);
+                AppGlobals.officeGlobals.ExtractTaxonomySettings(appDoc, out topRow, out columns, out intExplorerTimeOutSecs, out blnURLMode1_UseJQuery, out strURLMode1WaitTimeAfterPageLoadMilliSecs, out blnExplorerMasterTabVisible, out blnRemoveTopicSelection);
 
                 bool blnEnableExplorer;
                 string strEnableExplorer = AppGlobals.officeGlobals.GetXmlSetting(appDoc, "EnableExplorer", "false");
@@ -231,17 +231,17 @@ namespace ZenveVan
 
                 if (blnEnableExplorer)
                 {
-                    string strURL = AppGlobals.officeGlobals.GetSearchURL(appID.DataID, OfficeGlobals.SearchURLMode.mode1);
+                    string strURL = AppGlobals.officeGlobals.GetSearchURL(appID.DataID, OfficeGlobals.SearchURLMode.Open);
 
                     try
                     {                        
                         // Errors from the built-in explorer are logged here without a message box,
                         // so the outer handler never sees them.
-                        AppGlobals.officeGlobals.CTXConnection(strURL, DialogAction.CreateDialogAsync, appID, new List<String>(), false, true, null, true);
+                        AppGlobals.officeGlobals.CTXConnection(strURL, DialogAction.SearchOpen, appID, new List<String>(), false, true, null, true);
                     }
                     catch(System.Exception ex)
                     {
-                        AppGlobals.officeGlobals.Logger("Error OpenSearchExplorer CTX Connection " + ex.Message, ex.StackTrace, "OutlookRibbon.OpenSearchExplorer", true, true, false, ErrorType.Error);
+                        AppGlobals.officeGlobals.Logger("Error OpenSearchExplorer CTX Connection " + ex.Message, ex.StackTrace, "OutlookRibbon.OpenSearchExplorer", true, true, false, ErrorType.CriticalError);
                     }
                 }
                 else
@@ -257,7 +257,7 @@ namespace ZenveVan
                         {
                             if (proc != null)
                             {
-                                AppGlobals.officeGlobals.Logger(proc.ExitCode.ToStringOrNullToDefault(""), "", "OutlookRibbon.OpenSearchExplorer", false, false, false, ErrorType.Error);
+                                AppGlobals.officeGlobals.Logger(proc.ExitCode.ToStringOrNullToDefault(""), "", "OutlookRibbon.OpenSearchExplorer", false, false, false, ErrorType.CriticalError);
                             }
                         }
                         catch { }
@@ -267,7 +267,7 @@ namespace ZenveVan
             catch (System.Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(String.Concat("Error Opening Search Explorer : ", ex.Message));
-                AppGlobals.officeGlobals.Logger("Error OpenSearchExplorer " + ex.Message, ex.StackTrace, "OutlookRibbon.OpenSearchExplorer", false, false, true, ErrorType.Error);
+                AppGlobals.officeGlobals.Logger("Error OpenSearchExplorer " + ex.Message, ex.StackTrace, "OutlookRibbon.OpenSearchExplorer", false, false, true, ErrorType.CriticalError);
             }
         }
 
@@ -291,19 +291,19 @@ namespace ZenveVan
                     else
                     {
                         System.Windows.Forms.MessageBox.Show("RibbonButton Tag is 0");
-                        AppGlobals.officeGlobals.Logger("RibbonButton Tag is 0", "", "OutlookRibbon.btnSearchSingle_Click", true, false, true, ErrorType.Error);
+                        AppGlobals.officeGlobals.Logger("RibbonButton Tag is 0", "", "OutlookRibbon.btnSearchSingle_Click", true, false, true, ErrorType.CriticalError);
                     }
                 }
                 else
                 {
                     System.Windows.Forms.MessageBox.Show("RibbonButton Tag is NULL");
-                    AppGlobals.officeGlobals.Logger("RibbonButton Tag is NULL", "", "OutlookRibbon.btnSearchSingle_Click", true, false, true, ErrorType.Error);
+                    AppGlobals.officeGlobals.Logger("RibbonButton Tag is NULL", "", "OutlookRibbon.btnSearchSingle_Click", true, false, true, ErrorType.CriticalError);
                 }
             }
             catch (System.Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(String.Concat("Error Opening Search : ", ex.Message));
-                AppGlobals.officeGlobals.Logger("Error Opening Search : " + ex.Message, ex.StackTrace, "OutlookRibbon.btnSearchSingle_Click", true, false, true, ErrorType.Error);
+                AppGlobals.officeGlobals.Logger("Error Opening Search : " + ex.Message, ex.StackTrace, "OutlookRibbon.btnSearchSingle_Click", true, false, true, ErrorType.CriticalError);
             }
         }
 
@@ -324,7 +324,7 @@ namespace ZenveVan
             }
             catch (System.Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("File single click : " + ex.Message, ex.StackTrace, "OutRibbon.btnFileSingle_Click", false, true, false, ErrorType.Error);
+                AppGlobals.officeGlobals.Logger("File single click : " + ex.Message, ex.StackTrace, "OutRibbon.btnFileSingle_Click", false, true, false, ErrorType.CriticalError);
             }
         }
 
@@ -340,7 +340,7 @@ namespace ZenveVan
             }
             catch (System.Exception ex)
             {
-                AppGlobals.officeGlobals.Logger(ex.Message, ex.StackTrace, "OutlookRibbon.btnlogin_Click", false, true, false, ErrorType.Error);
+                AppGlobals.officeGlobals.Logger(ex.Message, ex.StackTrace, "OutlookRibbon.btnlogin_Click", false, true, false, ErrorType.CriticalError);
             }
         }
 

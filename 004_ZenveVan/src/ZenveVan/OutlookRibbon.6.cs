@@ -48,7 +48,7 @@ namespace ZenveVan
                 }
                 catch (Exception ex)
                 {
-                    AppGlobals.officeGlobals.Logger("Error RefreshLists " + ex.Message, ex.StackTrace, "OutlookRibbon.RefreshLists", false, false, true, OfficeGlobals.ErrorType.Error);
+                    AppGlobals.officeGlobals.Logger("Error RefreshLists " + ex.Message, ex.StackTrace, "OutlookRibbon.RefreshLists", false, false, true, OfficeGlobals.ErrorType.CriticalError);
                 }
             });
 
@@ -67,7 +67,7 @@ namespace ZenveVan
             }
             catch (Exception ex)
             {
-                AppGlobals.officeGlobals.Logger(ex.Message, ex.StackTrace, "OutlookRibbon.btnConnection_Click", false, true, false, OfficeGlobals.ErrorType.Error);
+                AppGlobals.officeGlobals.Logger(ex.Message, ex.StackTrace, "OutlookRibbon.btnConnection_Click", false, true, false, OfficeGlobals.ErrorType.CriticalError);
             }
         }
 
@@ -109,7 +109,7 @@ namespace ZenveVan
             }
             catch (Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("List Error : " + ex.Message, ex.StackTrace, "OutlookRibbon.ddlLinks_Click", true, true, false, OfficeGlobals.ErrorType.Error);
+                AppGlobals.officeGlobals.Logger("List Error : " + ex.Message, ex.StackTrace, "OutlookRibbon.ddlLinks_Click", true, true, false, OfficeGlobals.ErrorType.CriticalError);
             }
         }
 
@@ -137,7 +137,7 @@ namespace ZenveVan
             }
             catch (Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("OpenTreeView Error " + ex.Message, ex.StackTrace, "OutlookRibbon.OpenTreeView", true, true, false, OfficeGlobals.ErrorType.Error);
+                AppGlobals.officeGlobals.Logger("OpenTreeView Error " + ex.Message, ex.StackTrace, "OutlookRibbon.OpenTreeView", true, true, false, OfficeGlobals.ErrorType.CriticalError);
             }
         }
 
@@ -155,7 +155,7 @@ namespace ZenveVan
             }
             catch (Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("Error closing all tree panes: " + ex.Message, ex.StackTrace, "OutlookRibbon.CloseAllTreeViewPanels", false, false, false, OfficeGlobals.ErrorType.Error);
+                AppGlobals.officeGlobals.Logger("Error closing all tree panes: " + ex.Message, ex.StackTrace, "OutlookRibbon.CloseAllTreeViewPanels", false, false, false, OfficeGlobals.ErrorType.CriticalError);
             }
         }
 

@@ -352,45 +352,6 @@ namespace ZenveVan
         }
 
         /// <summary>
-        /// Ribbon Setup
-        /// </summary>
-        private void RibbonSetup()
-        {
-            try
-            {
-
-                // Holding thisLockAll keeps a full load from running alongside any other code that
-                // takes the same lock.
-                lock (thisLockAll)
-                {
-                    FullRibbonLoad();
-                }
-            }
-            catch (Exception ex)
-            {
-                // Errors are logged and swallowed, so a failed load leaves the ribbon partly built
-                // instead of crashing Outlook.
-                AppGlobals.officeGlobals.Logger("Error RibbonSetup " + ex.Message, ex.StackTrace, "OutlookRibbon.RibbonSetup", false, false, true, OfficeGlobals.ErrorType.Error);
-            }
-        }
-
-        /// <summary>
-        /// Refresh the lists
-        /// </summary>
-        private void RefreshLists()
-        {
-            try
-            {
-                //Load the lists
-                LoadLists(false);
-            }
-            catch (Exception ex)
-            {
-                AppGlobals.officeGlobals.Logger("Error RefreshLists " + ex.Message, ex.StackTrace, "OutlookRibbon.RefreshLists", false, false, true, OfficeGlobals.ErrorType.Error);
-            }
-        }
-
-        /// <summary>
         /// Execute Documents
         /// </summary>
         /// <param name="supportingDoc"></param>
@@ -416,7 +377,7 @@ namespace ZenveVan
                     {
                         // Each lambda captures supportingDoc itself, so a click uses the URL held
                         // at click time, not the Tag copy.
-                        AppGlobals.officeGlobals.CTXConnection(supportingDoc.QuestionnaireURL, DialogAction.None, null, new List<string>(), false, true, null, false);
+                        AppGlobals.officeGlobals.CTXConnection(supportingDoc.QuestionnaireURL, DialogAction.Default, null, new List<string>(), false, true, null, false);
                     };
                 }
 
@@ -446,7 +407,7 @@ namespace ZenveVan
                     btnTabViewQ.Items.Add(rbPreview);
                     rbPreview.Click += (o, e) =>
                     {
-                        AppGlobals.officeGlobals.CTXConnection(supportingDoc.OfficePreviewURL, DialogAction.None, null, new List<string>(), false, true, null, false);
+                        AppGlobals.officeGlobals.CTXConnection(supportingDoc.OfficePreviewURL, DialogAction.Default, null, new List<string>(), false, true, null, false);
                     };
                 }
             }

@@ -18,7 +18,7 @@ namespace ZenveVan
 
         private const int MaxRibbonString = 1024;
 
-        public Object DataRoomList;
+        public List<SydeNia.GalteniaCTXDataService.DataRoomInformation2> DataRoomList;
         public DateTime LastListLoad;
 
         internal RibbonTab tabMail;
@@ -29,6 +29,27 @@ namespace ZenveVan
         internal RibbonDropDown ddlCompany;
         internal RibbonGroup grpLogin;
         internal RibbonGroup grpNotEnabled;
+        internal RibbonButton btnSearchSingle;
+        internal RibbonGallery ddlSearches;
+        internal RibbonMenu mnuLists;
+        internal RibbonButton btnFileSingle;
+        internal RibbonGallery ddlSubmit;
+        internal RibbonMenu mnuLinks;
+        internal RibbonButton btnHomeBrowse;
+        internal RibbonGallery ddlHomeBrowse;
+        internal RibbonButton btnLogin;
+        internal RibbonButton btnConnection;
+        internal RibbonButton btnTabSingleSearch;
+        internal RibbonGallery ddlTabSearch;
+        internal RibbonMenu mnuListsTabs;
+        internal RibbonButton btnTabSingleSubmit;
+        internal RibbonGallery ddlSubmitGaltenia;
+        internal RibbonMenu mnuLinksTab;
+        internal RibbonButton btnTabBrowse;
+        internal RibbonGallery ddlTabBrowse;
+        internal RibbonButton btnOptions;
+        internal RibbonButton btnRefresh;
+        internal RibbonSplitButton btnTabViewQ;
 
         public void ForceRefresh(object sender, EventArgs args)
         {
@@ -113,7 +134,7 @@ namespace ZenveVan
             }
             catch(Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("Error LoadEmpyDisplayValues " + ex.Message, ex.StackTrace, "OutlookRibbon.LoadEmpyDisplayValues", false, false, true, OfficeGlobals.ErrorType.Error);
+                AppGlobals.officeGlobals.Logger("Error LoadEmpyDisplayValues " + ex.Message, ex.StackTrace, "OutlookRibbon.LoadEmpyDisplayValues", false, false, true, OfficeGlobals.ErrorType.CriticalError);
             }
         }
 
@@ -190,7 +211,7 @@ namespace ZenveVan
             }
             catch (Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("Error LoaddisplayValues " + ex.Message, ex.StackTrace, "OutlookRibbon.LoadDisplayValues", false, false, true, OfficeGlobals.ErrorType.Error);
+                AppGlobals.officeGlobals.Logger("Error LoaddisplayValues " + ex.Message, ex.StackTrace, "OutlookRibbon.LoadDisplayValues", false, false, true, OfficeGlobals.ErrorType.CriticalError);
             }
         }
 
@@ -218,7 +239,7 @@ namespace ZenveVan
             }
             catch (Exception ex)
             {
-            	AppGlobals.officeGlobals.Logger("Error ribbon " +ex.Message, ex.StackTrace, "OutlookRibbon.StartupMethod", false, false, true, OfficeGlobals.ErrorType.Error);
+            	AppGlobals.officeGlobals.Logger("Error ribbon " +ex.Message, ex.StackTrace, "OutlookRibbon.StartupMethod", false, false, true, OfficeGlobals.ErrorType.CriticalError);
             }
         }
 
@@ -287,7 +308,7 @@ namespace ZenveVan
                     }
                     catch (Exception e)
                     {
-                        AppGlobals.officeGlobals.Logger("Error RibbonSetup " + e.Message, e.StackTrace, "OutlookRibbon.RibbonSetup", false, false, true, OfficeGlobals.ErrorType.Error);
+                        AppGlobals.officeGlobals.Logger("Error RibbonSetup " + e.Message, e.StackTrace, "OutlookRibbon.RibbonSetup", false, false, true, OfficeGlobals.ErrorType.CriticalError);
                     }
 
                 }).Start();
@@ -313,7 +334,7 @@ namespace ZenveVan
                 AppGlobals.officeGlobals.SetVisible(grpNotEnabled, true);
 
             } catch (Exception e) {
-                AppGlobals.officeGlobals.Logger(e.Message, e.StackTrace, "OutlookRibbon.AbortLoadNoAccess", false, true, false, OfficeGlobals.ErrorType.Error);
+                AppGlobals.officeGlobals.Logger(e.Message, e.StackTrace, "OutlookRibbon.AbortLoadNoAccess", false, true, false, OfficeGlobals.ErrorType.CriticalError);
             }
 
         }

@@ -32,7 +32,7 @@ namespace ZenveVan
                 {
                     TreeView ourTreeView = new TreeView(AppGlobals.officeGlobals, dataRoomInfo, Globals.Ribbons.OutlookRibbon.DataRoomList)
                     {
-                        Action = DialogAction.Browse,
+                        Action = DialogAction.TreeView,
                         IsAuthor = AppGlobals.officeGlobals.IsAuthor,
                         DocumentOpen = AppGlobals.officeGlobals.IsDocumentOpen()
                     };
@@ -101,7 +101,7 @@ namespace ZenveVan
                 {
                     TreeView2 ourTreeView = new TreeView2(AppGlobals.officeGlobals, dataRoomInfo, Globals.Ribbons.OutlookRibbon.DataRoomList)
                     {
-                        Action = DialogAction.Browse,
+                        Action = DialogAction.TreeView,
                         IsAuthor = AppGlobals.officeGlobals.IsAuthor,
                         DocumentOpen = AppGlobals.officeGlobals.IsDocumentOpen()
                     };
@@ -157,7 +157,7 @@ namespace ZenveVan
             }
             catch (Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("Error Closing Task Panes:" + ex.Message, ex.StackTrace, "TaskPaneController.CloseTaskPane", false, false, false, OfficeGlobals.ErrorType.Error);
+                AppGlobals.officeGlobals.Logger("Error Closing Task Panes:" + ex.Message, ex.StackTrace, "TaskPaneController.CloseTaskPane", false, false, false, OfficeGlobals.ErrorType.CriticalError);
             }
         }
     }
