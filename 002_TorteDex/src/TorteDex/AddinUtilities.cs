@@ -1,6 +1,6 @@
 using Microsoft.VisualStudio.Tools.Applications.Runtime;
 using EO.WebBrowser;
-using DownloadCompletedEventArgs = EO.WebBrowser.DownloadCompletedEventArgs;
+using GalteniaCTXDataService = SydeNia.GalteniaCTXDataService;
 using SydeNia;
 using System;
 using System.Collections.Generic;
@@ -36,7 +36,7 @@ namespace TorteDex
             // URL throws.
             if (URL.ToLower().StartsWith(AppGlobals.officeGlobals.GalteniaCTX_WebRoot.ToLower() + "/editclaimtabbed.aspx"))
             {
-                AppGlobals.officeGlobals.CTXConnection(URL, DialogAction.None, null, new List<string>(), false,true);
+                AppGlobals.officeGlobals.CTXConnection(URL, DialogAction.Default, null, new List<string>(), false,true);
             }
             else
             {
@@ -66,7 +66,7 @@ namespace TorteDex
 
             string ErrorString = "";
 
-            if (!AppGlobals.officeGlobals.OpenDocument(docInfo, ref ErrorString, true))
+            if (!AppGlobals.officeGlobals.OpenDocument(docInfo, out ErrorString, true))
             {
                 throw new Exception("OpenDocument Error " + ErrorString);
             }

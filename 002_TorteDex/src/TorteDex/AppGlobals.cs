@@ -44,7 +44,7 @@ namespace TorteDex
             }
             catch (Exception ex)
             {
-                officeGlobals.Logger("Error LoadDraftingNote " + ex.Message, ex.StackTrace, "wordRibbon.LoadDraftingNote", false, false, true, OfficeGlobals.ErrorType.Error);
+                officeGlobals.Logger("Error LoadDraftingNote " + ex.Message, ex.StackTrace, "wordRibbon.LoadDraftingNote", false, false, true, OfficeGlobals.ErrorType.CriticalError);
             }
         }
 
@@ -56,7 +56,7 @@ namespace TorteDex
             // loads do not stack panes.
             if (!TaskPaneController.TaskPaneOpen(thisAddin.Application.ActiveDocument))
             {
-                var draftingNote = officeGlobals.GetDraftingNote(ewsid, ref sdis);
+                var draftingNote = officeGlobals.GetDraftingNote(ewsid, out sdis);
                 // A note made only of empty paragraph tags counts as no content; the ribbon button
                 // is hidden only when that holds and no supporting documents came back.
                 if (!string.IsNullOrWhiteSpace(draftingNote.Replace("<p>", "").Replace("</p>", "")) || sdis.Length > 0)
@@ -70,7 +70,7 @@ namespace TorteDex
                     }
                     catch (Exception ex)
                     {
-                        officeGlobals.Logger("Error OpenTaskPane : " + ex.Message, ex.StackTrace, "AppGlobals.CheckDraftingNote", false, true, false, OfficeGlobals.ErrorType.Error);
+                        officeGlobals.Logger("Error OpenTaskPane : " + ex.Message, ex.StackTrace, "AppGlobals.CheckDraftingNote", false, true, false, OfficeGlobals.ErrorType.CriticalError);
                     }
                 }
                 else

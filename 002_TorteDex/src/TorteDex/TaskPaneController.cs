@@ -120,7 +120,7 @@ namespace TorteDex
                 if (oTaskPane == null)
                 {
                     TreeView draftingNoteCtrl = new TreeView(AppGlobals.officeGlobals, dataRoomInfo, Globals.Ribbons.wordRibbon.DataRoomList);
-                    draftingNoteCtrl.Action = DialogAction.Browse;
+                    draftingNoteCtrl.Action = DialogAction.TreeView;
                     draftingNoteCtrl.IsAuthor = AppGlobals.officeGlobals.IsAuthor;
                     draftingNoteCtrl.DocumentOpen = AppGlobals.officeGlobals.IsDocumentOpen();
                     draftingNoteCtrl.OpenDocumentEvent += new OpenDocumentEventHandler(AppGlobals.officeGlobals.ConnectionControl_OpenDocumentEvent);
@@ -207,7 +207,7 @@ namespace TorteDex
                 if (oTaskPane == null)
                 {
                     TreeView2 draftingNoteCtrl = new TreeView2(AppGlobals.officeGlobals, dataRoomInfo, Globals.Ribbons.wordRibbon.DataRoomList);
-                    draftingNoteCtrl.Action = DialogAction.Browse;
+                    draftingNoteCtrl.Action = DialogAction.TreeView;
                     draftingNoteCtrl.IsAuthor = AppGlobals.officeGlobals.IsAuthor;
                     draftingNoteCtrl.DocumentOpen = AppGlobals.officeGlobals.IsDocumentOpen();
                     draftingNoteCtrl.OpenDocumentEvent += new OpenDocumentEventHandler(AppGlobals.officeGlobals.ConnectionControl_OpenDocumentEvent);
@@ -292,7 +292,7 @@ namespace TorteDex
                 {
                     if (!oTaskPane.Visible)
                     {
-                        CloseTaskPane(draftingNoteCtrl.AttachedDocument);
+                        CloseTaskPane((Word.Document)draftingNoteCtrl.AttachedDocument);
                     }
                 };
             
@@ -322,7 +322,7 @@ namespace TorteDex
             int EWSID = Convert.ToInt32(AppGlobals.officeGlobals.ExtractProperties("EWSID", Globals.ThisAddIn.Application.ActiveDocument));
             string download = AppGlobals.officeGlobals.OpenDocumentProfile(EWSID);
 
-            AppGlobals.officeGlobals.CTXConnection(download, DialogAction.Open); 
+            AppGlobals.officeGlobals.CTXConnection(download, DialogAction.Profile, null, new List<string>()); 
         }
 
         static void draftingNoteCtrl_CloseNoteEvent(object sender, DraftingNote.CloseNoteEventArgs e)

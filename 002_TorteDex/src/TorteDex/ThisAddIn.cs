@@ -2,7 +2,6 @@ using System;
 using Microsoft.Office.Interop.Word;
 using Microsoft.Office.Tools.Word;
 using Microsoft.Office.Core;
-using TorteDex.HtmlEditor.Source;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using Microsoft.VisualStudio.Tools.Applications.Runtime;
@@ -12,7 +11,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Diagnostics;
 using System.Web;
-using Microsoft.Office.Tools.Internal;
 using System.Threading;
 using Application = Microsoft.Office.Interop.Word.Application;
 using Document = Microsoft.Office.Interop.Word.Document;
@@ -84,7 +82,7 @@ namespace TorteDex
 
         private void ThisAddIn_Startup(object sender, System.EventArgs e) 
         {
-            global::TorteDex.AppGlobals.officeGlobals.Logger("ThisAddin_Startup", "", "ThisAddin.ThisAddin_Startup",false,false,false,global::SydeNia.OfficeGlobals.ErrorType.Error);
+            global::TorteDex.AppGlobals.officeGlobals.Logger("ThisAddin_Startup", "", "ThisAddin.ThisAddin_Startup",false,false,false,global::SydeNia.OfficeGlobals.ErrorType.CriticalError);
 
             
             try
@@ -132,7 +130,7 @@ namespace TorteDex
                 #endregion
 
 
-                AppGlobals.officeGlobals.Logger("HasLoadedWindows in Startup", "", "ThisAddin.ThisAddin_Startup", false, false, false, global::SydeNia.OfficeGlobals.ErrorType.Error);
+                AppGlobals.officeGlobals.Logger("HasLoadedWindows in Startup", "", "ThisAddin.ThisAddin_Startup", false, false, false, global::SydeNia.OfficeGlobals.ErrorType.CriticalError);
                 // Application.ActiveDocument throws when no document is open. That exception lands
                 // in the outer catch, which loads the ribbon in no-document mode and skips the
                 // queued drafting notes.
@@ -170,7 +168,7 @@ namespace TorteDex
                 }
                 catch (Exception er)
                 {
-                    AppGlobals.officeGlobals.Logger("ThisAddin_Startup : " + er.Message, er.StackTrace, "ThisAddin.ThisAddIn_Startup", false, false, true,global::SydeNia.OfficeGlobals.ErrorType.Error);
+                    AppGlobals.officeGlobals.Logger("ThisAddin_Startup : " + er.Message, er.StackTrace, "ThisAddin.ThisAddIn_Startup", false, false, true,global::SydeNia.OfficeGlobals.ErrorType.CriticalError);
                 }
                 #endregion
             }
@@ -183,7 +181,7 @@ namespace TorteDex
         /// </summary>
         private static void StartUpProcedure(bool noDocMode = false)
         {
-            AppGlobals.officeGlobals.Logger("StartUpProcedure", "", "ThisAddin.StartUpProcedure", false, false, false, global::SydeNia.OfficeGlobals.ErrorType.Error);
+            AppGlobals.officeGlobals.Logger("StartUpProcedure", "", "ThisAddin.StartUpProcedure", false, false, false, global::SydeNia.OfficeGlobals.ErrorType.CriticalError);
             try
             {
                 
@@ -199,7 +197,7 @@ namespace TorteDex
             }
             catch (Exception er)
             {
-                AppGlobals.officeGlobals.Logger("StartupProcedure : " + er.Message, er.StackTrace, "ThisAddin.StartUpProcedure", false, false, true, global::SydeNia.OfficeGlobals.ErrorType.Error);
+                AppGlobals.officeGlobals.Logger("StartupProcedure : " + er.Message, er.StackTrace, "ThisAddin.StartUpProcedure", false, false, true, global::SydeNia.OfficeGlobals.ErrorType.CriticalError);
             }
         }
 
@@ -404,7 +402,7 @@ namespace TorteDex
 
         private void ThisAddIn_NewDocument(Microsoft.Office.Interop.Word.Document Doc)
         {
-            AppGlobals.officeGlobals.Logger("NewDocument", "", "ThisAddIn_NewDocument", false, false, false, global::SydeNia.OfficeGlobals.ErrorType.Error);
+            AppGlobals.officeGlobals.Logger("NewDocument", "", "ThisAddIn_NewDocument", false, false, false, global::SydeNia.OfficeGlobals.ErrorType.CriticalError);
             try
             {
                 // A new document has no saved IDs, so windows are loaded with empty IDs and any
@@ -422,7 +420,7 @@ namespace TorteDex
 
         public void ThisAddIn_WindowActivate(Microsoft.Office.Interop.Word.Document Doc, Microsoft.Office.Interop.Word.Window Wn)
         {
-            AppGlobals.officeGlobals.Logger("WindowActivate : " + AllowActivateWindow.ToString(), "", "ThisAddIn.ThisAddIn_WindowActivate", false, false, false,global::SydeNia.OfficeGlobals.ErrorType.Error);
+            AppGlobals.officeGlobals.Logger("WindowActivate : " + AllowActivateWindow.ToString(), "", "ThisAddIn.ThisAddIn_WindowActivate", false, false, false,global::SydeNia.OfficeGlobals.ErrorType.CriticalError);
             // When the static flag is false, activation events do nothing at all, not even the
             // property reads.
             if (!AllowActivateWindow)
@@ -432,7 +430,7 @@ namespace TorteDex
             try
             {
                 String DocIDSetting = AppGlobals.officeGlobals.ExtractProperties("EWSID", Doc);
-                AppGlobals.officeGlobals.Logger("WindowsActivate DocIDSetting : " + DocIDSetting.ToStringOrNullToDefault(), "", "ThisAddIn.ThisAddIn_WindowActivate", false, false, false, global::SydeNia.OfficeGlobals.ErrorType.Error);
+                AppGlobals.officeGlobals.Logger("WindowsActivate DocIDSetting : " + DocIDSetting.ToStringOrNullToDefault(), "", "ThisAddIn.ThisAddIn_WindowActivate", false, false, false, global::SydeNia.OfficeGlobals.ErrorType.CriticalError);
 
                 string extractedAdmincoGuid = AppGlobals.officeGlobals.ExtractProperties("AdminCoGUID", Doc);
 
@@ -466,7 +464,7 @@ namespace TorteDex
             }
             catch (Exception er)
             {
-                AppGlobals.officeGlobals.Logger("Error Loading:" + er.Message, er.StackTrace, "ThisAddin_WindowsActivate", false, false, false, global::SydeNia.OfficeGlobals.ErrorType.Error);
+                AppGlobals.officeGlobals.Logger("Error Loading:" + er.Message, er.StackTrace, "ThisAddin_WindowsActivate", false, false, false, global::SydeNia.OfficeGlobals.ErrorType.CriticalError);
             }
         }
 
@@ -496,7 +494,7 @@ namespace TorteDex
                         bool containsAutoSignFields = AppGlobals.officeGlobals.ExtractProperties("HasAutoSign", Doc).ToBooleanOrNullToDefault();
                         try{
                             string DocIDSettingExtract = AppGlobals.officeGlobals.ExtractProperties("EWSID", Doc);
-                            AppGlobals.officeGlobals.Logger("LoadingDocumentWindows EWSID "+DocIDSettingExtract.ToStringOrNullToDefault(), "", "ThisAddIn.LoadDocumentWindows",false,false,false,global::SydeNia.OfficeGlobals.ErrorType.Error);
+                            AppGlobals.officeGlobals.Logger("LoadingDocumentWindows EWSID "+DocIDSettingExtract.ToStringOrNullToDefault(), "", "ThisAddIn.LoadDocumentWindows",false,false,false,global::SydeNia.OfficeGlobals.ErrorType.CriticalError);
                             // A document ID passed in by the caller takes priority. The document's
                             // own EWSID property is used only when the caller passed null, empty
                             // or whitespace, as ThisAddIn_NewDocument does.

@@ -1,7 +1,7 @@
 using Microsoft.Office.Interop.Word;
 using Microsoft.Office.Tools.Ribbon;
 using TorteDex;
-using TorteDex.AppGlobals;
+using static TorteDex.AppGlobals;
 using TorteDex.DefinitionForms;
 using SydeNia;
 using System;
@@ -15,7 +15,7 @@ namespace TorteDex
         private void btnEditSignature_Click(object sender, RibbonControlEventArgs e)
         {
             // The signature page opens non-modally and no result is read back.
-            var sURL = string.Format("{0}/usersignature.aspx?companyid={1}", officeGlobals.GalteniaCTX_WebRoot,                officeGlobals.GalteniaCTX_DefaultCompanyID); officeGlobals.CTXConnection(sURL, DialogAction.UserSignature, Globals.ThisAddIn.Application, new List<string>(), receiveResult: false, nonModal: true); }
+            var sURL = string.Format("{0}/usersignature.aspx?companyid={1}", officeGlobals.GalteniaCTX_WebRoot,                officeGlobals.GalteniaCTX_DefaultCompanyID); officeGlobals.CTXConnection(sURL, DialogAction.Signature, Globals.ThisAddIn.Application, new List<string>(), showAsDialog: false); }
         private void btnEditDefinitions_Click(object sender, RibbonControlEventArgs e)
         {
             Paragraph pDef = null;

@@ -431,7 +431,7 @@ namespace TorteDex
         /// </summary>
         private void ViewFieldItem_Click(object sender, EventArgs e)
         {
-            PrileNex.FieldMenuItem item = (sender as PrileNex.FieldMenuItem);
+            FieldMenuItem item = (sender as FieldMenuItem);
             FindFirstControl(item.InsertTag, true);
         }
 
@@ -440,8 +440,8 @@ namespace TorteDex
         /// </summary>
         private void formatItem_Click(object sender, EventArgs e)
         {
-            PrileNex.FieldMenuItem formatItem = sender as PrileNex.FieldMenuItem;
-            PrileNex.WebStyleLinkLabel weblink = new PrileNex.WebStyleLinkLabel();
+            FieldMenuItem formatItem = sender as FieldMenuItem;
+            WebStyleLinkLabel weblink = new WebStyleLinkLabel();
             weblink.CommandArgument = formatItem.CommandArgument;
             weblink.Text = QuestionnaireFieldCodes.GetFieldName(formatItem.CommandArgument);
 
@@ -469,7 +469,7 @@ namespace TorteDex
                 {
                     string fieldvalue = TBGlobal.GalteniaCode(cc);
                     fieldvalue = QuestionnaireFieldCodes.ResetValue(fieldvalue);
-                    if (GetXMLVersionOfFieldName(fieldvalue) == ((PrileNex.FieldMenuItem)sender).InsertTag)
+                    if (GetXMLVersionOfFieldName(fieldvalue) == ((FieldMenuItem)sender).InsertTag)
                     {
                         if (firstCC == null) firstCC = cc;
                         if (cc.Range.Start > activedoc.Application.Selection.End)
@@ -500,8 +500,8 @@ namespace TorteDex
 
         private void editItem_Click(object sender, EventArgs e)
         {
-            string pageURL = AppGlobals.officeGlobals.GetLoadPage("xmleditor.aspx", new Dictionary<string,string>() {{ "ApplicationID", ApplicationID.ToString() },{"type","input"},{"editfield",((PrileNex.FieldMenuItem)sender).InsertTag},{"saveonfieldcomplete","true"}});
-            AppGlobals.officeGlobals.CTXConnection(pageURL, SydeNia.DialogAction.xmleditor, null, new List<string>(){"xmleditor"},true,true,null,false);
+            string pageURL = AppGlobals.officeGlobals.GetLoadPage("xmleditor.aspx", new Dictionary<string,string>() {{ "ApplicationID", ApplicationID.ToString() },{"type","input"},{"editfield",((FieldMenuItem)sender).InsertTag},{"saveonfieldcomplete","true"}});
+            AppGlobals.officeGlobals.CTXConnection(pageURL, SydeNia.DialogAction.FormsEditor, null, new List<string>(){"xmleditor"},true,true,null,false);
             RefreshFields();
         }
 
@@ -529,7 +529,7 @@ namespace TorteDex
             object missing = WdCollapseDirection.wdCollapseEnd;
             string DateNumber = DateTime.Now.ToString("ddMMyyyyHHmmss");
 
-            PrileNex.FieldMenuItem item = sender as PrileNex.FieldMenuItem;
+            FieldMenuItem item = sender as FieldMenuItem;
 
             string FieldParty = item.Party;
             string FieldLabelText = item.CommandName;
@@ -585,14 +585,14 @@ namespace TorteDex
                 range = oSelection.Range;
                 List<string> LsettingDatabaseValue = new List<string>();
                 LsettingDatabaseValue.Add(firstItemKey);
-                TBGlobal.AddChoiceDependentCustomXML(activedoc, fieldName, ParentSectionGUID, FieldDatabaseValue, LsettingDatabaseValue);
+                TBGlobal.AddChoiceDependentCustomXML(activedoc, fieldName, ParentSectionGUID, FieldDatabaseValue, LsettingDatabaseValue, false, false);
             }
         }
 
         private void RightMenuClick(object sender, EventArgs e)
         {
-            PrileNex.FieldMenuItem item = sender as PrileNex.FieldMenuItem;
-            PrileNex.WebStyleLinkLabel weblink = new PrileNex.WebStyleLinkLabel();
+            FieldMenuItem item = sender as FieldMenuItem;
+            WebStyleLinkLabel weblink = new WebStyleLinkLabel();
             weblink.CommandArgument = item.CommandArgument;
             weblink.Text = QuestionnaireFieldCodes.GetFieldName(item.CommandArgument);
             weblink.InsertTag = item.InsertTag;
@@ -776,7 +776,7 @@ namespace TorteDex
                         { "type","input" },
                         { "editfield", fieldInfo.DatabaseValue},
                         { "saveonfieldcomplete", "true" }});
-                AppGlobals.officeGlobals.CTXConnection(pageURL, DialogAction.xmleditor, null,
+                AppGlobals.officeGlobals.CTXConnection(pageURL, DialogAction.FormsEditor, null,
                     new List<string>() { "xmleditor" }, true, true, null, false);
                 RefreshFields();
             }
@@ -978,7 +978,7 @@ namespace TorteDex
                 LsettingDatabaseValue.Add(firstItemKey);
                 if (addDefaultCustomXML)
                 {
-                    TBGlobal.AddChoiceDependentCustomXML(activedoc, fieldName,ParentSectionGUID, e.FieldInformation.DatabaseValue, LsettingDatabaseValue);
+                    TBGlobal.AddChoiceDependentCustomXML(activedoc, fieldName,ParentSectionGUID, e.FieldInformation.DatabaseValue, LsettingDatabaseValue, false, false);
                 }
             }
         }
@@ -1499,7 +1499,7 @@ namespace TorteDex
                 }
 
                 Microsoft.Office.Tools.Word.ContentControl newContentControl = null;
-                var weblink = sender as PrileNex.WebStyleLinkLabel;
+                var weblink = sender as WebStyleLinkLabel;
                 if (weblink.OpenChild)
                 {
                     frmFieldChooser ChildForm = new frmFieldChooser();
@@ -1549,24 +1549,24 @@ namespace TorteDex
                     // choice-dependent fields and repeater sections. Example: GUID "p1" and tag
                     // "Rows" give "p1;Rows".
                     if (!string.IsNullOrWhiteSpace(weblink.ParentSectionGUID)
-                         && weblink.Type != PrileNex.FieldType.ChoiceDependentField
-                         && weblink.Type != PrileNex.FieldType.RepeaterSection)
+                         && weblink.Type != FieldType.ChoiceDependentField
+                         && weblink.Type != FieldType.RepeaterSection)
                     {
                         fieldName = weblink.ParentSectionGUID + ";" + fieldName;
                     }
                     //Number field format
-                    if (weblink.Type == PrileNex.FieldType.NumberWordsField)
+                    if (weblink.Type == FieldType.NumberWordsField)
                     {
                         fieldName += "[!WORD!]";
                     }
-                    if (weblink.Type == PrileNex.FieldType.NumberDigitsField)
+                    if (weblink.Type == FieldType.NumberDigitsField)
                     {
                         fieldName += "[!DIGITS!]";
                     }
 
                     // Title case adds no code, so only the type code is appended unless Sentence
                     // or Lower is chosen.
-                    if (weblink.Type == PrileNex.FieldType.SimpleNumber)
+                    if (weblink.Type == FieldType.SimpleNumber)
                     {
                         NumberFieldType type = NumberFieldType.Digits;
                         NumberFieldCase ncase = NumberFieldCase.Title;
@@ -1626,7 +1626,7 @@ namespace TorteDex
                     var AfterLastItemText = "";
                     var FieldVisability = true;
                     var ChoiceValues = new Dictionary<string, string>();
-                    if (weblink.Type == PrileNex.FieldType.SimpleChoice)
+                    if (weblink.Type == FieldType.SimpleChoice)
                     {
                         bool SkipThisItem = false;
                         bool IsCheckboxChoice = FieldIsCheckboxChoice(weblink.InsertTag);
@@ -1657,7 +1657,7 @@ namespace TorteDex
                         }
                     }
 
-                    if (weblink.Type == PrileNex.FieldType.NumberDependentText)
+                    if (weblink.Type == FieldType.NumberDependentText)
                     {
                         using (frmNumberDependentType frm = new frmNumberDependentType())
                         {
@@ -1680,12 +1680,12 @@ namespace TorteDex
                             }
                         }
                     }
-                    else if (weblink.Type == PrileNex.FieldType.RepeaterTotal)
+                    else if (weblink.Type == FieldType.RepeaterTotal)
                     {
                         //Add total tag
                         newContentControl = frmAddField.SelectionInsertField("Galtenia_" + fieldName + "_RCount", "Repeater Count", wordApplication, true, clickedFieldName); // fieldname
                     }
-                    else if (weblink.Type == PrileNex.FieldType.RepeaterSUM)
+                    else if (weblink.Type == FieldType.RepeaterSUM)
                     {
                         // Unlike the count label, the sum label always gets " - Sum", after the
                         // same 25-character cut.
@@ -1697,7 +1697,7 @@ namespace TorteDex
                         FieldText = FieldText + " - Sum";
                         newContentControl = frmAddField.SelectionInsertField("Galtenia_" + fieldName + "_RSUM", FieldText, wordApplication, true, clickedFieldName); // fieldname
                     }
-                    else if (weblink.Type == PrileNex.FieldType.ChoiceTotal)
+                    else if (weblink.Type == FieldType.ChoiceTotal)
                     {
                         // Only labels longer than 25 characters get the " - (count)" suffix. A
                         // 30-character label becomes its first 25 characters plus "... - (count)",
@@ -1709,15 +1709,15 @@ namespace TorteDex
                         }
                         newContentControl = frmAddField.SelectionInsertField("Galtenia_" + fieldName + "_ChoiceCount", FieldText, wordApplication, true, clickedFieldName); // fieldname
                     }
-                    else if (weblink.Type == PrileNex.FieldType.ChoiceDependentField)
+                    else if (weblink.Type == FieldType.ChoiceDependentField)
                     {
                         frmAddField.AddEditableChoice(wordApplication, weblink.Choices, true, weblink.InsertTag, ParentSectionGUID, clickedFieldName); // fieldname 
                     }
-                    else if (weblink.Type == PrileNex.FieldType.ChoiceList)
+                    else if (weblink.Type == FieldType.ChoiceList)
                     {
                         frmAddField.AddChoiceListTags(wordApplication, weblink.InsertTag, clickedFieldName, ParentSectionGUID, SeparatorText, LastSeparatorText, AfterLastItemText, FieldVisability); // fieldname
                     }
-                    else if (weblink.Type == PrileNex.FieldType.RepeaterSection)
+                    else if (weblink.Type == FieldType.RepeaterSection)
                     {
                         var a = weblink.CommandArgument;
                         string LastSeparatorText2;
@@ -1731,7 +1731,7 @@ namespace TorteDex
                             frmAddField.AddRepeaterField(weblink.CommandArgument, wordApplication, true, weblink.InsertTag, SeparatorText2, LastSeparatorText2, AfterLastItemText2, AddNewLine, AddSeparatorTags, ParentSectionGUID); // fieldname
                         }
                     }
-                    else if (weblink.Type == PrileNex.FieldType.ChildSectionRepeat)
+                    else if (weblink.Type == FieldType.ChildSectionRepeat)
                     {
                         var a = weblink.CommandArgument;
                         string LastSeparatorText2;
@@ -1745,7 +1745,7 @@ namespace TorteDex
                             frmAddField.AddChildField(weblink.CommandArgument, wordApplication, true, SeparatorText2, LastSeparatorText2, AfterLastItemText2, AddNewLine, weblink.ParentSectionGUID); // fieldname
                         }
                     }
-                    else if (weblink.Type == PrileNex.FieldType.ChoiceDependentSimple)
+                    else if (weblink.Type == FieldType.ChoiceDependentSimple)
                     {
                         newContentControl = frmAddField.InsertSimpleChoiceDependentTag(activedoc, ParentSectionGUID, "Galtenia_" + fieldName, weblink.Text, wordApplication, true, clickedFieldName, weblink.InsertTag, ChoiceValues);
                     }
@@ -2667,7 +2667,7 @@ namespace TorteDex
                     }
                     else if (dr == DialogResult.Yes)
                     {
-                        AppGlobals.officeGlobals.SubmitUpdate(activedoc);
+                        AppGlobals.officeGlobals.SubmitUpdate(activedoc, 0);
                     }
 
                 }

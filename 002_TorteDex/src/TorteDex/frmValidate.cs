@@ -99,7 +99,7 @@ namespace TorteDex
             catch (Exception ex)
             {
                 // log the error
-                AppGlobals.officeGlobals.Logger("Validate Error : " + ex.Message, ex.StackTrace, "frmValidate.frmValidate_Load",true,true,false,OfficeGlobals.ErrorType.Critical);
+                AppGlobals.officeGlobals.Logger("Validate Error : " + ex.Message, ex.StackTrace, "frmValidate.frmValidate_Load",true,true,false,OfficeGlobals.ErrorType.CriticalError);
             }
         }
 
@@ -324,7 +324,7 @@ namespace TorteDex
             catch (Exception exp)
             {
                 this.Cursor = Cursors.Default;
-                AppGlobals.officeGlobals.Logger("File Error : " + exp.Message, exp.StackTrace, "frmValidate.TextDiff", true, true, false, OfficeGlobals.ErrorType.Critical);
+                AppGlobals.officeGlobals.Logger("File Error : " + exp.Message, exp.StackTrace, "frmValidate.TextDiff", true, true, false, OfficeGlobals.ErrorType.CriticalError);
                 return;
             }
 
@@ -342,7 +342,7 @@ namespace TorteDex
             catch (Exception exp)
             {
                 this.Cursor = Cursors.Default;
-                AppGlobals.officeGlobals.Logger("Compare Error : " + exp.Message, exp.StackTrace, "frmValidate.TextDiff", true, true, false, OfficeGlobals.ErrorType.Critical);
+                AppGlobals.officeGlobals.Logger("Compare Error : " + exp.Message, exp.StackTrace, "frmValidate.TextDiff", true, true, false, OfficeGlobals.ErrorType.CriticalError);
                 return;
             }
 

@@ -189,7 +189,7 @@ namespace TorteDex
             if (applicationId == 0)
             {
                 MessageBox.Show("Error with Edit Form Click Unable to read EWSID", "GalteniaTB", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                AppGlobals.officeGlobals.Logger("Error with Edit Form Click Unable to read EWSID", "", "wordRibbon.btnEditForm_Click", false, false, true, OfficeGlobals.ErrorType.Information);
+                AppGlobals.officeGlobals.Logger("Error with Edit Form Click Unable to read EWSID", "", "wordRibbon.btnEditForm_Click", false, false, true, OfficeGlobals.ErrorType.MinorError);
             }
 
 
@@ -207,7 +207,7 @@ namespace TorteDex
             catch (Exception ex)
             {
                 MessageBox.Show("Error with Edit Form Click " + ex.Message, "GalteniaTB", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                AppGlobals.officeGlobals.Logger("Error with Edit Form Click " + ex.Message, ex.StackTrace, "wordRibbon.btnEditForm_Click", false, false, true, OfficeGlobals.ErrorType.Information);
+                AppGlobals.officeGlobals.Logger("Error with Edit Form Click " + ex.Message, ex.StackTrace, "wordRibbon.btnEditForm_Click", false, false, true, OfficeGlobals.ErrorType.MinorError);
             }
 
         }

@@ -50,7 +50,7 @@ namespace TorteDex {
                             AppGlobals.officeGlobals.GalteniaCTX_DefaultCompanyID,
                             selectedValue.ItemID, returnID);
 
-                    AppGlobals.officeGlobals.CTXConnection(selectedID, DialogAction.OpenMatterByUrl, null,
+                    AppGlobals.officeGlobals.CTXConnection(selectedID, DialogAction.Default, null,
                         new List<string>(), false, true);
                 }
                 else
@@ -74,7 +74,7 @@ namespace TorteDex {
                 // Any failure while building or opening the link is logged instead of being thrown
                 // back into the ribbon.
                 AppGlobals.officeGlobals.Logger("List Error : " + ex.Message, ex.StackTrace, "wordRibbon.ddlLinks_Click",
-                    true, true, false, OfficeGlobals.ErrorType.MiddleLayer);
+                    true, true, false, OfficeGlobals.ErrorType.AccessError);
             }
         }
 
@@ -85,7 +85,7 @@ namespace TorteDex {
             var returnUrl = AppGlobals.officeGlobals.SubmitDocumentForSignatureRouting(UseAutoSign);
             if (!string.IsNullOrEmpty(returnUrl))
             {
-                AppGlobals.officeGlobals.CTXConnection(returnUrl, DialogAction.OpenMatterByUrl, null,
+                AppGlobals.officeGlobals.CTXConnection(returnUrl, DialogAction.Default, null,
                     new List<string>(), false, false);
             }
             else
@@ -126,7 +126,7 @@ namespace TorteDex {
 
                 // The new comment is saved only when the dialog reports confirmation through its
                 // return value.
-                if (AppGlobals.officeGlobals.Comments(ref comment, existing))
+                if (AppGlobals.officeGlobals.Comments(out comment, existing))
                 {
                     AppGlobals.officeGlobals.AddComment(CachedEWSSetting.ToIntOrNullToDefault(), comment);
                 }
@@ -174,8 +174,8 @@ namespace TorteDex {
             // matter for the search URL.
             dynamic selectedValue = (sender as Microsoft.Office.Tools.Ribbon.RibbonButton).Tag;
             AppGlobals.officeGlobals.CTXConnection(
-                AppGlobals.officeGlobals.GetSearchURL(selectedValue.DataID, OfficeGlobals.SearchURLMode.CompleteExistingMatter),
-                DialogAction.SaveToExistingMatter, selectedValue,
+                AppGlobals.officeGlobals.GetSearchURL(selectedValue.DataID, OfficeGlobals.SearchURLMode.Save),
+                DialogAction.SearchSave, selectedValue,
                 new List<string>(), false, true);
         }
 

@@ -12,7 +12,6 @@ using Microsoft.Office.Interop.Word;
 using TorteDex.Conversion;
 using SydeNia;
 using SydeNia.GalteniaCTXDataService;
-using SydeNia.GalteniaCTXDataWordTemplateService;
 using System.Diagnostics;
 
 
@@ -29,7 +28,7 @@ namespace TorteDex
             // The gallery item's Tag is read dynamically for its DataID, and the whole tag is
             // passed on as the save target.
             var OriginalID = (sender as RibbonGallery).SelectedItem.Tag;
-            AppGlobals.officeGlobals.CTXConnection(AppGlobals.officeGlobals.GetSearchURL(((dynamic)OriginalID).DataID, OfficeGlobals.SearchURLMode.DocumentByDataID), DialogAction.Save, OriginalID, new List<string>(), false, true);
+            AppGlobals.officeGlobals.CTXConnection(AppGlobals.officeGlobals.GetSearchURL(((dynamic)OriginalID).DataID, OfficeGlobals.SearchURLMode.Save), DialogAction.SearchSave, OriginalID, new List<string>(), false, true);
         }
 
         /// <summary>
@@ -85,7 +84,7 @@ namespace TorteDex
             }
             catch (Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("Error closing all review comment panels:" + ex.Message, ex.StackTrace, "wordRibbon.CloseAllReviewCommentPanels", false, false, false, OfficeGlobals.ErrorType.Error);
+                AppGlobals.officeGlobals.Logger("Error closing all review comment panels:" + ex.Message, ex.StackTrace, "wordRibbon.CloseAllReviewCommentPanels", false, false, false, OfficeGlobals.ErrorType.CriticalError);
             }
         }
 
@@ -157,7 +156,7 @@ namespace TorteDex
             }
             catch (Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("Error closing all tree panels:" + ex.Message, ex.StackTrace, "wordRibbon.CloseAllTreeViewPanels", false, false, false, OfficeGlobals.ErrorType.Error);
+                AppGlobals.officeGlobals.Logger("Error closing all tree panels:" + ex.Message, ex.StackTrace, "wordRibbon.CloseAllTreeViewPanels", false, false, false, OfficeGlobals.ErrorType.CriticalError);
             }
         }
         private void btnHomeBrowse_Click(object sender, RibbonControlEventArgs e)
@@ -417,7 +416,7 @@ namespace TorteDex
                     catch (Exception ex)
                     {
                         System.Windows.Forms.MessageBox.Show("An error occurred saving document for comparison");
-                        AppGlobals.officeGlobals.Logger("Error saving document for comparison: " + ex.Message, ex.StackTrace, "wordRibbon. btnCompare_Click", true, true, false, OfficeGlobals.ErrorType.Error);
+                        AppGlobals.officeGlobals.Logger("Error saving document for comparison: " + ex.Message, ex.StackTrace, "wordRibbon. btnCompare_Click", true, true, false, OfficeGlobals.ErrorType.CriticalError);
                         return;
                     }
                 }
@@ -520,7 +519,7 @@ namespace TorteDex
             }
             catch (Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("Error inserting user signature field" + ex.Message, ex.StackTrace, "WordRibbon.btnAddSignatureField_Click", true, true, false, OfficeGlobals.ErrorType.Critical);
+                AppGlobals.officeGlobals.Logger("Error inserting user signature field" + ex.Message, ex.StackTrace, "WordRibbon.btnAddSignatureField_Click", true, true, false, OfficeGlobals.ErrorType.CriticalError);
                 System.Windows.Forms.MessageBox.Show("An error occurred. Please contact your administrator");
             }
 
@@ -551,7 +550,7 @@ namespace TorteDex
                     if (string.IsNullOrWhiteSpace(userSignatureBase64))
                     {
                         var searchURL = string.Format("{0}/usersignature.aspx?companyid={1}", AppGlobals.officeGlobals.GalteniaCTX_WebRoot, AppGlobals.officeGlobals.GalteniaCTX_DefaultCompanyID);
-                        AppGlobals.officeGlobals.CTXConnection(searchURL, DialogAction.Open, Globals.ThisAddIn.Application, new List<string>(), true, true, null, false);
+                        AppGlobals.officeGlobals.CTXConnection(searchURL, DialogAction.Signature, Globals.ThisAddIn.Application, new List<string>(), true, true, null, false);
                         userSignatureBase64 = AppGlobals.officeGlobals.GetUserSignatureBase64(activeDocument, AppGlobals.officeGlobals.GalteniaBPM_Email);
                     }
 
@@ -569,7 +568,7 @@ namespace TorteDex
             }
             catch (Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("Error inserting user signature in to document (2) " + ex.Message, ex.StackTrace, "WordRibbon.btnSignAndSend_Click", true, true, false, OfficeGlobals.ErrorType.Critical);
+                AppGlobals.officeGlobals.Logger("Error inserting user signature in to document (2) " + ex.Message, ex.StackTrace, "WordRibbon.btnSignAndSend_Click", true, true, false, OfficeGlobals.ErrorType.CriticalError);
                 System.Windows.Forms.MessageBox.Show("An error occurred. Please contact your administrator");
             }
         }

@@ -6,11 +6,10 @@ using System.Windows.Forms;
 using EO.WebBrowser;
 using Microsoft.Office.Interop.Word;
 using Microsoft.Office.Tools.Ribbon;
-using TorteDex.AppGlobals;
-using TorteDex.PDFHelpers.Files;
+using static TorteDex.AppGlobals;
 using SydeNia;
 using SydeNia.GalteniaCTXDataService;
-using SydeNia.OfficeGlobals;
+using static SydeNia.OfficeGlobals;
 using Font = System.Drawing.Font;
 using Window = Microsoft.Office.Interop.Word.Window;
 

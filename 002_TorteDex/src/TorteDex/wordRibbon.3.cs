@@ -325,7 +325,7 @@ namespace TorteDex
 
                             // After this call, this method does nothing further for the document.
                             // Any follow-up for the switched site depends on WebServiceCalls.
-                            WebServiceCalls();
+                            WebServiceCalls(Environment.StackTrace);
 
                             // Returning here skips both the CachedTBApplicationID update and the
                             // visibility thread. On a site switch, only WebServiceCalls runs.

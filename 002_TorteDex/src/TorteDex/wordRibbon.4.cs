@@ -9,12 +9,9 @@ using System.Linq;
 using System.Diagnostics;
 using Windows = System.Windows;
 
-using TorteDex.GalteniaCTXDataService;
-using TorteDex.Taskpane;
 using System.Windows.Forms;
 using mshtml;
 using System.Security.Cryptography;
-using TorteDex.Models;
 
 using Microsoft.Win32;
 

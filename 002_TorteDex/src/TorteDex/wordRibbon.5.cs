@@ -76,9 +76,9 @@ namespace TorteDex
 
         public void LoadRibbonButtons(string DocumentID, string AdminCompanyGUID, bool RefreshApplications, string ExtractedSignStatus, bool containsAutoSign)
         {
-            AppGlobals.officeGlobals.Logger("LoadRibbonButtons - " + DocumentID + " : " + AdminCompanyGUID, "", "wordRibbon.LoadRibbonButtons", false, false, false, OfficeGlobals.ErrorType.Verbose);
+            AppGlobals.officeGlobals.Logger("LoadRibbonButtons - " + DocumentID + " : " + AdminCompanyGUID, "", "wordRibbon.LoadRibbonButtons", false, false, false, OfficeGlobals.ErrorType.MinorError);
             this.SetButtonVisibilities(DocumentID, AdminCompanyGUID, RefreshApplications, ExtractedSignStatus,containsAutoSign);
-            AppGlobals.officeGlobals.Logger("LoadRibbonButtons End", "", "wordRibbon.LoadRibbonButtons", false, false, false, OfficeGlobals.ErrorType.Verbose);
+            AppGlobals.officeGlobals.Logger("LoadRibbonButtons End", "", "wordRibbon.LoadRibbonButtons", false, false, false, OfficeGlobals.ErrorType.MinorError);
         }
 
 

@@ -48,7 +48,7 @@ namespace TorteDex
             }
             catch (Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("Error Submit " + ex.Message, ex.StackTrace, "wordRibbon.ddlSubmit_Click", false, false, true, OfficeGlobals.ErrorType.HIGH_PRIORITY_ERROR);
+                AppGlobals.officeGlobals.Logger("Error Submit " + ex.Message, ex.StackTrace, "wordRibbon.ddlSubmit_Click", false, false, true, OfficeGlobals.ErrorType.CriticalError);
             }
         }
 
@@ -83,7 +83,7 @@ namespace TorteDex
         /// </summary>
         private void btnSave_Click(object sender, RibbonControlEventArgs e)
         {
-            AppGlobals.officeGlobals.SubmitUpdate(Globals.ThisAddIn.Application.ActiveDocument);
+            AppGlobals.officeGlobals.SubmitUpdate(Globals.ThisAddIn.Application.ActiveDocument, 0);
             string allSigned = AppGlobals.officeGlobals.ExtractProperties("GalteniaAllSigned", GetCurrentDocument());
             bool HasAutoSign = AppGlobals.officeGlobals.ExtractProperties("HasAutoSign", GetCurrentDocument()).ToBooleanOrNullToDefault(false);
             LoadRibbonButtons(GetEWSID(GetCurrentDocument()), GetAdminCompanyGUID(GetCurrentDocument()), false, allSigned, HasAutoSign);
@@ -196,7 +196,7 @@ namespace TorteDex
         {
             // Resets the flag so CheckAuthentication actually runs again for the new company.
             AppGlobals.officeGlobals.AuthenticationTried = false;
-            AppGlobals.officeGlobals.CheckAuthentication(OfficeGlobals.OfficeAppType.WORD);
+            AppGlobals.officeGlobals.CheckAuthentication(OfficeGlobals.OfficeAppType.Word);
             try
             {
                 // Panels are closed before the default company changes so they do not keep showing
@@ -213,7 +213,7 @@ namespace TorteDex
             }
             catch (Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("Error Company Change " + ex.Message, ex.StackTrace, "wordRibbon.ddlCompany_SelectionChanged", false, false, true, OfficeGlobals.ErrorType.HIGH_PRIORITY_ERROR);
+                AppGlobals.officeGlobals.Logger("Error Company Change " + ex.Message, ex.StackTrace, "wordRibbon.ddlCompany_SelectionChanged", false, false, true, OfficeGlobals.ErrorType.CriticalError);
             }
         }
 
@@ -241,7 +241,7 @@ namespace TorteDex
                 GalteniaLinkItem[] Questionnaire = null;
 
                 // On failure both menus show the error text instead of the loading text.
-                if (!AppGlobals.officeGlobals.GetLists(ref TheList, ref Questionnaire))
+                if (!AppGlobals.officeGlobals.GetLists(out TheList, out Questionnaire))
                 {
                     AppGlobals.officeGlobals.SetListToLoadingText(Globals.Factory.GetRibbonFactory(), this.mnuLists, this.mnuListsTabs, OfficeGlobals.ListErrorText);
                     return;
@@ -251,7 +251,7 @@ namespace TorteDex
             }
             catch (Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("Error LoadLists (2) " + ex.Message, ex.StackTrace, "wordRibbon.LoadLists", false, false, true, OfficeGlobals.ErrorType.HIGH_PRIORITY_ERROR);
+                AppGlobals.officeGlobals.Logger("Error LoadLists (2) " + ex.Message, ex.StackTrace, "wordRibbon.LoadLists", false, false, true, OfficeGlobals.ErrorType.CriticalError);
                 AppGlobals.officeGlobals.SetListToLoadingText(Globals.Factory.GetRibbonFactory(), this.mnuLists, this.mnuListsTabs, OfficeGlobals.ListErrorText);
             }
 
@@ -426,7 +426,7 @@ namespace TorteDex
             }
             catch (Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("Error GetAndBindLists " + ex.Message, ex.StackTrace, "wordRibbon.GetAndBindLists", false, false, true, OfficeGlobals.ErrorType.HIGH_PRIORITY_ERROR);
+                AppGlobals.officeGlobals.Logger("Error GetAndBindLists " + ex.Message, ex.StackTrace, "wordRibbon.GetAndBindLists", false, false, true, OfficeGlobals.ErrorType.CriticalError);
             }
         }
 

@@ -12,6 +12,7 @@ namespace TorteDex
     using Timer = System.Timers.Timer;
     using Microsoft.Office.Core;
     using System.Web;
+    using GalteniaCTXDataService = SydeNia.GalteniaCTXDataService;
 
     /// <summary>
     /// Word Version of the CTX Ribbon
@@ -150,7 +151,7 @@ namespace TorteDex
                     item.Label = "EasyComplete™";
                     item.Click += (object o, RibbonControlEventArgs e) =>
                     {
-                        AppGlobals.officeGlobals.CTXConnection(supportingDoc.QuestionnaireURL, DialogAction.OpenPreviewDialog, null, new List<string>());
+                        AppGlobals.officeGlobals.CTXConnection(supportingDoc.QuestionnaireURL, DialogAction.Automation, null, new List<string>());
                     };
                 }
                 else
@@ -161,7 +162,7 @@ namespace TorteDex
                         // OpenDocument takes a ref string, so a local variable is needed even
                         // though its value is not used afterwards.
                         string tempLink = null;
-                        AppGlobals.officeGlobals.OpenDocument(supportingDoc, ref tempLink, true, false);
+                        AppGlobals.officeGlobals.OpenDocument(supportingDoc, out tempLink, true, false);
                     };
                 }
 
@@ -170,7 +171,7 @@ namespace TorteDex
                 item2.Label = "Preview";
                 item2.Click += (object o, RibbonControlEventArgs e) =>
                 {
-                    AppGlobals.officeGlobals.CTXConnection(supportingDoc.OfficePreviewURL, DialogAction.OpenPreviewDialog, null, new List<string>());
+                    AppGlobals.officeGlobals.CTXConnection(supportingDoc.OfficePreviewURL, DialogAction.Preview, null, new List<string>());
                 };
                 AppGlobals.officeGlobals.AddRibbonMenuItem(subMenu, item2);
             }
@@ -201,7 +202,7 @@ namespace TorteDex
             // and the insert form below.
             if (supportingDoc.QuestionnaireURL != "" && AppGlobals.officeGlobals.SkipPreviewOnAssembled(supportingDoc.DocumentID, DataRoomList))
             {
-                AppGlobals.officeGlobals.CTXConnection(supportingDoc.QuestionnaireURL, DialogAction.OpenQuestionnaireDialog, null, new List<string>());
+                AppGlobals.officeGlobals.CTXConnection(supportingDoc.QuestionnaireURL, DialogAction.Automation, null, new List<string>());
             }
             else if (supportingDoc.FilePath.StartsWith("http", StringComparison.CurrentCultureIgnoreCase) || supportingDoc.FilePath.StartsWith("iwl", StringComparison.CurrentCultureIgnoreCase))
             {
@@ -227,7 +228,7 @@ namespace TorteDex
                     {
                         AppGlobals.officeGlobals.InsertDocumentWord(insertClause.documentInformation.ConvertDocumentInformation());
                     }
-                    else if (insertClause.InsertResult == frmInsertClause.InsertClauseResult.InsertHyperlink)
+                    else if (insertClause.InsertResult == frmInsertClause.InsertClauseResult.HyperLink)
                     {
                         if (insertClause.documentInformation.QuestionnaireURL != "")
                         {
@@ -241,29 +242,29 @@ namespace TorteDex
                             AppGlobals.officeGlobals.InsertHyperLinkWord(link, insertClause.documentInformation.ShownText);
                         }
                     }
-                    else if (insertClause.InsertResult == frmInsertClause.InsertClauseResult.UpdateProfile)
+                    else if (insertClause.InsertResult == frmInsertClause.InsertClauseResult.EasyComplete)
                     {
                         // The questionnaire dialog opens only when ProcessComCheck returns false
                         // for this URL.
                         if (!AppGlobals.officeGlobals.ProcessComCheck(insertClause.documentInformation.QuestionnaireURL))
                         {
-                            AppGlobals.officeGlobals.CTXConnection(insertClause.documentInformation.QuestionnaireURL, DialogAction.OpenQuestionnaireDialog, null, new List<string>());
+                            AppGlobals.officeGlobals.CTXConnection(insertClause.documentInformation.QuestionnaireURL, DialogAction.Automation, null, new List<string>());
                         }
                     }
-                    else if (insertClause.InsertResult == frmInsertClause.InsertClauseResult.PrintClause)
+                    else if (insertClause.InsertResult == frmInsertClause.InsertClauseResult.Edit)
                     {
 
                         var temporaryLink = "";
                         // OpenDocument gets its flags in the opposite order here from the
                         // open-clause branch below (false, true against true, false), so the two
                         // branches stay apart by flag order alone.
-                        AppGlobals.officeGlobals.OpenDocument(insertClause.documentInformation.ConvertDocumentInformation(), ref temporaryLink, false, true);
+                        AppGlobals.officeGlobals.OpenDocument(insertClause.documentInformation.ConvertDocumentInformation(), out temporaryLink, false, true);
 
                     }
-                    else if (insertClause.InsertResult == frmInsertClause.InsertClauseResult.OpenClause)
+                    else if (insertClause.InsertResult == frmInsertClause.InsertClauseResult.Open)
                     {
                         var temporaryLink = "";
-                        AppGlobals.officeGlobals.OpenDocument(insertClause.documentInformation.ConvertDocumentInformation(), ref temporaryLink , true, false);
+                        AppGlobals.officeGlobals.OpenDocument(insertClause.documentInformation.ConvertDocumentInformation(), out temporaryLink , true, false);
 
                     }
                     else if (insertClause.InsertResult == frmInsertClause.InsertClauseResult.Cancel)
@@ -287,7 +288,7 @@ namespace TorteDex
             }
             catch (Exception ex)
             {
-                AppGlobals.officeGlobals.Logger("Error loading Clauses: " + ex.Message, ex.StackTrace, "btnValidate_Click", false, false, false, OfficeGlobals.ErrorType.Error);
+                AppGlobals.officeGlobals.Logger("Error loading Clauses: " + ex.Message, ex.StackTrace, "btnValidate_Click", false, false, false, OfficeGlobals.ErrorType.CriticalError);
             }
         }
 
@@ -313,7 +314,7 @@ namespace TorteDex
            // This handler reads ActiveDocument directly and does not use GetCurrentDocument.
            var ewsRealID = Convert.ToInt32(AppGlobals.officeGlobals.ExtractProperties("EWSID", Globals.ThisAddIn.Application.ActiveDocument));
             var tempLink = AppGlobals.officeGlobals.OpenDocumentProfile(ewsRealID);
-            AppGlobals.officeGlobals.CTXConnection(tempLink, DialogAction.OpenPreviewDialog, null, new List<string>(), false, true);
+            AppGlobals.officeGlobals.CTXConnection(tempLink, DialogAction.Profile, null, new List<string>(), false, true);
         }
 
         private void btnOpenDraftingNote_Click(object sender, RibbonControlEventArgs e)

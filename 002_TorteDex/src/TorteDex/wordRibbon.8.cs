@@ -45,18 +45,18 @@ namespace TorteDex {
                     // The Tag is read dynamically, so a Tag without a DataID member throws here
                     // and the catch logs it.
                     if (theTag.DataID != 0) {
-                        this.OpenSearchExplorer(theTag, DataRoomList);
+                        OpenSearchExplorer(theTag, DataRoomList);
                     }
                     else {
-                        AppGlobals.officeGlobals.Logger("RibbonButton Tag is 0", "", "wordRibbon.btnSearch_Click", true, false, true, OfficeGlobals.ErrorType.Error);
+                        AppGlobals.officeGlobals.Logger("RibbonButton Tag is 0", "", "wordRibbon.btnSearch_Click", true, false, true, OfficeGlobals.ErrorType.CriticalError);
                     }
                 }
                 else {
-                    AppGlobals.officeGlobals.Logger("RibbonButton Tag is NULL", "", "wordRibbon.btnSearch_Click", true, false, true, OfficeGlobals.ErrorType.Error);
+                    AppGlobals.officeGlobals.Logger("RibbonButton Tag is NULL", "", "wordRibbon.btnSearch_Click", true, false, true, OfficeGlobals.ErrorType.CriticalError);
                 }
             }
             catch (System.Exception ex) {
-                AppGlobals.officeGlobals.Logger("Error Opening Search : " + ex.Message, ex.StackTrace, "wordRibbon.btnSearch_Click", true, false, true, OfficeGlobals.ErrorType.Error);
+                AppGlobals.officeGlobals.Logger("Error Opening Search : " + ex.Message, ex.StackTrace, "wordRibbon.btnSearch_Click", true, false, true, OfficeGlobals.ErrorType.CriticalError);
             }
         }
     }

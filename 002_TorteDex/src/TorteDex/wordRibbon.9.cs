@@ -34,7 +34,7 @@ namespace TorteDex
                 bool extraOptionOne = false;
                 bool extraOptionTwo = false;
                 step = "ExtractTaxonomySettings";
-                AppGlobals.officeGlobals.ExtractTaxonomySettings(xmlSettings, ref firstPoint, ref mainPoint, ref eSignaturePoint, ref DocumentSetLocked, ref DocumentSetCode, ref extraOptionOne, ref extraOptionTwo);
+                AppGlobals.officeGlobals.ExtractTaxonomySettings(xmlSettings, out firstPoint, out mainPoint, out eSignaturePoint, out DocumentSetLocked, out DocumentSetCode, out extraOptionOne, out extraOptionTwo);
                 step = "EnableExplorer";
                 bool EnableExplorer;
                 string EnableTemp = AppGlobals.officeGlobals.GetXmlSetting(xmlSettings, "EnableExplorer", "false");
@@ -47,10 +47,10 @@ namespace TorteDex
                 if (EnableExplorer)
                 {
                     step = "GetSearchURL";
-                    string searchURL = AppGlobals.officeGlobals.GetSearchURL(appID.DataID, OfficeGlobals.SearchURLMode.Shallow);
+                    string searchURL = AppGlobals.officeGlobals.GetSearchURL(appID.DataID, OfficeGlobals.SearchURLMode.Open);
 
                     step = "CTXConnection";
-                    AppGlobals.officeGlobals.CTXConnection(searchURL, DialogAction.Create, appID, new List<string>());
+                    AppGlobals.officeGlobals.CTXConnection(searchURL, DialogAction.SearchOpen, appID, new List<string>());
                 }
                 else
                 {
@@ -67,7 +67,7 @@ namespace TorteDex
                         {
                             if (compiler != null)
                             {
-                                AppGlobals.officeGlobals.Logger(compiler.ExitCode.ToStringOrNullToDefault(""), "", "wordRibbon.OpenSearchExplorer", false, false, false, OfficeGlobals.ErrorType.Web);
+                                AppGlobals.officeGlobals.Logger(compiler.ExitCode.ToStringOrNullToDefault(""), "", "wordRibbon.OpenSearchExplorer", false, false, false, OfficeGlobals.ErrorType.AccessError);
                             }
                         }
                         catch
@@ -80,7 +80,7 @@ namespace TorteDex
             catch (Exception exx)
             {
 
-                AppGlobals.officeGlobals.Logger("Error Opening Search Explorer " + step + " " + exx.Message, exx.StackTrace, "wordRibbon.OpenSearchExplorer", true, false, true, OfficeGlobals.ErrorType.Web);
+                AppGlobals.officeGlobals.Logger("Error Opening Search Explorer " + step + " " + exx.Message, exx.StackTrace, "wordRibbon.OpenSearchExplorer", true, false, true, OfficeGlobals.ErrorType.AccessError);
             }
         }
 
@@ -94,7 +94,7 @@ namespace TorteDex
                 }
                 catch (Exception exx)
                 {
-                    AppGlobals.officeGlobals.Logger("Error RefreshLists " + exx.Message, exx.StackTrace, "wordRibbon.RefreshLists", false, false, true, OfficeGlobals.ErrorType.Web);
+                    AppGlobals.officeGlobals.Logger("Error RefreshLists " + exx.Message, exx.StackTrace, "wordRibbon.RefreshLists", false, false, true, OfficeGlobals.ErrorType.AccessError);
                 }
             });
 
@@ -166,7 +166,7 @@ namespace TorteDex
             }
             catch (Exception exx)
             {
-                AppGlobals.officeGlobals.Logger("Error loading custom properties for document " + exx.Message, exx.StackTrace, "wordRibbon.OpenCTX", false, false, true, OfficeGlobals.ErrorType.Web);
+                AppGlobals.officeGlobals.Logger("Error loading custom properties for document " + exx.Message, exx.StackTrace, "wordRibbon.OpenCTX", false, false, true, OfficeGlobals.ErrorType.AccessError);
             }
             // Runs even after a property-reading failure, so the site still opens at whatever URL
             // was built so far.
@@ -243,14 +243,14 @@ namespace TorteDex
                                                     "",
                                                     "wordRibbon.FillAutomateApplications",
                                                     false, false, true,
-                                                    OfficeGlobals.ErrorType.Web);
+                                                    OfficeGlobals.ErrorType.AccessError);
                 }
             }
             catch (Exception exx)
             {
                 AppGlobals.officeGlobals.Logger("FillApplications Create Items : " + exx.Message, 
                                                 exx.StackTrace, "wordRibbon.FillAutomateApplications", 
-                                                false, true, true, OfficeGlobals.ErrorType.Web);
+                                                false, true, true, OfficeGlobals.ErrorType.AccessError);
             }
 
             FillAppRunning = false;

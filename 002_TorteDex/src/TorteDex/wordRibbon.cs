@@ -363,7 +363,7 @@ namespace TorteDex
 						Globals.ThisAddIn.OpenDocOnload = false;
 						Globals.ThisAddIn.DocChangeRunOnceOnLoad = false;
 						AppGlobals.officeGlobals.Logger("OpenDocOnLoad", "", "wordRibbon.FullRibbonLoad", false, false, false);
-						Globals.ThisAddIn.Dispatcher.Invoke(new Action(() =>
+						Globals.ThisAddIn.Dispatcher.Invoke((Delegate)new Action(() =>
 						{
 							try
 							{

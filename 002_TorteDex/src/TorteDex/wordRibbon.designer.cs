@@ -5,7 +5,7 @@ namespace TorteDex {
     
     partial class wordRibbon : Microsoft.Office.Tools.Ribbon.RibbonBase {
         private void LoadDataRoom (dynamic dataRooms) {
-            AppGlobals.officeGlobals.Logger("LoadDataRooms", "", "wordRibbon.LoadDataRoom", false, false, false, SydeNia.OfficeGlobals.ErrorType.Message);
+            AppGlobals.officeGlobals.Logger("LoadDataRooms", "", "wordRibbon.LoadDataRoom", false, false, false, SydeNia.OfficeGlobals.ErrorType.MinorError);
             try {
                 EnabledRooms = 0;
                 EnabledTrees = 0;
@@ -35,28 +35,28 @@ namespace TorteDex {
                                 if (!submitEnabled) { submitEnabled = (dataRoom as SydeNia.GalteniaCTXDataService.DataRoomInformation).PendingDocuments && AppGlobals.officeGlobals.CheckUserPermission("AllowUploadDocumentVersionsPending", false); }
                                 addExistingEnabled = (AppGlobals.officeGlobals.GetXmlSetting(AppGlobals.officeGlobals.ExtractIntegrationXML(dataRoom as SydeNia.GalteniaCTXDataService.DataRoomInformation), "AddToExisting", "False")).ToBooleanOrNullToDefault();
                             } else {
-                                AppGlobals.officeGlobals.Logger("Progress dataRoom " + (dataRoom as SydeNia.GalteniaCTXDataService.DataRoomInformation2).RoomName, "", "wordRibbon.LoadDataRoom", false, false, false, SydeNia.OfficeGlobals.ErrorType.Message);
+                                AppGlobals.officeGlobals.Logger("Progress dataRoom " + (dataRoom as SydeNia.GalteniaCTXDataService.DataRoomInformation2).RoomName, "", "wordRibbon.LoadDataRoom", false, false, false, SydeNia.OfficeGlobals.ErrorType.MinorError);
 
                                 submitEnabled = (dataRoom as SydeNia.GalteniaCTXDataService.DataRoomInformation2).UserPermisions.Contains("AllowUploadSupportingDocuments");
-                                AppGlobals.officeGlobals.Logger("SubmitEnabled Check 1 : " + submitEnabled.ToString(), "", "wordRibbon.LoadDataRoom", false, false, false, SydeNia.OfficeGlobals.ErrorType.Message);
+                                AppGlobals.officeGlobals.Logger("SubmitEnabled Check 1 : " + submitEnabled.ToString(), "", "wordRibbon.LoadDataRoom", false, false, false, SydeNia.OfficeGlobals.ErrorType.MinorError);
                                 searchEnabled = (dataRoom as SydeNia.GalteniaCTXDataService.DataRoomInformation2).UserPermisions.Contains("AllowSearch");
-                                AppGlobals.officeGlobals.Logger("SearchEnabled Check 1 : " + searchEnabled.ToString(), "", "wordRibbon.LoadDataRoom", false, false, false, SydeNia.OfficeGlobals.ErrorType.Message);
+                                AppGlobals.officeGlobals.Logger("SearchEnabled Check 1 : " + searchEnabled.ToString(), "", "wordRibbon.LoadDataRoom", false, false, false, SydeNia.OfficeGlobals.ErrorType.MinorError);
                                 treeEnabled = (AppGlobals.officeGlobals.GetXmlSetting(AppGlobals.officeGlobals.ExtractIntegrationXML(dataRoom as SydeNia.GalteniaCTXDataService.DataRoomInformation2), "EnableTreeView", "False")).ToBooleanOrNullToDefault();
-                                AppGlobals.officeGlobals.Logger("TreeEnabled Check 1 : " + treeEnabled.ToString(), "", "wordRibbon.LoadDataRoom", false, false, false, SydeNia.OfficeGlobals.ErrorType.Message);
+                                AppGlobals.officeGlobals.Logger("TreeEnabled Check 1 : " + treeEnabled.ToString(), "", "wordRibbon.LoadDataRoom", false, false, false, SydeNia.OfficeGlobals.ErrorType.MinorError);
                                 if (treeEnabled) {
                                     taxonomy = (AppGlobals.officeGlobals.GetXmlSetting(AppGlobals.officeGlobals.ExtractIntegrationXML(dataRoom as SydeNia.GalteniaCTXDataService.DataRoomInformation2), "DefaultTaxonomy", "0")).ToIntOrNullToDefault();
                                     treeEnabled = (dataRoom as SydeNia.GalteniaCTXDataService.DataRoomInformation2).UserPermisions.Contains("AllowTreeView") && taxonomy >= 1;
-                                    AppGlobals.officeGlobals.Logger("TreeEnabled Check 2 : " + treeEnabled.ToString(), "", "wordRibbon.LoadDataRoom", false, false, false, SydeNia.OfficeGlobals.ErrorType.Message);
+                                    AppGlobals.officeGlobals.Logger("TreeEnabled Check 2 : " + treeEnabled.ToString(), "", "wordRibbon.LoadDataRoom", false, false, false, SydeNia.OfficeGlobals.ErrorType.MinorError);
                                 }
                                 
                                 if (!submitEnabled) {
                                     submitEnabled = (dataRoom as SydeNia.GalteniaCTXDataService.DataRoomInformation2).PendingDocuments && (dataRoom as SydeNia.GalteniaCTXDataService.DataRoomInformation2).UserPermisions.Contains("AllowUploadDocumentVersionsPending");
-                                    AppGlobals.officeGlobals.Logger("SubmitEnabled Check 2 : " + submitEnabled.ToString(), "", "wordRibbon.LoadDataRoom", false, false, false, SydeNia.OfficeGlobals.ErrorType.Message);
+                                    AppGlobals.officeGlobals.Logger("SubmitEnabled Check 2 : " + submitEnabled.ToString(), "", "wordRibbon.LoadDataRoom", false, false, false, SydeNia.OfficeGlobals.ErrorType.MinorError);
                                 }
 
 
                                 addExistingEnabled = (AppGlobals.officeGlobals.GetXmlSetting(AppGlobals.officeGlobals.ExtractIntegrationXML(dataRoom as SydeNia.GalteniaCTXDataService.DataRoomInformation2), "AddToExisting", "False")).ToBooleanOrNullToDefault();
-                                AppGlobals.officeGlobals.Logger("AddExistingEnabled Check : " + addExistingEnabled.ToString(), "", "wordRibbon.LoadDataRoom", false, false, false, SydeNia.OfficeGlobals.ErrorType.Message);
+                                AppGlobals.officeGlobals.Logger("AddExistingEnabled Check : " + addExistingEnabled.ToString(), "", "wordRibbon.LoadDataRoom", false, false, false, SydeNia.OfficeGlobals.ErrorType.MinorError);
                             }
                         }
                         
@@ -125,7 +125,7 @@ namespace TorteDex {
             } catch (Exception Err) {
                 DisableSave();
                 DisableSearch();
-                AppGlobals.officeGlobals.Logger("Error Load DataRooms " + Err.Message, Err.StackTrace, "wordRibbon.LoadDataRoom", false, false, true, SydeNia.OfficeGlobals.ErrorType.Message);
+                AppGlobals.officeGlobals.Logger("Error Load DataRooms " + Err.Message, Err.StackTrace, "wordRibbon.LoadDataRoom", false, false, true, SydeNia.OfficeGlobals.ErrorType.MinorError);
             }
         }
     }
