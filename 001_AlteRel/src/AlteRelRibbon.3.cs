@@ -38,11 +38,14 @@ namespace AlteRel
                 // path and keep whatever items they already held.
                 if (dataRooms.Count >= 1)
                 {
-                    // These four galleries are emptied before the loop adds items to them.
+                    // The galleries are emptied before the loop adds items to them.
                     AppGlobals.officeGlobals.ClearRibbonGalleryItems(ddlSearches);
                     AppGlobals.officeGlobals.ClearRibbonGalleryItems(ddlSubmit);
                     AppGlobals.officeGlobals.ClearRibbonGalleryItems(ddlTabSearch);
                     AppGlobals.officeGlobals.ClearRibbonGalleryItems(ddlTabSubmit);
+                    AppGlobals.officeGlobals.ClearRibbonGalleryItems(ddlSaveExisting);
+                    AppGlobals.officeGlobals.ClearRibbonGalleryItems(ddlHomeBrowse);
+                    AppGlobals.officeGlobals.ClearRibbonGalleryItems(ddlTabBrowse);
                     foreach (dynamic dataRoom in dataRooms)
                     {
                         var permitUpload = true;

@@ -36,6 +36,9 @@ namespace CynoFen
                     AppGlobals.officeGlobals.ClearRibbonGalleryItems(ddlSubmit);
                     AppGlobals.officeGlobals.ClearRibbonGalleryItems(ddlTabSearch);
                     AppGlobals.officeGlobals.ClearRibbonGalleryItems(ddlTabSubmit);
+                    AppGlobals.officeGlobals.ClearRibbonGalleryItems(ddlSaveExisting);
+                    AppGlobals.officeGlobals.ClearRibbonGalleryItems(ddlHomeBrowse);
+                    AppGlobals.officeGlobals.ClearRibbonGalleryItems(ddlTabBrowse);
 
                     foreach (var dataset in dataRooms)
                     {

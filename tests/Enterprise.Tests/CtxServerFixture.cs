@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 
 namespace Enterprise.Tests
 {
@@ -38,6 +39,8 @@ namespace Enterprise.Tests
             string line;
             while ((line = server.StandardOutput.ReadLine()) != null && !line.Contains("listening")) { }
             if (line == null) throw new InvalidOperationException("CtxServer did not start.");
+            // The server logs each call: keep reading, so its output never fills the pipe and blocks it.
+            new Thread(() => { while (server.StandardOutput.ReadLine() != null) { } }) { IsBackground = true }.Start();
             WebRoot = "http://127.0.0.1:" + port;
         }
 

@@ -25,6 +25,7 @@ namespace Enterprise.Tests
 </Config>", work, registry);
 
             OfficeGlobals og = new OfficeGlobals();
+            og.SaveRegistrySetting("GalteniaCTX_WebRoot", "");   // a user who hasn't picked a site of their own
             og.LoadRegistrySettings();
             Assert.Equal("http://127.0.0.1:8765", og.GalteniaCTX_WebRoot);
             Assert.Equal("http://127.0.0.1:8765/webservices/syseroctxdataservice.asmx", og.GalteniaCTX_DataWebserviceURL);

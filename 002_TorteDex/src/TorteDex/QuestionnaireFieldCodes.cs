@@ -481,7 +481,7 @@ namespace TorteDex
             Microsoft.Office.Tools.Word.Document ActiveDoc = Microsoft.Office.Tools.Word.Extensions.DocumentExtensions.GetVstoObject(doc, Globals.Factory);
 
             // Only the custom XML parts in this namespace are searched.
-            var parts = ActiveDoc.CustomXMLParts.SelectByNamespace("http://www.tornefen.com");
+            var parts = ActiveDoc.CustomXMLParts.SelectByNamespace("http://www.docsystem.example");
             Microsoft.Office.Core.CustomXMLPart currentPart = null;
             try
             {

@@ -88,7 +88,7 @@ namespace TorteDex
             try
             {
                 string tg = control.Tag;
-                CustomXMLParts xmlParts = Globals.ThisAddIn.Application.ActiveDocument.CustomXMLParts.SelectByNamespace("http://www.tornefen.com");
+                CustomXMLParts xmlParts = Globals.ThisAddIn.Application.ActiveDocument.CustomXMLParts.SelectByNamespace("http://www.docsystem.example");
                 CustomXMLPart doc = xmlParts[xmlPartIndex];
                 CustomXMLNode itemNode = doc.SelectSingleNode("*");
                 int tagIndex;
@@ -119,7 +119,7 @@ namespace TorteDex
             try
             {
                 string tg = control.Tag;
-                CustomXMLParts xmlParts = Globals.ThisAddIn.Application.ActiveDocument.CustomXMLParts.SelectByNamespace("http://www.tornefen.com");
+                CustomXMLParts xmlParts = Globals.ThisAddIn.Application.ActiveDocument.CustomXMLParts.SelectByNamespace("http://www.docsystem.example");
                 CustomXMLPart doc = xmlParts[xmlPartIndex];
                 CustomXMLNode itemNode = doc.SelectSingleNode("*");
                 int tagIndex;

@@ -28,6 +28,9 @@ namespace ZenveVan
                     AppGlobals.officeGlobals.ClearRibbonGalleryItems(ddlSubmit);
                     AppGlobals.officeGlobals.ClearRibbonGalleryItems(ddlSubmitGaltenia);
                     AppGlobals.officeGlobals.ClearRibbonGalleryItems(ddlTabSearch);
+                    AppGlobals.officeGlobals.ClearRibbonGalleryItems(ddlHomeBrowse);
+                    AppGlobals.officeGlobals.ClearRibbonGalleryItems(ddlTabBrowse);
+                    EnabledTrees = 0;
 
                     int enabledSubmit = 0;
                     int enabledSearch = 0;
@@ -139,9 +142,8 @@ namespace ZenveVan
 
                         if (permittedTree)
                         {
-                            // EnabledTrees is a member, not a local, and this method never resets
-                            // it or clears ddlHomeBrowse and ddlTabBrowse, so the browse count and
-                            // items carry over from earlier calls.
+                            // EnabledTrees is a member; it and the browse galleries are reset above
+                            // with the other galleries, so a reload counts each room once.
                             EnabledTrees += 1;
                             RibbonDropDownItem newDropDownItemBrowse = ((Factory)Globals.Factory).GetRibbonFactory().CreateRibbonDropDownItem();
                             newDropDownItemBrowse.Label = Convert.ToString(AppGlobals.officeGlobals.MaxString(dataRoom.RoomName, AppGlobals.officeGlobals.MaxRibbonString));
@@ -215,9 +217,8 @@ namespace ZenveVan
                     AppGlobals.officeGlobals.SetVisible(ddlTabBrowse, EnabledTrees >= 2);
                     if (EnabledTrees == 1)
                     {
-                        // This takes the first browse item as the single room only while the
-                        // browse galleries hold just the items added here. It relies on the same
-                        // carry-over as the counter above.
+                        // The browse galleries hold just the items added here, so the first is
+                        // the single room.
                         AppGlobals.officeGlobals.SetTag(btnHomeBrowse, ddlHomeBrowse.Items[0].Tag);
                         AppGlobals.officeGlobals.SetTag(btnTabBrowse, ddlTabBrowse.Items[0].Tag);
                     }

@@ -1,0 +1,256 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Microsoft.Office.Tools.Ribbon;
+using OfficeHost;
+using SydeNia;
+using Xunit;
+using Outlook = Microsoft.Office.Interop.Outlook;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The Outlook add-in (004_ZenveVan) started once in the host example, signed in by a login cached for the server
+    /// stand-in (what an earlier sign-in leaves in HKCU: the web root and the cached login), as Outlook starts it.
+    /// </summary>
+    public sealed class ZenveVanFixture : IDisposable
+    {
+        public readonly CtxServerFixture Server = new CtxServerFixture();
+        public readonly Host Host = new Host();
+        public readonly string StartOutput;
+
+        public ZenveVanFixture()
+        {
+            TestRegistry.Use();
+            string error;
+            if (!new OfficeGlobals().AttemptLogin(false, Server.WebRoot, "alice@example.test", "Alice-Pass-1", out error))
+                throw new InvalidOperationException("sign-in failed: " + error);
+            StartOutput = Host.Start("Outlook", null, typeof(ZenveVan.ThisAddIn).Assembly.Location)
+                + Host.Execute("wait mnuLists visible 60") + Host.Execute("wait btnTabBrowse visible 30");
+        }
+
+        public ZenveVan.OutlookRibbon Explorer { get { return Host.Ribbons.OfType<ZenveVan.OutlookRibbon>().Single(); } }
+        public ZenveVan.MailRibbon Mail { get { return Host.Ribbons.OfType<ZenveVan.MailRibbon>().Single(); } }
+        public Outlook.ApplicationClass Outlook { get { return (Outlook.ApplicationClass)Host.App.Application; } }
+
+        /// <summary>Opens a mail window on the item, as the user does; Outlook raises the mail ribbon's Load for
+        /// each new window (the host raises it only for the first).</summary>
+        public string ShowInMailWindow(Outlook.MailItemClass mail)
+        {
+            Host.Invoke(() => { mail.Display(false); Mail.PerformLoad(); return 0; });
+            return Host.Execute("wait btnSearchSingle visible 30");
+        }
+
+        /// <summary>A received mail saved to a file, as the user gets one; opened in a mail window.</summary>
+        public Outlook.MailItemClass ReceivedMail(string subject)
+        {
+            var sent = new Outlook.MailItemClass(Outlook) { Subject = subject, To = "alice@example.test", Body = "Please file this." };
+            string path = Path.Combine(Path.GetTempPath(), "zenvevan-" + Path.GetRandomFileName() + ".msg");
+            sent.SaveAs(path, Microsoft.Office.Interop.Outlook.OlSaveAsType.olMSG);
+            Host.Execute("open " + path);
+            return (Outlook.MailItemClass)Host.Invoke(() => Host.App.Active);
+        }
+
+        /// <summary>A control of a ribbon by its field name (both ribbons have controls of the same names).</summary>
+        public static T Control<T>(object ribbon, string name)
+        {
+            return (T)ribbon.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(ribbon);
+        }
+
+        /// <summary>Clicks a control as the user does (by name: the explorer ribbon's tab controls and the mail
+        /// ribbon's own have names of their own); returns what the host printed, also when a dialog stays open.</summary>
+        public string Click(string name)
+        {
+            return Host.Execute("click " + name) + Host.Execute("sleep 300");
+        }
+
+        /// <summary>Closes what the job left open (message boxes), waiting until the host has seen it go.</summary>
+        public string CloseForms()
+        {
+            string output = "";
+            while (Host.Execute("forms").Contains("form \""))
+                output += Host.Execute("closeform") + Host.Execute("sleep 200");
+            return output;
+        }
+
+        public void Dispose()
+        {
+            try { CloseForms(); Host.Execute("quit", 30000); } catch { }
+            Server.Dispose();
+        }
+    }
+
+    [Collection("registry")]
+    public class ZenveVanTests : IClassFixture<ZenveVanFixture>
+    {
+        readonly ZenveVanFixture f;
+
+        public ZenveVanTests(ZenveVanFixture fixture)
+        {
+            TestRegistry.Use();
+            f = fixture;
+            f.CloseForms();
+        }
+
+        static string Ribbon(Host host, string control) { return host.Execute("ribbon " + control); }
+
+        [Fact]
+        public void StartUpSignsInFromTheCachedLoginAndFillsTheRibbonsOneRoom()
+        {
+            Assert.Contains("ZenveVan.ThisAddIn started (Startup ran)", f.StartOutput);
+            Assert.Contains("ribbon OutlookRibbon loaded", f.StartOutput);
+            string tab = Ribbon(f.Host, "GalteniaCTX");
+            // Room 20 is the one Outlook room of site 1: single buttons, no galleries; the sites the user may use.
+            Assert.Contains("button btnTabSingleSubmit \"File\"", tab);
+            Assert.Contains("button btnTabSingleSearch \"Search\"", tab);
+            Assert.Contains("button btnTabBrowse \"Browse\"", tab);
+            Assert.Contains("gallery ddlSubmitGaltenia \"File\" hidden", tab);
+            Assert.Contains("0=\"Example Legal LLP\" 1=\"Example Legal Training\"", tab);
+            Assert.Contains("menu  \"Contracts\"", Ribbon(f.Host, "mnuListsTabs"));
+            Assert.Contains("group grpLogin \"\" hidden", Ribbon(f.Host, "grpLogin"));
+        }
+
+        [Fact]
+        public void LogInOpensTheLoginFormWhichNeedsWpf()
+        {
+            // frmLogin hosts the WPF LoginScreen (ElementHost): under Mono it can't be built, the add-in logs that
+            // and stays signed in as it was.
+            string output = f.Click("btnOptions");
+            Assert.DoesNotContain("[form]", output);
+            Assert.True(ZenveVan.AppGlobals.officeGlobals.AuthenticationPassed);
+            Assert.Contains("WindowsFormsIntegration", ZenveVan.AppGlobals.officeGlobals.LastMinorError ?? "");
+        }
+
+        [Fact]
+        public void SwitchingSiteSavesItForTheUserAndSwitchingBackShowsTheRoomAgain()
+        {
+            try
+            {
+                f.Host.Execute("select ddlCompany 1");
+                Assert.Equal(2, ZenveVan.AppGlobals.officeGlobals.GalteniaCTX_DefaultCompanyID);
+                var cached = new OfficeGlobals { GalteniaCTX_WebRoot = f.Server.WebRoot };
+                cached.LoadUser();
+                Assert.Equal(2, cached.GalteniaCTX_DefaultCompanyID);
+            }
+            finally
+            {
+                f.Host.Execute("select ddlCompany 0");
+            }
+            f.Host.Execute("sleep 1500");
+            Assert.Equal(1, ZenveVanAppGlobals.DefaultCompanyID);
+            Assert.Contains("button btnTabSingleSubmit \"File\"", Ribbon(f.Host, "GalteniaCTX"));
+        }
+
+        [Fact]
+        public void RefreshReloadsTheRoomsAndKeepsOneBrowseButtonForOneRoom()
+        {
+            f.Click("btnRefresh");
+            f.Host.Execute("sleep 2000");
+            string tab = Ribbon(f.Host, "GalteniaCTX");
+            Assert.Contains("button btnTabBrowse \"Browse\"", tab);
+            Assert.Contains("gallery ddlTabBrowse \"Browse\" hidden", tab);
+            Assert.Single(ZenveVanFixture.Control<RibbonGallery>(f.Explorer, "ddlTabBrowse").Items);
+        }
+
+        [Fact]
+        public void SearchFromTheExplorerOpensTheRoomsSearchPageInTheBrowser()
+        {
+            // The room turns the built-in explorer off, so the search page goes to the default browser, which
+            // Mono can't start here: the add-in reports that.
+            string output = f.Click("btnTabSingleSearch");
+            Assert.Contains("message: Error Opening Search Explorer : Cannot find the specified file", output);
+        }
+
+        [Fact]
+        public void SearchFromAMailOpensTheSearchPageAndFilingStaysFileOnly()
+        {
+            var mail = (Outlook.MailItemClass)f.Outlook.CreateItem(Outlook.OlItemType.olMailItem);
+            f.ShowInMailWindow(mail);
+            string output = f.Click("btnSearchSingle");
+            Assert.Contains("message: Error Opening Search Explorer : Cannot find the specified file", output);
+            // Room 20 asks for neither sending mode, so the compose button files only.
+            Assert.Contains("button btnSendAndFileAsSingle \"File\"", Ribbon(f.Host, "grpSubmit"));
+        }
+
+        // Filing goes through SydeNia's SubmitDocumentOutlook, whose body calls Dispatcher.Invoke(Action): Mono lacks
+        // that method, so the whole method fails to compile at its first call (MissingMethodException). Past that
+        // point these jobs are followed through the code; the tests cover the add-in's part and its error paths.
+        const string NoDispatcherInvoke = "Method not found: void System.Windows.Threading.Dispatcher.Invoke(System.Action)";
+
+        [Fact]
+        public void FilingSelectedMailsNeedsAMailAndFilesEachSelectedMailOnItsOwn()
+        {
+            f.Outlook.Explorer.Select();
+            Assert.Contains("message: Please Select at least 1 email.", f.Click("btnTabSingleSubmit"));
+            f.CloseForms();
+
+            var first = new Outlook.MailItemClass(f.Outlook) { Subject = "Invoice 1", To = "alice@example.test", Body = "One" };
+            var second = new Outlook.MailItemClass(f.Outlook) { Subject = "Invoice 2", To = "alice@example.test", Body = "Two" };
+            f.Outlook.Explorer.Select(first, "not a mail", second);
+            string output = f.Click("btnTabSingleSubmit");
+            // Only the mails are taken; a mail that fails is reported and the next one is still filed.
+            Assert.Contains("lblStatus: Filing e-mail 1 of 2: Invoice 1", output);
+            Assert.Contains("message: Error filing e-mail " + NoDispatcherInvoke, output);
+            output = f.Host.Execute("closeform") + f.Host.Execute("sleep 300");
+            Assert.Contains("message: Error filing e-mail", output);
+        }
+
+        [Fact]
+        public void SendAndFileDoesNotSendAMailThatWasNotFiled()
+        {
+            string attachment = Path.Combine(Path.GetTempPath(), "zenvevan-terms.txt");
+            File.WriteAllText(attachment, "Terms");
+            var mail = (Outlook.MailItemClass)f.Outlook.CreateItem(Outlook.OlItemType.olMailItem);
+            mail.Subject = "Terms for Acme";
+            mail.To = "bob@example.test";
+            mail.Attachments.Add(attachment, Type.Missing, Type.Missing, Type.Missing);
+            f.ShowInMailWindow(mail);
+            Assert.Contains("message: SaveClick " + NoDispatcherInvoke, f.Click("btnSendAndFileAsSingle"));
+            Assert.False(mail.Sent);
+        }
+
+        [Fact]
+        public void AReceivedMailIsOfferedForFilingInItsRoom()
+        {
+            var mail = f.ReceivedMail("Signed contract from Acme");
+            f.ShowInMailWindow(mail);
+            Assert.True(ZenveVanFixture.Control<RibbonButton>(f.Mail, "btnFileAs").Visible);
+            Assert.Equal(20, ((dynamic)ZenveVanFixture.Control<RibbonButton>(f.Mail, "btnFileAs").Tag).DataID);
+            Assert.Contains("message: File Error " + NoDispatcherInvoke, f.Click("btnFileAs"));
+            Assert.True(string.IsNullOrEmpty(mail.Categories));
+        }
+
+        [Fact]
+        public void ListsMenuOpensADocumentByDownloadingIt()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "Liability cap.txt");
+            File.Delete(path);
+            // The first "Open" of the menu: Precedents, Liability clause (document 1100). The download is written to a
+            // temp file and handed to the shell, which has nothing to open it with here.
+            string output = f.Click("Open");
+            Assert.Equal("The liability of each party is capped at the fees paid.", File.ReadAllText(path));
+            Assert.Contains("message: Unable to open document", output);
+        }
+
+        [Fact]
+        public void ListsMenuOpensTheRunningMatterOfAnItemWithoutDocuments()
+        {
+            string output = f.Click("NDA - Bolt");
+            // The edit page (with the item's running matter) goes to the default browser, which Mono can't start.
+            Assert.Contains("message: List Error : Cannot find the specified file", output);
+        }
+
+        [Fact]
+        public void BrowseOpensTheRoomsTreeInATaskPane()
+        {
+            f.Click("btnTabBrowse");
+            Assert.Contains("pane \"Browse\" visible", f.Host.Execute("panes"));
+        }
+    }
+
+    static class ZenveVanAppGlobals
+    {
+        public static int DefaultCompanyID { get { return ZenveVan.AppGlobals.officeGlobals.GalteniaCTX_DefaultCompanyID; } }
+    }
+}
