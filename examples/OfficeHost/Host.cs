@@ -219,7 +219,8 @@ namespace OfficeHost
         {
             var open = System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Visible && !f.IsDisposed).ToList();
             foreach (var f in seenForms.Except(open).ToList()) { seenForms.Remove(f); Print("[form closed] " + f.Text); }
-            foreach (var f in open.Except(seenForms).ToList()) { seenForms.Add(f); Print("[form] " + Describe(f, "  ")); }
+            // A dialog that replaces another between two scans leaves the count as it was: it counts as a change too.
+            foreach (var f in open.Except(seenForms).ToList()) { seenForms.Add(f); Print("[form] " + Describe(f, "  ")); if (f.Modal) modalChanged = DateTime.UtcNow; }
             int modal = open.Count(f => f.Modal);
             if (modal != modalForms) { modalForms = modal; modalChanged = DateTime.UtcNow; }
         }

@@ -148,7 +148,8 @@ namespace Enterprise.Tests
             Assert.Contains("0=\"Contracts\" 1=\"Precedents\"", host.Execute("ribbon ddlSearches"));
             Assert.False(Shown("btnSearch"));
             // A presentation of the signed-in company: save a version, comment and profile instead of submit.
-            Assert.True(Shown("btnSave") && Shown("btnCommentsHome") && Shown("btnProfile"));
+            // The ribbon notes the document before it sets the buttons, on its own thread.
+            WaitFor(() => Shown("btnSave") && Shown("btnCommentsHome") && Shown("btnProfile"), "the company document's buttons");
             Assert.False(Shown("btnSubmit"));
             // The room configures no links: the links menus stay hidden.
             Assert.False(Shown("mnuLinks") || Shown("mnuLinksTab"));
@@ -159,7 +160,7 @@ namespace Enterprise.Tests
         {
             f.Deck("foreign.pptx", 1000, "11111111-2222-3333-4444-555555555555");
             Front("foreign.pptx", 1000);
-            Assert.False(Shown("btnSave") || Shown("btnCommentsHome") || Shown("btnProfile"));
+            WaitFor(() => !(Shown("btnSave") || Shown("btnCommentsHome") || Shown("btnProfile")), "the foreign document's buttons");
             Assert.True(Shown("btnTabSubmit"));
             host.Execute("close foreign.pptx");
         }

@@ -49,14 +49,28 @@ namespace Enterprise.Tests
         }
 
         /// <summary>Puts a Word document on the server as another client submitted it (SydeNia, signed in as the same user):
-        /// item 101 gets it; its content carries its own id.</summary>
-        public int SeedWordDocument(string title)
+        /// item 100 of Contracts gets it (item 101 stays without documents, a running-matter link), or the item given; its
+        /// content carries its own id.</summary>
+        public int SeedWordDocument(string title, int item = 100)
         {
             string err; int id;
-            Assert.True(client.UploadSupportingDocumentToListItemRetrievesDocument(true, Encoding.UTF8.GetBytes("placeholder"), title + ".docx", "", 101, out err, out id), err);
+            Assert.True(client.UploadSupportingDocumentToListItemRetrievesDocument(true, Encoding.UTF8.GetBytes("placeholder"), title + ".docx", "", item, out err, out id), err);
             Assert.True(client.UpdateEWSItem(File.ReadAllBytes(StandInWordFile(title + ".docx", "Seeded " + title, id)), id, out err), err);
             return id;
         }
+
+        /// <summary>A Word document in Precedents (a room that holds new content as a pending version until promoted) with a
+        /// pending version sent by another client through SydeNia.</summary>
+        public int SeedPendingWordDocument(string title)
+        {
+            int id = SeedWordDocument(title, 110);
+            string err; SydeNia.GalteniaCTXDataService.DataRoomItemInformation item; SydeNia.GalteniaCTXDataService.DataRoomInformation room;
+            Assert.True(client.UploadSupportingDocumentToListItemByEWSID_CommentGetsData(Encoding.UTF8.GetBytes("Pending " + title), id, "for review", out err, out item, out room), err);
+            Assert.True(client.HasPendingVersion(id));
+            return id;
+        }
+
+        public bool HasPendingVersion(int id) { return client.HasPendingVersion(id); }
 
         public void Dispose()
         {
@@ -192,6 +206,118 @@ namespace Enterprise.Tests
             CloseForms();
         }
 
+        [Fact]
+        public void PromotePendingMakesTheWaitingVersionCurrent()
+        {
+            CloseForms();
+            int id = f.SeedPendingWordDocument("Indemnity " + Path.GetRandomFileName());
+            string name = "pending-" + id + ".docx";
+            string opened = Run("open " + f.StandInWordFile(name, "Indemnity precedent", id)) + Run("new") + Run("activate " + name);
+            // The button promotes the id the ribbon cached for the active document: the activation here leaves the first
+            // document's id cached, so re-read it as the ribbon does after a submit (ForceRefresh).
+            for (int i = 0; i < 20 && RibbonField("CachedEWSSetting") as string != id.ToString(); i++)
+                f.Host.Invoke(() => { ((TorteDex.wordRibbon)f.Host.Ribbons[0]).ForceRefresh(); return 0; });
+            Assert.True(id.ToString() == RibbonField("CachedEWSSetting") as string, opened + Run("docs"));
+            // Its visibility needs a template of the room (ALLOWDOCKING) as well as the server's EnabledPromotePendingButton.
+            Assert.Contains("clicked btnPromotePending", ClickShown("btnPromotePending"));
+            Assert.False(f.HasPendingVersion(id));
+            Assert.Contains("no forms open", Run("forms"));
+            Run("close " + name);
+        }
+
+        [Fact]
+        public void DraftingNoteOpensItsPaneWithTheNoteAndItsDocuments()
+        {
+            ActivateAgreement();
+            // The button shows once a note pane has opened; the note may be open already from the document's activation.
+            ClickShown("btnOpenDraftingNote");
+            string panes = "";
+            for (int i = 0; i < 50 && !(panes = Run("panes")).Contains("Drafting Information"); i++) Run("sleep 100");
+            Assert.Contains("pane \"Drafting Information\" visible", panes);
+            Assert.Contains("Check the liability cap against the precedent.", panes);
+            Assert.Contains("Liability cap.txt", panes);
+        }
+
+        [Fact]
+        public void LinksMenuListsTheRoomsLinksAndOpensThemOnTheDesktop()
+        {
+            // The sample rooms have no links (other add-ins' tests rely on that): give the first room's settings one, as
+            // the server would send them, and load the menus as the ribbon's WebServiceCalls does.
+            Assert.Contains("hidden", Run("ribbon mnuLinks"));
+            LoadLinks("<Links><Link Text=\"Firm intranet\" URL=\"http://127.0.0.1/intranet\" /></Links>");
+            try
+            {
+                string menu = Run("expand mnuLinks");
+                Assert.Contains("button  \"Firm intranet\"", menu);
+                Assert.DoesNotContain("hidden", Run("ribbon mnuLinks"));
+                // Mono can't hand a URL to the desktop here; the add-in reports it.
+                Assert.Contains("Error opening link : Cannot find the specified file", Run("click Firm intranet"));
+            }
+            finally
+            {
+                CloseForms();
+                LoadLinks(null);
+            }
+            Assert.Contains("hidden", Run("ribbon mnuLinks"));
+        }
+
+        [Fact]
+        public void RunningMattersLinkOfAListItemAsksTheServerThenOpensTheItemOnTheDesktop()
+        {
+            ActivateAgreement();
+            string menu = "";
+            for (int i = 0; i < 100 && !(menu = Run("expand mnuLists")).Contains("button  \"NDA - Bolt\""); i++) Run("sleep 100");
+            Assert.Contains("button  \"NDA - Bolt\"", menu);
+            // ListRunningMattersForDataRoomItem answers; the editclaimtabbed page then goes to the desktop, which Mono can't do.
+            Assert.Contains("List Error : Cannot find the specified file", Run("click NDA - Bolt"));
+            CloseForms();
+        }
+
+        [Fact]
+        public void AddSignatureFieldInsertsASignatureAndItsMappedSigneeField()
+        {
+            CloseForms();
+            Run("new");
+            string asked = ClickShown("btnTabAddSignature");
+            Assert.Contains("\"Add signature field\"", asked);
+            Run("press OK");
+            string tags = "";
+            for (int i = 0; i < 50 && !(tags = Tags()).Contains("_Mapped_"); i++) Run("sleep 100");
+            Assert.Matches("Galtenia_TextField1=.*Signature 1", tags);
+            Assert.Contains("Galtenia_TextField2_Mapped_TextField1", tags);
+            Assert.Equal("true", ActiveProperty("HasAutoSign"));
+        }
+
+        [Fact]
+        public void DefinitionsAndSiteLogoWorkOnTheDocumentThoughNothingShowsTheirButtons()
+        {
+            CloseForms();
+            Run("new");
+            f.Host.Invoke(() => { ActiveDocument().Content.Text = "Definitions\rPrice: the amount payable\rGoods: the widgets\rThe end"; return 0; });
+            string form = ClickShown("btnEditDefinitions");
+            Assert.Contains("\"Definitions\"", form);
+            CloseForms();
+            Assert.Equal(2, f.Host.Invoke(() => ActiveDocument().Bookmarks.Cast<Word.Bookmark>().Count(b => b.Name.StartsWith("syserodef_"))));
+            ClickShown("btnAddSiteLogo");
+            Assert.Contains("Galtenia_Site_Logo", Tags());
+        }
+
+        [Fact]
+        public void ARepeaterWithSeparatorTagsRewritesItsSettingsThroughTheNs1Prefix()
+        {
+            // What the fields pane (WPF) calls: the repeater's settings are written, then updated by a query on ns1.
+            CloseForms();
+            Run("new");
+            string xml = f.Host.Invoke(() =>
+            {
+                var app = (Word.Application)f.Host.App.Application;
+                typeof(TorteDex.TBGlobal).Assembly.GetType("TorteDex.frmAddField").GetMethod("AddRepeaterField")
+                    .Invoke(null, new object[] { "Parties", app, false, "Parties", ", ", " and ", ".", false, true, "S1" });
+                return TorteDex.TBGlobal.GetCustomXmlPart(app.ActiveDocument).XML;
+            });
+            Assert.Contains("<AddSeparatorTags>True</AddSeparatorTags>", xml);
+        }
+
         // ---- helpers ----
 
         string Api(Action<TorteDex.AddinUtilities> call)
@@ -215,12 +341,53 @@ namespace Enterprise.Tests
             Run("wait btnSave 30");
         }
 
+        string ClickShown(string control)
+        {
+            string output = "";
+            for (int i = 0; i < 20; i++)
+            {
+                Show(control);
+                output = Run("click " + control);
+                if (!output.Contains("is not visible")) break;
+                Run("sleep 50");
+            }
+            return output;
+        }
+
+        object RibbonField(string name)
+        {
+            return f.Host.Invoke(() => f.Host.Ribbons[0].GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(f.Host.Ribbons[0]));
+        }
+
+        /// <summary>OfficeGlobals.LoadLinks onto the ribbon's link menus, with the first data room's settings plus the given XML.</summary>
+        void LoadLinks(string extra)
+        {
+            f.Host.Invoke(() =>
+            {
+                var room = ((System.Collections.Generic.List<SydeNia.GalteniaCTXDataService.DataRoomInformation2>)RibbonField("DataRoomList"))[0];
+                var copy = new SydeNia.GalteniaCTXDataService.DataRoomInformation2 { DataID = room.DataID, OfficeIntegrationXML = room.OfficeIntegrationXML };
+                if (extra != null) copy.OfficeIntegrationXML = copy.OfficeIntegrationXML.Replace("</OfficeIntegration>", extra + "</OfficeIntegration>");
+                TorteDex.AppGlobals.officeGlobals.LoadLinks(copy, f.Host.Ribbons[0].Factory, (Microsoft.Office.Tools.Ribbon.RibbonMenu)RibbonField("mnuLinks"), (Microsoft.Office.Tools.Ribbon.RibbonMenu)RibbonField("mnuLinksTab"));
+                return 0;
+            });
+        }
+
+        string Tags()
+        {
+            return f.Host.Invoke(() => string.Join(",", ActiveDocument().ContentControls.Cast<Word.ContentControl>().Select(c => c.Tag + "=" + c.Range.Text + c.PlaceholderText?.Value)));
+        }
+
+        /// <summary>Shows the control, and its group and tab (the document's activation may hide them on a thread of its own).</summary>
         void Show(string control)
         {
             f.Host.Invoke(() =>
             {
                 var ribbon = f.Host.Ribbons[0];
-                ((dynamic)ribbon.GetType().GetField(control, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ribbon)).Visible = true;
+                var c = (Microsoft.Office.Tools.Ribbon.RibbonControl)ribbon.GetType().GetField(control, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ribbon);
+                ((dynamic)c).Visible = true;
+                foreach (var tab in ribbon.Tabs)
+                    foreach (var group in tab.Groups)
+                        if (group.Items.Contains(c)) { group.Visible = true; tab.Visible = true; }
                 return 0;
             });
         }

@@ -192,7 +192,8 @@ namespace Enterprise.Tests
             // Only the mails are taken; a mail that fails is reported and the next one is still filed.
             Assert.Contains("lblStatus: Filing e-mail 1 of 2: Invoice 1", output);
             Assert.Contains("message: Error filing e-mail " + NoDispatcherInvoke, output);
-            output = f.Host.Execute("closeform") + f.Host.Execute("sleep 300");
+            output = f.Host.Execute("closeform");
+            for (int i = 0; i < 50 && !output.Contains("message: Error filing e-mail"); i++) output += f.Host.Execute("sleep 100");
             Assert.Contains("message: Error filing e-mail", output);
         }
 

@@ -369,9 +369,9 @@ namespace Microsoft.Office.Core
 
         public void RemoveChild(CustomXMLNode Child) { Child.Delete(); }
 
-        public CustomXMLNodes SelectNodes(string XPath) { return Wrap(Node.SelectNodes(XPath, part.Namespaces.Manager)); }
+        public CustomXMLNodes SelectNodes(string XPath) { return Wrap(Node.SelectNodes(XPath, part.Mapped())); }
 
-        public CustomXMLNode SelectSingleNode(string XPath) { return Wrap(part, Node.SelectSingleNode(XPath, part.Namespaces.Manager)); }
+        public CustomXMLNode SelectSingleNode(string XPath) { return Wrap(part, Node.SelectSingleNode(XPath, part.Mapped())); }
     }
 
     public class CustomXMLPartImpl : CustomXMLPart
@@ -397,6 +397,17 @@ namespace Microsoft.Office.Core
         public string XML { get { return Document.OuterXml; } }
 
         internal void OnChanged() { if (owner != null) owner.OnChanged(); }
+
+        /// <summary>As in Office, queries know the part's namespaces by the prefixes ns0, ns1, ... in the order the part
+        /// declares them (here: their first use in document order); a prefix the caller mapped itself stays as it is.</summary>
+        internal XmlNamespaceManager Mapped()
+        {
+            var uris = Document.SelectNodes("//* | //@*").Cast<XmlNode>().Select(n => n.NamespaceURI)
+                .Where(u => u != "" && u != "http://www.w3.org/2000/xmlns/" && u != "http://www.w3.org/XML/1998/namespace").Distinct().ToList();
+            for (int i = 0; i < uris.Count; i++)
+                if (Namespaces.Manager.LookupNamespace("ns" + i) == null) Namespaces.Manager.AddNamespace("ns" + i, uris[i]);
+            return Namespaces.Manager;
+        }
 
         internal void InsertNode(XmlNode parent, string name, string ns, CustomXMLNode nextSibling, MsoCustomXMLNodeType type, string value)
         {
@@ -438,10 +449,10 @@ namespace Microsoft.Office.Core
 
         public CustomXMLNodes SelectNodes(string XPath)
         {
-            return new CustomXMLNodesImpl(Document.SelectNodes(XPath, Namespaces.Manager).Cast<XmlNode>().Select(n => CustomXMLNodeImpl.Wrap(this, n)));
+            return new CustomXMLNodesImpl(Document.SelectNodes(XPath, Mapped()).Cast<XmlNode>().Select(n => CustomXMLNodeImpl.Wrap(this, n)));
         }
 
-        public CustomXMLNode SelectSingleNode(string XPath) { return CustomXMLNodeImpl.Wrap(this, Document.SelectSingleNode(XPath, Namespaces.Manager)); }
+        public CustomXMLNode SelectSingleNode(string XPath) { return CustomXMLNodeImpl.Wrap(this, Document.SelectSingleNode(XPath, Mapped())); }
     }
 
     /// <summary>The custom XML parts of a stand-in document (or a selection of them).</summary>
