@@ -5,8 +5,8 @@ using Document = Microsoft.Office.Interop.Word.Document;
 
 namespace TorteDex
 {
-    // The add-in's generated part (ThisAddIn.Designer.cs and InternalStartup in the project), lost from the first
-    // commit: the host item and collections that ThisAddIn.cs reads, the event wiring, and the screen DPI calls.
+    // The add-in's generated part (ThisAddIn.Designer.cs and InternalStartup): the host item and collections that
+    // ThisAddIn.cs reads, the event wiring, and the screen DPI calls.
     public sealed partial class ThisAddIn
     {
         internal Microsoft.Office.Interop.Word.Application Application;

@@ -5,7 +5,7 @@ using Microsoft.Office.Interop.Word;
 
 namespace TorteDex
 {
-    // frmFieldChooser's members that the first commit lost: the Load handler (it lists the sections and follows the
+    // More members of frmFieldChooser: the Load handler (it lists the sections and follows the
     // cursor in and out of the document's content controls) and the navigation to the next field.
     public partial class frmFieldChooser
     {

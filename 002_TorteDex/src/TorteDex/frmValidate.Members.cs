@@ -4,7 +4,7 @@ using Word = Microsoft.Office.Interop.Word;
 
 namespace TorteDex
 {
-    // frmValidate's members that the first commit lost: the View handler of the validation list and the text of a
+    // More members of frmValidate: the View handler of the validation list and the text of a
     // clause as it stands in the document.
     public partial class frmValidate
     {

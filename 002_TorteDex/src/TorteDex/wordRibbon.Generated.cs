@@ -5,9 +5,8 @@ namespace TorteDex
     using SydeNia;
     using SydeNia.GalteniaCTXDataService;
 
-    // The ribbon's generated part (wordRibbon.Designer.cs in the project), lost from the first commit: the constructor,
-    // the designer's container, the control fields that InitializeComponent (wordRibbon.2.Designer.cs) creates, and
-    // the state fields the other wordRibbon files read.
+    // The ribbon's generated part (wordRibbon.Designer.cs): the constructor, the designer's container, the control
+    // fields that InitializeComponent (wordRibbon.2.Designer.cs) creates, and the state fields the other wordRibbon files read.
     public partial class wordRibbon : Microsoft.Office.Tools.Ribbon.RibbonBase
     {
         /// <summary>
@@ -21,7 +20,7 @@ namespace TorteDex
             InitializeComponent();
         }
 
-        // State the other wordRibbon files read and write (declared in the lost generated part).
+        // State the other wordRibbon files read and write.
         public List<DataRoomInformation2> DataRoomList;
         dynamic AutomationApplications;
         int EnabledRooms;

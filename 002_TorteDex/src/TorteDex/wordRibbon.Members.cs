@@ -2,7 +2,7 @@ namespace TorteDex
 {
     using Microsoft.Office.Tools.Ribbon;
 
-    // wordRibbon's members that the first commit lost.
+    // More members of wordRibbon.
     public partial class wordRibbon : RibbonBase
     {
         /// <summary>

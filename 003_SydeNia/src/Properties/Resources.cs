@@ -3,8 +3,7 @@ using System.Drawing;
 namespace SydeNia.Properties
 {
     /// <summary>
-    /// The images the forms and the ribbon helpers show. The original pictures are not part of the
-    /// repository, so each is a blank (transparent) placeholder of the same name.
+    /// The images the forms and the ribbon helpers show: placeholder images, each a blank (transparent) bitmap.
     /// </summary>
     internal class Resources
     {

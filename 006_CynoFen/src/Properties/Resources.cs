@@ -3,8 +3,7 @@ using System.Drawing;
 namespace CynoFen.Properties
 {
     /// <summary>
-    /// The images the ribbon shows. The original pictures are not part of the repository, so each
-    /// is a blank (transparent) placeholder of the same name.
+    /// The images the ribbon shows: placeholder images, each a blank (transparent) bitmap.
     /// </summary>
     internal class Resources
     {

@@ -2,8 +2,7 @@ namespace TorteDex.Properties
 {
     using System.Drawing;
 
-    // The project's resources (Properties/Resources.resx and its generated class), lost from the first commit. The
-    // ribbon's images are blank placeholders of 32x32 pixels, made in code.
+    // The project's resources: the ribbon's images, blank placeholders of 32x32 pixels made in code.
     internal class Resources
     {
         private static Bitmap Blank()
