@@ -141,7 +141,7 @@ namespace CtxServer
 
         string Signature(UserRec signee, string requestedBy, string title)
         {
-            if (signee.Signature == "") throw new SoapFault("Client", signee.Email + " has no signature on file.");
+            if (signee.Signature == "") return "";   // no signature on file: the client asks for one
             s.SignatureLog.Add(new SignatureLogRec { Signee = signee.Email, RequestedBy = requestedBy, Title = title ?? "", Date = DateTime.Now });
             return signee.Signature;
         }

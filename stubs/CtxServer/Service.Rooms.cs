@@ -96,10 +96,19 @@ namespace CtxServer
             return r.SummaryXML;
         }
 
-        /// <summary>The room's input or summary form as XML: Form/Section[@Name,@DatabaseValue]/Field[@DatabaseValue].</summary>
+        /// <summary>The room's input or summary form as XML, as the add-ins read it:
+        /// FormFields/Section[@Name,@DatabaseValue,@Display]/&lt;kind&gt;[@Name,@LabelText,...]/Choices/Choice[@Name,@Description],
+        /// where the field element is named by its kind (TextField, ChoiceField, SignatureImage, ...) and
+        /// its Name is its database value; a section's database value starts with XmlField.</summary>
         static XElement Form(string xml)
         {
-            return string.IsNullOrWhiteSpace(xml) ? new XElement("Form") : XElement.Parse(xml);
+            return string.IsNullOrWhiteSpace(xml) ? new XElement("FormFields") : XElement.Parse(xml);
+        }
+
+        /// <summary>The form's field with that database value, in any section.</summary>
+        static XElement Field(XElement form, string db)
+        {
+            return form.Elements("Section").Elements().FirstOrDefault(f => (string)f.Attribute("Name") == db);
         }
 
         static XElement Section(XElement form, string name, string dbValue, string style)
@@ -107,7 +116,7 @@ namespace CtxServer
             XElement sec = form.Elements("Section").FirstOrDefault(x => (string)x.Attribute("Name") == name);
             if (sec == null)
             {
-                sec = new XElement("Section", new XAttribute("Name", name ?? ""), new XAttribute("DatabaseValue", dbValue), new XAttribute("DisplayStyle", style ?? ""));
+                sec = new XElement("Section", new XAttribute("Name", name ?? ""), new XAttribute("DatabaseValue", dbValue), new XAttribute("Display", style ?? ""));
                 form.Add(sec);
             }
             return sec;
@@ -128,24 +137,27 @@ namespace CtxServer
             XElement input = Form(r.InputXML), sum = Form(r.SummaryXML);
             // The same section in the other form keeps its database value.
             XElement other = (summary ? input : sum).Elements("Section").FirstOrDefault(x => (string)x.Attribute("Name") == name);
-            string db = other != null ? (string)other.Attribute("DatabaseValue") : "S" + s.NewId();
+            string db = other != null ? (string)other.Attribute("DatabaseValue") : "XmlField" + s.NewId();
             XElement sec = Section(summary ? sum : input, name, db, c.Str("DisplayStyle"));
             r.InputXML = input.ToString(SaveOptions.DisableFormatting);
             r.SummaryXML = sum.ToString(SaveOptions.DisableFormatting);
             return (string)sec.Attribute("DatabaseValue");
         }
 
-        /// <summary>Adds the field to the named section of both forms and returns its database value.</summary>
+        /// <summary>Adds the field to the named section of both forms and returns its database value.
+        /// FieldName is its kind; each "Setting|value" becomes an attribute, each "Name|Description" a choice.</summary>
         public object AddFieldDataToApplication(Call c)
         {
             RoomRec r = RoomOrFault(c.Int("ApplicationID"));
             string db = "F" + s.NewId();
-            var field = new XElement("Field", new XAttribute("Type", c.Str("FieldName")), new XAttribute("DatabaseValue", db),
-                (c.Get<string[]>("FieldSettings") ?? new string[0]).Select(x => new XElement("Setting", x)),
-                (c.Get<string[]>("Choices") ?? new string[0]).Select(x => new XElement("Choice", x)));
+            string[] choices = c.Get<string[]>("Choices") ?? new string[0];
+            var field = new XElement(c.Str("FieldName"), new XAttribute("Name", db),
+                (c.Get<string[]>("FieldSettings") ?? new string[0]).Select(x => x.Split(new[] { '|' }, 2)).Select(x => new XAttribute(x[0], x.Length > 1 ? x[1] : "")),
+                choices.Length == 0 ? null : new XElement("Choices", choices.Select(x => x.Split(new[] { '|' }, 2))
+                    .Select(x => new XElement("Choice", new XAttribute("Name", x[0]), new XAttribute("Description", x.Length > 1 ? x[1] : x[0])))));
             XElement input = Form(r.InputXML), sum = Form(r.SummaryXML);
             string secName = c.Str("SectionName");
-            XElement inSec = Section(input, secName, "S" + s.NewId(), "");
+            XElement inSec = Section(input, secName, "XmlField" + s.NewId(), "");
             Section(sum, secName, (string)inSec.Attribute("DatabaseValue"), "").Add(new XElement(field));
             inSec.Add(field);
             r.InputXML = input.ToString(SaveOptions.DisableFormatting);
@@ -158,7 +170,7 @@ namespace CtxServer
             RoomRec r = RoomOrFault(c.Int("ApplicationID"));
             string db = c.Str("DatabaseValue");
             XElement input = Form(r.InputXML), sum = Form(r.SummaryXML);
-            var found = input.Descendants("Field").Concat(sum.Descendants("Field")).Where(f => (string)f.Attribute("DatabaseValue") == db).ToList();
+            var found = new[] { Field(input, db), Field(sum, db) }.Where(f => f != null).ToList();
             if (found.Count == 0) throw new SoapFault("Client", "Field " + db + " not found.");
             found.ForEach(f => f.Remove());
             r.InputXML = input.ToString(SaveOptions.DisableFormatting);
@@ -174,11 +186,11 @@ namespace CtxServer
             bool moved = false;
             foreach (XElement form in new[] { input, sum })
             {
-                XElement f = form.Descendants("Field").FirstOrDefault(x => (string)x.Attribute("DatabaseValue") == db);
+                XElement f = Field(form, db);
                 if (f == null) continue;
                 f.Remove();
                 XElement other = (form == input ? sum : input).Elements("Section").FirstOrDefault(x => (string)x.Attribute("Name") == secName);
-                Section(form, secName, other != null ? (string)other.Attribute("DatabaseValue") : "S" + s.NewId(), "").Add(f);
+                Section(form, secName, other != null ? (string)other.Attribute("DatabaseValue") : "XmlField" + s.NewId(), "").Add(f);
                 moved = true;
             }
             if (!moved) throw new SoapFault("Client", "Field " + db + " not found.");
@@ -211,8 +223,8 @@ namespace CtxServer
                     Contents = s.Items.Where(i => i.Room == r.ID && !i.Archived).Select(i => ListItem(i, s.Docs.Where(d => d.Item == i.ID), canEdit)).ToArray(),
                 });
             }
-            // The documents this user edited last, newest first, grouped by their items.
-            var mine = s.Docs.Where(d => string.Equals(d.LastEditBy, u.Email, StringComparison.OrdinalIgnoreCase) && SeesRoom(u, RoomOfDoc(d)))
+            // The documents of this site the user edited last, newest first, grouped by their items.
+            var mine = s.Docs.Where(d => string.Equals(d.LastEditBy, u.Email, StringComparison.OrdinalIgnoreCase) && SeesRoom(u, RoomOfDoc(d)) && (site == 0 || RoomOfDoc(d).Site == site))
                 .OrderByDescending(d => d.LastEditDate).Take(10).ToList();
             if (mine.Count > 0)
                 lists.Add(new CTXListObject
@@ -243,8 +255,13 @@ namespace CtxServer
 
         // ------------------------------------------------------------ taxonomy
 
+        /// <summary>An entry with the field it files under (RepeaterPath) and, as PrimaryKVPS, the
+        /// field values of it and its parents that name a field.</summary>
         TaxonomyEntry Entry(TaxEntryRec e, bool withChildren)
         {
+            var kvps = new List<FormFieldsKeyValuePairs>();
+            for (TaxEntryRec x = e; x != null; x = s.TaxEntries.FirstOrDefault(p => p.ID == x.Parent))
+                if (x.FieldName != "") kvps.Insert(0, new FormFieldsKeyValuePairs { DatabaseField = x.FieldName, value = x.Value });
             return new TaxonomyEntry
             {
                 ID = e.ID,
@@ -252,9 +269,9 @@ namespace CtxServer
                 StoredValue = e.Value,
                 ParentEntryID = e.Parent,
                 FieldName = e.FieldName,
-                RepeaterPath = "",
+                RepeaterPath = e.FieldName,
                 childNodes = withChildren ? s.TaxEntries.Where(x => x.Parent == e.ID).Select(x => Entry(x, false)).ToArray() : new TaxonomyEntry[0],
-                PrimaryKVPS = new FormFieldsKeyValuePairs[0],
+                PrimaryKVPS = kvps.ToArray(),
             };
         }
 

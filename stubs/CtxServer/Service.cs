@@ -26,6 +26,8 @@ namespace CtxServer
         readonly Store s;
         readonly object gate = new object();
         readonly Dictionary<string, MethodInfo> handlers;
+        /// <summary>The web root the current call came to (its pages' addresses start with it).</summary>
+        string webRoot = "";
 
         public Service(Store store)
         {
@@ -42,6 +44,7 @@ namespace CtxServer
                 throw new SoapFault("Server", "The operation " + c.Op.Name + " is not implemented by this server.");
             lock (gate)
             {
+                webRoot = c.BaseUrl;
                 CheckCompany(c);
                 try { return h.Invoke(this, new object[] { c }); }
                 catch (TargetInvocationException ex) when (ex.InnerException != null)
@@ -53,14 +56,17 @@ namespace CtxServer
         }
 
         /// <summary>Calls that carry the company name and GUID (plain, as the client decrypted them
-        /// after sign-in) must carry this server's.</summary>
+        /// after sign-in; still encrypted in ValidateTwoFactor, which sign-in sends them to as
+        /// AttemptLogin2 returned them) must carry this server's.</summary>
         void CheckCompany(Call c)
         {
             string nameParam = new[] { "CompanyName", "companyName", "AdminCompanyName" }.FirstOrDefault(c.Args.ContainsKey);
             string guidParam = new[] { "CompanyGUID", "companyGUID", "AdminCompanyGUID" }.FirstOrDefault(c.Args.ContainsKey);
             if (nameParam == null || guidParam == null) return;
             if (c.Op.Name == "WriteToExceptionEventLog") return; // the client logs even before sign-in
-            if (c.Str(nameParam) != s.CompanyName || !string.Equals(c.Str(guidParam), s.CompanyGuid, StringComparison.OrdinalIgnoreCase))
+            string name = c.Str(nameParam), guid = c.Str(guidParam);
+            if (c.Op.Name == "ValidateTwoFactor") { name = SecurityFactory.DecryptCompanyGUID(name); guid = SecurityFactory.DecryptCompanyGUID(guid); }
+            if (name != s.CompanyName || !string.Equals(guid, s.CompanyGuid, StringComparison.OrdinalIgnoreCase))
                 throw new SoapFault("Client", "Invalid company credentials.");
         }
 
@@ -122,7 +128,7 @@ namespace CtxServer
                 Description = d.Description,
                 FilePath = d.Name + d.Extension,
                 QuestionnaireURL = d.QuestionnaireURL,
-                OfficePreviewURL = "",
+                OfficePreviewURL = webRoot + "/officePreview.aspx?EWSID=" + d.ID,
                 HealthWarning = d.HealthWarning,
                 LastEditDate = d.LastEditDate,
                 ClaimID = d.Item,

@@ -43,6 +43,17 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void TwoFactorSignInTakesTheRightCodeAndRefusesAWrongOne()
+        {
+            OfficeGlobals og = new OfficeGlobals { GalteniaCTX_WebRoot = server.WebRoot };
+            string error;
+            Assert.False(og.AttemptLogin(false, server.WebRoot, "bob@example.test", "Bob-Pass-2", out error, true, "000000"));
+            Assert.Contains("two factor", error);
+            Assert.True(og.AttemptLogin(false, server.WebRoot, "bob@example.test", "Bob-Pass-2", out error, true, "424242"), error);
+            Assert.Equal("Example Legal", og.GalteniaCTX_CompanyName);
+        }
+
+        [Fact]
         public void SitesDataRoomsAndListsLoadForTheSignedInUser()
         {
             OfficeGlobals og = SignedIn();
@@ -60,6 +71,7 @@ namespace Enterprise.Tests
             Assert.True(og.GetLists(out lists, out links));
             Assert.Contains("Contracts", lists.Select(l => l.Name));
             Assert.DoesNotContain("Training", lists.Select(l => l.Name));   // another site's list
+            Assert.DoesNotContain("Exercise 1", lists.Single(l => l.IsRecentlyEdited).Contents.Select(i => i.ItemName));   // nor its documents
         }
 
         [Fact]

@@ -318,6 +318,29 @@ namespace Enterprise.Tests
             Assert.Contains("<AddSeparatorTags>True</AddSeparatorTags>", xml);
         }
 
+        [Fact]
+        public void UpdateFieldTextTitlesFieldsWithTheirLabelsInTheRoomsForm()
+        {
+            // A field of the Contracts room's form and one added to it, inserted as the fields pane does; the room's form
+            // loaded as the ribbon does for a document of the room.
+            CloseForms();
+            Run("new");
+            f.Host.Invoke(() =>
+            {
+                var app = (Word.Application)f.Host.App.Application;
+                TorteDex.TBGlobal.LoadXML(20);
+                string added = TorteDex.TBGlobal.AddFieldToApplication("Governing law", "QFieldText", "Governing law", "Details", null, "", false, "");
+                TorteDex.TBGlobal.LoadXML(20);
+                var insert = typeof(TorteDex.TBGlobal).Assembly.GetType("TorteDex.frmAddField").GetMethod("SelectionInsertField");
+                insert.Invoke(null, new object[] { "Galtenia_ClientName", "ClientName", app, true, "ClientName", true });
+                insert.Invoke(null, new object[] { "Galtenia_" + added, added, app, true, added, true });
+                return 0;
+            });
+            ClickShown("btnUpdateFieldText");
+            string titles = f.Host.Invoke(() => string.Join(",", ActiveDocument().ContentControls.Cast<Word.ContentControl>().Select(c => c.Title)));
+            Assert.Equal("Client name,Governing law", titles);
+        }
+
         // ---- helpers ----
 
         string Api(Action<TorteDex.AddinUtilities> call)
