@@ -113,7 +113,7 @@ namespace AlteRel
                     if (ExtractedCompanyID != AppGlobals.officeGlobals.GalteniaCTX_DefaultCompanyID.ToString())
                     {
                         int Company = Convert.ToInt32(ExtractedCompanyID);
-                        if (companyList.Contains(Company))
+                        if (AppGlobals.officeGlobals.companyList.Contains(Company))
                         {
                             AppGlobals.officeGlobals.GalteniaCTX_DefaultCompanyID = Company;
                             WebServiceCalls("");

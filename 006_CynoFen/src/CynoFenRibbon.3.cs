@@ -160,7 +160,7 @@ namespace CynoFen
                         // A non-numeric ID throws here. The empty catch swallows it, and the code
                         // falls through to setting visibilities for the current company.
                         int CompanyID = Convert.ToInt32(ExtractedCompanyID);
-                        if (companyList.Contains(CompanyID))
+                        if (AppGlobals.officeGlobals.companyList.Contains(CompanyID))
                         {
                             AppGlobals.officeGlobals.GalteniaCTX_DefaultCompanyID = CompanyID;
                             WebServiceCalls("");

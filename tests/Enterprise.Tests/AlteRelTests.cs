@@ -148,6 +148,25 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AWorkbookOfTheUsersOtherSiteSwitchesTheRibbonToThatSite()
+        {
+            string training = Path.Combine(Path.GetDirectoryName(x.Supply), "training.txt");
+            File.WriteAllText(training, File.ReadAllText(x.Supply).Replace(">1000<", ">1200<").Replace(">1</Property>", ">2</Property>"));
+            try
+            {
+                x.Host.Execute("open " + training);
+                for (int i = 0; i < 100 && x.On(() => x.Globals.GalteniaCTX_DefaultCompanyID) != 2; i++) x.Host.Execute("sleep 100");
+                Assert.Equal(2, x.On(() => x.Globals.GalteniaCTX_DefaultCompanyID));
+                Assert.Contains("selected=1", x.Host.Execute("ribbon ddlCompany"));
+            }
+            finally
+            {
+                x.Close(training);
+                x.Host.Execute("select ddlCompany 0");
+            }
+        }
+
+        [Fact]
         public void RefreshLoadsTheRoomsAgainWithoutRepeatingThemInTheGalleries()
         {
             for (int i = 0; i < 2; i++)

@@ -227,6 +227,24 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void APresentationOfTheUsersOtherSiteSwitchesTheRibbonToThatSite()
+        {
+            string training = f.Deck("training.pptx", 1200, f.CompanyGuid);
+            File.WriteAllText(training, File.ReadAllText(training).Replace(">1</Property>", ">2</Property>"));
+            try
+            {
+                host.Execute("open " + training);
+                WaitFor(() => Globals.GalteniaCTX_DefaultCompanyID == 2, "the switch to the presentation's site");
+                Assert.Contains("selected=1", host.Execute("ribbon ddlCompany"));
+            }
+            finally
+            {
+                host.Execute("close training.pptx");
+                host.Execute("select ddlCompany 0");
+            }
+        }
+
+        [Fact]
         public void SaveUploadsThePresentationAsANewVersionOfItsDocument()
         {
             Front("board.pptx", f.DeckID);

@@ -22,6 +22,8 @@ namespace Enterprise.Tests
         public readonly Host Host = new Host();
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "tortedex-" + Path.GetRandomFileName());
         public readonly string StartOutput;
+        /// <summary>The Automate gallery once the document the add-in started with has come to the front again.</summary>
+        public readonly string StartAutomate;
         readonly OfficeGlobals client = new OfficeGlobals { GalteniaCTX_DefaultCompanyID = 1 };
 
         public WordAddInFixture()
@@ -35,6 +37,11 @@ namespace Enterprise.Tests
             string agreement = StandInWordFile("agreement.docx", "This supply agreement is made between Example Legal and Acme Ltd.", 1000);
             StartOutput = Host.Start("Word", agreement, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TorteDex.dll"));
             StartOutput += Host.Execute("wait mnuLists 60");
+            // The document's first load once signed in fills the Automate gallery (on a thread of its own): bring it back
+            // to the front after a blank one.
+            Host.Execute("new");
+            Host.Execute("activate agreement.docx");
+            for (int i = 0; i < 100 && !(StartAutomate = Host.Execute("ribbon ddlAutomate")).Contains("items: 0="); i++) Thread.Sleep(100);
         }
 
         /// <summary>A Word file (the stand-in's format) with the properties the add-in gives a document of the server.</summary>
@@ -103,6 +110,30 @@ namespace Enterprise.Tests
             Assert.Contains("menu  \"Contracts\"", lists);
             Assert.Contains("menu  \"Supply agreement - Acme\"", lists);
             Assert.Equal(WordAddInFixture.Email, AppGlobalsEmail());
+        }
+
+        [Fact]
+        public void TheFirstDocumentsLoadFillsTheAutomateGallery()
+        {
+            Assert.Contains("0=\"Create new Automation \" 1=\"Create new Automation using Review and sign\" 2=\"Contracts\"", f.StartAutomate);
+        }
+
+        [Fact]
+        public void AServerDocumentOpenedGetsSaveAndItsDraftingNote()
+        {
+            CloseForms();
+            Run("new");
+            Assert.Contains("ready", Run("wait btnSave hidden 30"));
+            int notes = DraftingNotePanes();
+            string name = "supply-" + Path.GetRandomFileName() + ".docx";
+            Run("open " + f.StandInWordFile(name, "Supply figures", 1000));
+            try
+            {
+                Assert.Contains("ready", Run("wait btnSave visible 30"));
+                for (int i = 0; i < 50 && DraftingNotePanes() == notes; i++) Run("sleep 100");
+                Assert.Equal(notes + 1, DraftingNotePanes());
+            }
+            finally { Run("close " + name); }
         }
 
         [Fact]
@@ -396,6 +427,8 @@ namespace Enterprise.Tests
         {
             for (int i = 0; i < 5 && !Run("forms").Contains("no forms open"); i++) Run("closeform");
         }
+
+        int DraftingNotePanes() { return System.Text.RegularExpressions.Regex.Matches(Run("panes"), "pane \"Drafting Information\" visible").Count; }
 
         string AppGlobalsEmail() { return f.Host.Invoke(() => TorteDex.AppGlobals.officeGlobals.GalteniaBPM_Email); }
     }

@@ -198,6 +198,22 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void PickingARoomInTheTabsFileGalleryFilesTheSelectedMail()
+        {
+            // The gallery stands in for the single button when two or more rooms take mails; the sample data has one.
+            f.Host.Invoke(() => ZenveVanFixture.Control<RibbonGallery>(f.Explorer, "ddlSubmitGaltenia").Visible = true);
+            try
+            {
+                f.Outlook.Explorer.Select(new Outlook.MailItemClass(f.Outlook) { Subject = "Invoice 3", To = "alice@example.test", Body = "Three" });
+                Assert.Contains("lblStatus: Filing e-mail 1 of 1: Invoice 3", f.Host.Execute("select ddlSubmitGaltenia Contracts") + f.Host.Execute("sleep 300"));
+            }
+            finally
+            {
+                f.Host.Invoke(() => ZenveVanFixture.Control<RibbonGallery>(f.Explorer, "ddlSubmitGaltenia").Visible = false);
+            }
+        }
+
+        [Fact]
         public void SendAndFileDoesNotSendAMailThatWasNotFiled()
         {
             string attachment = Path.Combine(Path.GetTempPath(), "zenvevan-terms.txt");

@@ -540,15 +540,7 @@ namespace TorteDex
                                             string bookmarkName = book.Name;
                                             if (bookmarkName.IndexOf("Sys_" + AppGlobals.officeGlobals.GetBookMarkName(AppGlobals.officeGlobals.GalteniaCTX_CompanyName) + "_") > -1)
                                             {
-                                                frmValidate vForm = new frmValidate();
-                                                vForm.Show();
-                                                // ValidationErrors is read right after Show. The
-                                                // form is left open only when it reports at least
-                                                // one error.
-                                                if (vForm.ValidationErrors == 0)
-                                                {
-                                                    vForm.Close();
-                                                }
+                                                ShowValidation();
                                                 break;
                                             }
                                         }
@@ -572,6 +564,19 @@ namespace TorteDex
                 AppGlobals.officeGlobals.Logger("Error Loading CTXO:" + er.Message, er.StackTrace, "LoadDocumentWindows");
             }
             
+        }
+
+        private void ShowValidation()
+        {
+            frmValidate vForm = new frmValidate();
+            vForm.Show();
+            // ValidationErrors is read right after Show. The
+            // form is left open only when it reports at least
+            // one error.
+            if (vForm.ValidationErrors == 0)
+            {
+                vForm.Close();
+            }
         }
         #endregion
 

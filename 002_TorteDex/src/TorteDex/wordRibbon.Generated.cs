@@ -38,7 +38,7 @@ namespace TorteDex
         bool SystemSupportsRouting;
         bool UseAutoSign;
         bool UseAutoSignMyself;
-        bool FillAppAutomatedEnabled;
+        bool FillAppAutomatedEnabled = true;
         bool FillAppRunning;
         bool LastDocShowAutomation;
         string CachedEWSSetting;

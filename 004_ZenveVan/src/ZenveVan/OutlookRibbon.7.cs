@@ -264,6 +264,7 @@ namespace ZenveVan
             this.ddlSubmitGaltenia.Name = "ddlSubmitGaltenia";
             this.ddlSubmitGaltenia.ShowImage = true;
             this.ddlSubmitGaltenia.Visible = false;
+            this.ddlSubmitGaltenia.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.ddlSubmit_Click);
             // 
             // mnuLinksTab
             // 

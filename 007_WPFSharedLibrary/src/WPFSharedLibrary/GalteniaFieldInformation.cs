@@ -98,8 +98,8 @@ namespace WPFSharedLibrary
         ChoiceSimpleText,
         ChoiceDependentText,
         ChoiceDependentAdvanced,
-        ChildQuestionnaire,
-        ChildQuestionnaireClause,
-        ChildQuestionnaireRepeater
+        ChildQuestionnaire = OpenChild,
+        ChildQuestionnaireClause = ChildSection,
+        ChildQuestionnaireRepeater = ParentRepeat
     }
 }

@@ -24,6 +24,7 @@ namespace TorteDex
             DialogLayout.Row(this, "Language", cbxLanguage);
             var ok = DialogLayout.Buttons(this, "Insert");
             ok.Click += btnInsert_Click;
+            ((Button)CancelButton).Click += btnCancel_Click;
         }
 
         private void btnInsert_Click(object sender, EventArgs e)
@@ -31,6 +32,11 @@ namespace TorteDex
             var item = cbxLanguage.SelectedItem as ListItem;
             if (item == null) return;
             frmAddField.SelectionInsertField("Galtenia_Language||" + item.Value, item.Key, Globals.ThisAddIn.Application, true, "Language");
+            Close();
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
             Close();
         }
     }

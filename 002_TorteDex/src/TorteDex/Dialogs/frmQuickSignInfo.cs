@@ -16,6 +16,8 @@ namespace TorteDex
             DialogLayout.Row(this, "Signature label", tbSignature);
             DialogLayout.Row(this, "Signee name label", tbSignatureName);
             DialogLayout.Buttons(this);
+            Controls.Remove((Button)CancelButton);
+            CancelButton = null;
         }
 
         public string SignatureText { get { return tbSignature.Text; } set { tbSignature.Text = value; } }
