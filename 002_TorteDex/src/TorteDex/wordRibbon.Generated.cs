@@ -37,7 +37,7 @@ namespace TorteDex
         bool SystemSupportsRouting;
         bool UseAutoSign;
         bool UseAutoSignMyself;
-        bool FillAppAutomatedEnabled;
+        bool FillAppAutomatedEnabled = true;
         bool FillAppRunning;
         bool LastDocShowAutomation;
         string CachedEWSSetting;
