@@ -180,47 +180,54 @@ namespace SydeNia {
 		/// </summary>
 		private bool RunSaveDialog(dynamic app, MailItem ActiveDocument, bool Silent, bool ShowFilingDialog, string ButtonText, string HeaderText, string categoriesOriginal, frmSplash splash, ref string FileName, ref string Filelocation, ref string FileExt, int iTaxonomyID, int iDefaultTaxonomyParent, List<PrileNex.AttachmentToSecure> attachments, ref Dictionary<string, List<string>> filings, ref List<GalteniaCTXDataService.TaxonomyEntry> extrafilings, ref List<Attachment> attToSecure) {
 			string newPath;
-			if (!Silent & ShowFilingDialog) {
-				splash.Hide();
-				// Throws if app is not a DataRoomInformation2, because the cast result is used
-				// without a null check.
-				var ShowTaxonomyManager = (app as GalteniaCTXDataService.DataRoomInformation2).UserPermisions.Contains("AllowManageTaxonomy");
-				using (var frmSave = new frmSaveToCache(app, ButtonText, HeaderText, ShowTaxonomyManager, this)) {
-					frmSave.Filings = filings;
-					frmSave.TaxonomyID = iTaxonomyID;
-					frmSave.ApplicationID = app.DataID;
-					frmSave.CurrentTaxonomyEntry = iDefaultTaxonomyParent;
-					frmSave.Attachments = attachments;
-					if (frmSave.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
-						FileName = RemoveIllegalFileChars(frmSave.FileName);
-						Filelocation = this.SaveFileToCache(FileName, ActiveDocument, false, ".msg", out newPath);
-						FileExt = ".msg";
-						extrafilings = frmSave.SelectedExistingItems;
-						filings =  frmSave.Filings;
-						// Only attachments the user ticked as secured are kept, mapped back to
-						// their Outlook attachment objects. ManageAttachments later matches them
-						// by reference.
-						if (frmSave.Attachments != null) attToSecure = frmSave.Attachments.Where(x => x.SelectedToSecure).Select(x => x.OriginalObject as Microsoft.Office.Interop.Outlook.Attachment).ToList();
-					}
-					else {
-						ActiveDocument.Categories = categoriesOriginal;
-						try {
-							ActiveDocument.Save();
-						}
-						catch (System.Exception esave) {
-							this.Logger("Save MailItem Error : " + esave.Message, esave.StackTrace, "OfficeGlobal.RunSaveDialog", false, false, true, ErrorType.MinorError);
-						}
-						if (!Silent) splash.Close();
-						return true;
-					}
-				}
-				if (!Silent) splash.Show();
-			}
+			if (!Silent & ShowFilingDialog) return RunFilingDialog(app, ActiveDocument, Silent, ButtonText, HeaderText, categoriesOriginal, splash, ref FileName, ref Filelocation, ref FileExt, iTaxonomyID, iDefaultTaxonomyParent, attachments, ref filings, ref extrafilings, ref attToSecure);
 			else {
 				FileName = OfficeGlobals.RemoveIllegalFileChars(FileName);
 				Filelocation = SaveFileToCache(FileName, ActiveDocument, false, ".msg", out newPath);
 				FileExt = ".msg";
 			}
+			return false;
+		}
+
+		/// <summary>
+		/// The filing dialog of RunSaveDialog: true when the user cancels it.
+		/// </summary>
+		private bool RunFilingDialog(dynamic app, MailItem ActiveDocument, bool Silent, string ButtonText, string HeaderText, string categoriesOriginal, frmSplash splash, ref string FileName, ref string Filelocation, ref string FileExt, int iTaxonomyID, int iDefaultTaxonomyParent, List<PrileNex.AttachmentToSecure> attachments, ref Dictionary<string, List<string>> filings, ref List<GalteniaCTXDataService.TaxonomyEntry> extrafilings, ref List<Attachment> attToSecure) {
+			string newPath;
+			splash.Hide();
+			// Throws if app is not a DataRoomInformation2, because the cast result is used
+			// without a null check.
+			var ShowTaxonomyManager = (app as GalteniaCTXDataService.DataRoomInformation2).UserPermisions.Contains("AllowManageTaxonomy");
+			using (var frmSave = new frmSaveToCacheOutlook(app, ButtonText, HeaderText, ShowTaxonomyManager, this)) {
+				frmSave.Filings = filings;
+				frmSave.TaxonomyID = iTaxonomyID;
+				frmSave.ApplicationID = app.DataID;
+				frmSave.CurrentTaxonomyEntry = iDefaultTaxonomyParent;
+				frmSave.Attachments = attachments;
+				if (frmSave.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
+					FileName = RemoveIllegalFileChars(frmSave.FileName);
+					Filelocation = this.SaveFileToCache(FileName, ActiveDocument, false, ".msg", out newPath);
+					FileExt = ".msg";
+					extrafilings = frmSave.SelectedExistingItems;
+					filings =  frmSave.Filings;
+					// Only attachments the user ticked as secured are kept, mapped back to
+					// their Outlook attachment objects. ManageAttachments later matches them
+					// by reference.
+					if (frmSave.Attachments != null) attToSecure = frmSave.Attachments.Where(x => x.SelectedToSecure).Select(x => x.OriginalObject as Microsoft.Office.Interop.Outlook.Attachment).ToList();
+				}
+				else {
+					ActiveDocument.Categories = categoriesOriginal;
+					try {
+						ActiveDocument.Save();
+					}
+					catch (System.Exception esave) {
+						this.Logger("Save MailItem Error : " + esave.Message, esave.StackTrace, "OfficeGlobal.RunSaveDialog", false, false, true, ErrorType.MinorError);
+					}
+					if (!Silent) splash.Close();
+					return true;
+				}
+			}
+			if (!Silent) splash.Show();
 			return false;
 		}
 

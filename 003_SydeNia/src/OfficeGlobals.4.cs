@@ -205,7 +205,7 @@ namespace SydeNia
 							{
 								CTXConnection(string.Format("{0}/editclaimtabbed.aspx?companyid={1}&listitemid={2}{3}", GalteniaCTX_WebRoot, GalteniaCTX_DefaultCompanyID, newClaim.DataID, TransactionPart), DialogAction.Default, null, new List<string>());
 							}
-							Dispatcher.Invoke((System.Action)OpenEditItem);
+							Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Send, (System.Action)OpenEditItem);
 						}
 					}
 					else
@@ -224,7 +224,7 @@ namespace SydeNia
 							{
 								CTXConnection(string.Format("{0}/editclaim.aspx?companyid={1}&listitemid={2}{3}", GalteniaCTX_WebRoot, GalteniaCTX_DefaultCompanyID, newClaim.DataID, TransactionPart), DialogAction.Default, null, new List<string>());
 							}
-							Dispatcher.Invoke((System.Action)OpenBrowser);
+							Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Send, (System.Action)OpenBrowser);
 						}
 					}
 				}

@@ -578,7 +578,7 @@ namespace SydeNia {
 
         public void OpenDocumentCommon(SupportingDocumentInformation docInfo) {
             // Outlook item types are handled on their own and return early; every other type falls
-            // through to the PowerPoint, Excel or generic branches below.
+            // through to the PowerPoint or Excel branch in its own host, else the generic one below.
             if (IsOutlookDocType(docInfo.Extension)) {
 
                 byte[] binFile;
@@ -626,11 +626,11 @@ namespace SydeNia {
                 return;
             }
 
-            if (IsPowerpointFormat(docInfo.Extension)) {
+            if (OfficeApp == OfficeAppType.Powerpoint && IsPowerpointFormat(docInfo.Extension)) {
                 string errorMessage;
                 DownloadAndOpenPresentation(docInfo, out errorMessage);
             }
-            else if (IsExcelDocument(docInfo.Extension)) {
+            else if (OfficeApp == OfficeAppType.Excel && IsExcelDocument(docInfo.Extension)) {
                 DownloadAndOpenSheet(docInfo);
             }
             else {

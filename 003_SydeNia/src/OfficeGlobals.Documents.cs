@@ -130,8 +130,9 @@ namespace SydeNia
         }
 
         /// <summary>
-        /// Inserts a stored document at the selection of the active Word document; an automated
-        /// document (one with a questionnaire) also brings its field data (custom XML).
+        /// Inserts a stored document at the selection of the active Word document, bookmarked as
+        /// Sys_&lt;company&gt;_&lt;document id&gt;_&lt;last edit date&gt; so that validation finds it; an
+        /// automated document (one with a questionnaire) also brings its field data (custom XML).
         /// </summary>
         public void InsertDocumentWord(SupportingDocumentInformation docInfo)
         {
@@ -147,7 +148,11 @@ namespace SydeNia
 
                 Word.Application application = OfficeApplicationObject as Word.Application;
                 object missing = Type.Missing;
+                object start = application.Selection.Start;
                 application.Selection.InsertFile(location, ref missing, ref missing, ref missing, ref missing);
+                object end = application.Selection.End;
+                object inserted = application.ActiveDocument.Range(ref start, ref end);
+                application.ActiveDocument.Bookmarks.Add("Sys_" + GetBookMarkName(GalteniaCTX_CompanyName, "") + "_" + docInfo.DocumentID.ToString() + "_" + docInfo.LastEditDate.ToString(ModifiedDateFormat), ref inserted);
 
                 if (!string.IsNullOrEmpty(docInfo.QuestionnaireURL))
                 {
@@ -194,7 +199,8 @@ namespace SydeNia
 
         /// <summary>
         /// Adds the Word document (its EWSID property) to the business process of its data room.
-        /// An ApplicationID below 1 means the data room stored in the document.
+        /// An ApplicationID below 1 means the data room stored in the document; on success the data
+        /// room the server returns is stored in it (ApplicationWordPropertyName).
         /// </summary>
         public int AutomateDocument(Word.Document ActiveDocument, int ApplicationID, int AutomationTemplate)
         {
@@ -203,7 +209,9 @@ namespace SydeNia
             {
                 int EWSID = ExtractProperties("EWSID", ActiveDocument).ToIntOrNullToDefault(0);
                 if (ApplicationID < 1) ApplicationID = ExtractProperties(ApplicationWordPropertyName, ActiveDocument).ToIntOrNullToDefault(0);
-                return AutomateDocument(EWSID, ApplicationID, AutomationTemplate, out NewEWSID);
+                int AutomatedApplicationID = AutomateDocument(EWSID, ApplicationID, AutomationTemplate, out NewEWSID);
+                if (AutomatedApplicationID > 0) UpdateDocumentCustomProperty(ApplicationWordPropertyName, AutomatedApplicationID.ToString(), ActiveDocument);
+                return AutomatedApplicationID;
             }
             catch (Exception ex)
             {

@@ -264,6 +264,32 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void OpeningAListPresentationFromExcelDownloadsItLikeAnyOtherFile()
+        {
+            // A presentation on the server (Precedents, Letter templates), as the PowerPoint add-in submits one.
+            x.On(() => { string error; int id; return x.Globals.UploadSupportingDocumentToListItemRetrievesDocument(false, Encoding.UTF8.GetBytes("board deck"), "Board deck.pptx", "", 111, out error, out id); });
+            x.On(() => { x.Ribbon.RefreshLists(true); return 0; });
+            for (int i = 0; i < 100 && !x.Host.Execute("expand mnuLists").Contains("menu  \"Board deck\""); i++) x.Host.Execute("sleep 100");
+            // Precedents > Letter templates > Board deck > Open (named here, as the host clicks a control by its name).
+            x.On(() =>
+            {
+                var lists = x.Ribbon.Tabs.SelectMany(t => t.Groups).SelectMany(g => g.Items).OfType<Microsoft.Office.Tools.Ribbon.RibbonMenu>().First(m => m.Name == "mnuLists");
+                var deck = lists.Items.OfType<Microsoft.Office.Tools.Ribbon.RibbonMenu>().First(m => m.Label == "Precedents").Items.OfType<Microsoft.Office.Tools.Ribbon.RibbonMenu>()
+                    .First(m => m.Label == "Letter templates").Items.OfType<Microsoft.Office.Tools.Ribbon.RibbonMenu>().First(m => m.Label == "Board deck");
+                deck.Items.OfType<Microsoft.Office.Tools.Ribbon.RibbonButton>().First(b => b.Label == "Open").Name = "openBoardDeck";
+                return 0;
+            });
+            string path = Path.Combine(Path.GetTempPath(), "Board deck.pptx");
+            File.Delete(path);
+            // Not PowerPoint's own path: the generic one writes the file to a temp file and hands it to the shell, which
+            // has nothing to open it with here.
+            string output = x.Host.Execute("click openBoardDeck") + x.Host.Execute("sleep 300");
+            Assert.Equal("board deck", File.ReadAllText(path));
+            Assert.Contains("message: Unable to open document", output);
+            x.Host.Execute("closeform");
+        }
+
+        [Fact]
         public void TheLinksMenuStaysHiddenWhenTheFirstRoomHasNoLinks()
         {
             Assert.Contains("menu mnuLinks \"Links\" hidden", x.Host.Execute("ribbon mnuLinks"));

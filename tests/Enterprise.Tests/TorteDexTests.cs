@@ -318,6 +318,38 @@ namespace Enterprise.Tests
             Assert.Contains("<AddSeparatorTags>True</AddSeparatorTags>", xml);
         }
 
+        [Fact]
+        public void AClauseInsertedFromTheClausesListCarriesTheBookmarkValidationLooksFor()
+        {
+            CloseForms();
+            Run("new");
+            // Clauses > Liability clause (document 1100, last edited 2026-01-02 09:00) inserts the clause at the selection.
+            for (int i = 0; i < 100 && !Run("expand mnuLists").Contains("button  \"Liability clause\""); i++) Run("sleep 100");
+            f.Host.Invoke(() =>
+            {
+                var lists = (Microsoft.Office.Tools.Ribbon.RibbonMenu)RibbonField("mnuLists");
+                var clauses = lists.Items.OfType<Microsoft.Office.Tools.Ribbon.RibbonMenu>().First(m => m.Label == "Clauses");
+                ((Microsoft.Office.Tools.Ribbon.RibbonButtonImpl)clauses.Items.OfType<Microsoft.Office.Tools.Ribbon.RibbonButton>().First(b => b.Label == "Liability clause")).PerformClick();
+                return 0;
+            });
+            Assert.Contains("Sys_ExampleLegal_1100_20260102090000", f.Host.Invoke(() => ActiveDocument().Bookmarks.Cast<Word.Bookmark>().Select(b => b.Name).ToList()));
+        }
+
+        [Fact]
+        public void AutomatingADocumentStoresItsDataRoomOnTheDocumentThroughASave()
+        {
+            CloseForms();
+            int id = f.SeedWordDocument("Automated " + Path.GetRandomFileName());
+            string name = "automate-" + id + ".docx", path = f.StandInWordFile(name, "Automate me", id);
+            Run("open " + path);
+            // What Automate (ddlAutomate) calls for the room picked, before it opens the fields pane (WPF).
+            Assert.Equal(20, f.Host.Invoke(() => TorteDex.AppGlobals.officeGlobals.AutomateDocument(ActiveDocument(), 20, 0)));
+            Run("save");
+            Run("close " + name);
+            Assert.Contains(Tuple.Create(OfficeGlobals.ApplicationWordPropertyName, Microsoft.Office.Core.MsoDocProperties.msoPropertyTypeString, (object)"20"),
+                Microsoft.Office.Core.StandInFile.Load(path, "Word").Properties);
+        }
+
         // ---- helpers ----
 
         string Api(Action<TorteDex.AddinUtilities> call)

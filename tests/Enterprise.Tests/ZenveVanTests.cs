@@ -173,10 +173,10 @@ namespace Enterprise.Tests
             Assert.Contains("button btnSendAndFileAsSingle \"File\"", Ribbon(f.Host, "grpSubmit"));
         }
 
-        // Filing goes through SydeNia's SubmitDocumentOutlook, whose body calls Dispatcher.Invoke(Action): Mono lacks
-        // that method, so the whole method fails to compile at its first call (MissingMethodException). Past that
-        // point these jobs are followed through the code; the tests cover the add-in's part and its error paths.
-        const string NoDispatcherInvoke = "Method not found: void System.Windows.Threading.Dispatcher.Invoke(System.Action)";
+        // Room 20 files selected and sent mails through the filing dialog (frmSaveToCacheOutlook), which hosts WPF: Mono
+        // can't load it, so SubmitDocumentOutlook reports that and files nothing. Past that point these jobs are followed
+        // through the code; the tests cover the add-in's part and its error paths.
+        const string NoFilingDialog = "message: Error Processing document:.*SydeNia.frmSaveToCacheOutlook:elementHost1";
 
         [Fact]
         public void FilingSelectedMailsNeedsAMailAndFilesEachSelectedMailOnItsOwn()
@@ -191,10 +191,10 @@ namespace Enterprise.Tests
             string output = f.Click("btnTabSingleSubmit");
             // Only the mails are taken; a mail that fails is reported and the next one is still filed.
             Assert.Contains("lblStatus: Filing e-mail 1 of 2: Invoice 1", output);
-            Assert.Contains("message: Error filing e-mail " + NoDispatcherInvoke, output);
+            Assert.Matches(NoFilingDialog, output);
             output = f.Host.Execute("closeform");
-            for (int i = 0; i < 50 && !output.Contains("message: Error filing e-mail"); i++) output += f.Host.Execute("sleep 100");
-            Assert.Contains("message: Error filing e-mail", output);
+            for (int i = 0; i < 50 && !output.Contains("message: Error Processing document:"); i++) output += f.Host.Execute("sleep 100");
+            Assert.Matches(NoFilingDialog, output);
         }
 
         [Fact]
@@ -207,19 +207,50 @@ namespace Enterprise.Tests
             mail.To = "bob@example.test";
             mail.Attachments.Add(attachment, Type.Missing, Type.Missing, Type.Missing);
             f.ShowInMailWindow(mail);
-            Assert.Contains("message: SaveClick " + NoDispatcherInvoke, f.Click("btnSendAndFileAsSingle"));
+            Assert.Matches(NoFilingDialog, f.Click("btnSendAndFileAsSingle"));
             Assert.False(mail.Sent);
         }
 
         [Fact]
-        public void AReceivedMailIsOfferedForFilingInItsRoom()
+        public void AReceivedMailIsOfferedForFilingInItsRoomAndFiledWithoutTheDialog()
         {
             var mail = f.ReceivedMail("Signed contract from Acme");
             f.ShowInMailWindow(mail);
             Assert.True(ZenveVanFixture.Control<RibbonButton>(f.Mail, "btnFileAs").Visible);
             Assert.Equal(20, ((dynamic)ZenveVanFixture.Control<RibbonButton>(f.Mail, "btnFileAs").Tag).DataID);
-            Assert.Contains("message: File Error " + NoDispatcherInvoke, f.Click("btnFileAs"));
-            Assert.True(string.IsNullOrEmpty(mail.Categories));
+            Assert.DoesNotContain("message:", f.Click("btnFileAs"));
+            Assert.Equal(OfficeGlobals.FiledCategoryName, mail.Categories);
+        }
+
+        [Fact]
+        public void AMailFiledInARoomThatSkipsTheFilingDialogReachesTheServerWithItsAttachments()
+        {
+            // Room 23, the one Outlook room of site 2, skips the filing dialog (SkipTaxonomySubmission).
+            string attachment = Path.Combine(Path.GetTempPath(), "zenvevan-schedule.txt");
+            File.WriteAllText(attachment, "Schedule 1");
+            var mail = new Outlook.MailItemClass(f.Outlook) { Subject = "Training schedule", To = "alice@example.test", Body = "Attached." };
+            mail.Attachments.Add(attachment, Type.Missing, Type.Missing, Type.Missing);
+            try
+            {
+                f.Host.Execute("select ddlCompany 1");
+                for (int i = 0; i < 50 && !Ribbon(f.Host, "ddlSubmitGaltenia").Contains("\"Training mail\""); i++) f.Host.Execute("sleep 100");
+                f.Outlook.Explorer.Select(mail);
+                string output = f.Click("btnTabSingleSubmit");
+                for (int i = 0; i < 50 && f.Host.Execute("forms").Contains("Filing e-mails"); i++) output += f.Host.Execute("sleep 100");
+                Assert.DoesNotContain("message:", output);
+                Assert.Equal(OfficeGlobals.FiledCategoryName, mail.Categories);
+
+                SydeNia.GalteniaCTXDataService.CTXListObject[] lists;
+                SydeNia.GalteniaCTXDataService.GalteniaLinkItem[] links;
+                Assert.True(ZenveVan.AppGlobals.officeGlobals.GetLists(out lists, out links));
+                var filed = lists.Single(l => l.Name == "Training mail").Contents.Single(c => c.ItemName == "Training schedule");
+                Assert.Equal(new[] { "Training schedule.msg", "zenvevan-schedule.txt" }, filed.supportingDocs.Select(d => d.DocumentName + d.Extension).OrderBy(n => n));
+            }
+            finally
+            {
+                f.Host.Execute("select ddlCompany 0");
+                f.Host.Execute("sleep 1500");
+            }
         }
 
         [Fact]

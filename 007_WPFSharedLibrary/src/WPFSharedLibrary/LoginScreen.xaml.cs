@@ -35,8 +35,8 @@ namespace WPFSharedLibrary
         {
             get
             {
-                // Values come from the dictionary's Value through SelectedValuePath, while the Key
-                // is what is displayed.
+                // The site's url comes from the dictionary's Key through SelectedValuePath, while
+                // its name (the Value) is what is displayed.
                 if (cbSite.SelectedValue != null)
                     return cbSite.SelectedValue.ToString();
                 else
