@@ -167,22 +167,39 @@ namespace OfficeHost
         }
     }
 
-    /// <summary>Outlook: the explorer is always there; each opened or new mail item shows in an inspector.</summary>
+    /// <summary>Outlook: the explorer is always there, listing the items read from mail files; each opened or new mail
+    /// item shows in an inspector.</summary>
     public class OutlookApp : OfficeApp
     {
         private readonly Outlook.ApplicationClass app = new Outlook.ApplicationClass();
         private readonly List<object> open = new List<object>();
         private readonly Dictionary<object, string> names = new Dictionary<object, string>();
         private int untitled;
+        /// <summary>The items the explorer lists.</summary>
+        public readonly List<object> Items = new List<object>();
         public OutlookApp() { Application = app; }
         public override string Kind { get { return "Outlook"; } }
         public override void New() { Show(app.CreateItem(Outlook.OlItemType.olMailItem), "Untitled" + (++untitled)); }
-        public override void Open(string path)
+        public override void Open(string path) { Show(Receive(path), null); }
+        /// <summary>The explorer's item read from a mail file (it joins the explorer the first time).</summary>
+        public object Receive(string path)
         {
             path = Path.GetFullPath(path);
-            var already = open.FirstOrDefault(o => FullNameOf(o) == path);
-            Show(already ?? app.Session.OpenSharedItem(path), path);
+            var item = Items.FirstOrDefault(o => FullNameOf(o) == path);
+            if (item == null) { item = app.Session.OpenSharedItem(path); names[item] = path; Items.Add(item); }
+            return item;
         }
+        /// <summary>An explorer item by its index (from 1) or subject, or a mail file.</summary>
+        public object Item(string name)
+        {
+            int i;
+            if (int.TryParse(name, out i) && i >= 1 && i <= Items.Count) return Items[i - 1];
+            return Items.FirstOrDefault(o => string.Equals(LabelOf(o), name, StringComparison.OrdinalIgnoreCase)) ?? (File.Exists(name) ? Receive(name) : null);
+        }
+        public string LabelOf(object item) { return item is Outlook.MailItem ? NameOf(item) : Convert.ToString(item); }
+        /// <summary>Selects items in the explorer, as the user does (SelectionChange is raised).</summary>
+        public void Select(IEnumerable<object> items) { app.Explorer.Select(items.ToArray()); }
+        public IList<object> Selected { get { return app.Explorer.Selection.Cast<object>().ToList(); } }
         private void Show(object item, string name)
         {
             if (name != null) names[item] = name;

@@ -16,9 +16,11 @@ namespace OfficeHost
     public sealed partial class Host
     {
         public const string Help =
-            "ribbon [all|<control>] | click <control> | select <gallery|dropdown> <index|label> | expand <menu|gallery|dropdown>\n" +
+            "ribbon [all|<control>] | click <control>[/<label>/...] | select <gallery|dropdown> <index|label> | expand <menu|gallery|dropdown>\n" +
             "new | open <file> | activate <doc> | close <doc> | save [file] | docs | panes\n" +
-            "forms | press <button> | set <control> <text> | closeform [title]\n" +
+            "forms | press <button> | set <control|text box index> <text> | closeform [title]\n" +
+            "Outlook: explorer [none|<item>[; <item>...]] (items by index, subject or mail file) | mail <new|item>\n" +
+            "com <method> [argument ...] (calls the add-in's automation object late-bound)\n" +
             "wait <control> [visible|hidden|enabled|disabled|label=<text>] [seconds] | wait form <title> [seconds] | sleep <ms> | quit";
 
         private void Dispatch(string line)
@@ -63,6 +65,9 @@ namespace OfficeHost
                 case "set": Set(rest); break;
                 case "closeform": { var f = TopForm(rest); f.Close(); Print("closed form " + f.Text); break; }
                 case "wait": Wait(rest); break;
+                case "explorer": Explorer(rest); break;
+                case "mail": Mail(rest); break;
+                case "com": Com(rest); break;
                 case "sleep": { int ms; if (!int.TryParse(rest, out ms)) { Print("? sleep <ms>"); break; } var sw = Stopwatch.StartNew(); while (sw.ElapsedMilliseconds < ms) PumpOnce(); Print("slept " + ms + " ms"); break; }
                 case "quit": Quit(); break;
                 default: Print("? unknown command '" + cmd + "' (help lists them)"); break;
@@ -100,6 +105,58 @@ namespace OfficeHost
             foreach (var p in panes)
                 Print("pane \"" + p.Title + "\" " + (p.Visible ? "visible" : "hidden") + " dock=" + p.DockPosition + " width=" + p.Width
                     + (p.Control == null ? "" : " " + Describe(p.Control, "  ")));
+        }
+
+        private OutlookApp Outlook()
+        {
+            var o = App as OutlookApp;
+            if (o == null) throw new CommandException("only Outlook has an explorer and mail windows");
+            return o;
+        }
+
+        private object ExplorerItem(OutlookApp o, string name)
+        {
+            var item = o.Item(name);
+            if (item == null) throw new CommandException("no item '" + name + "' in the explorer (explorer lists them)");
+            return item;
+        }
+
+        /// <summary>Selects items in the explorer (none clears the selection), then lists its items.</summary>
+        private void Explorer(string arg)
+        {
+            var o = Outlook();
+            if (arg.Length > 0) o.Select(arg == "none" ? new List<object>() : arg.Split(';').Select(x => x.Trim()).Where(x => x.Length > 0).Select(x => ExplorerItem(o, x)).ToList());
+            var selected = o.Selected;
+            if (o.Items.Count == 0) Print("no items in the explorer");
+            for (int i = 0; i < o.Items.Count; i++) Print((i + 1) + (selected.Contains(o.Items[i]) ? " * " : "   ") + o.LabelOf(o.Items[i]));
+        }
+
+        /// <summary>Opens a compose window (new) or a read window on an explorer item; Outlook loads the mail ribbon for each window.</summary>
+        private void Mail(string arg)
+        {
+            var o = Outlook();
+            Need(arg, "mail <new|item>");
+            if (arg == "new") o.New(); else o.Activate(ExplorerItem(o, arg));
+            Print("mail window " + o.NameOf(o.Active));
+            // The explorer's ribbon is one instance here and stays loaded; the mail ribbons load again for the new window.
+            foreach (var r in Ribbons.Where(r => (r.RibbonType ?? "").Contains("Microsoft.Outlook.Mail.") && !r.RibbonType.Contains("Microsoft.Outlook.Explorer"))) loaded.Remove(r);
+            LoadRibbons();
+        }
+
+        /// <summary>Calls a method of the automation object Office published for the add-in, late-bound, as an outside program does.</summary>
+        private void Com(string arg)
+        {
+            var args = arg.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            if (args.Length == 0) throw new CommandException("com <method> [argument ...]");
+            var addIns = Get(App.Application, "COMAddIns") as Microsoft.Office.Core.COMAddIns;
+            object progId = AddIn == null ? "" : AddIn.GetType().Assembly.GetName().Name;
+            object api = addIns == null ? null : addIns.Item(ref progId).Object;
+            if (api == null) throw new CommandException("the add-in publishes no automation object");
+            var method = api.GetType().GetMethods().FirstOrDefault(m => string.Equals(m.Name, args[0], StringComparison.OrdinalIgnoreCase) && m.GetParameters().Length == args.Length - 1);
+            if (method == null) throw new CommandException("the automation object has no method " + args[0] + " with " + (args.Length - 1) + " argument(s)");
+            var values = method.GetParameters().Select((p, i) => Convert.ChangeType(args[i + 1], p.ParameterType, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+            var result = api.GetType().InvokeMember(method.Name, BindingFlags.InvokeMethod, null, api, values, System.Globalization.CultureInfo.InvariantCulture);
+            Print("called " + method.Name + (result == null ? "" : ": " + result));
         }
 
         private void Quit()
@@ -141,16 +198,29 @@ namespace OfficeHost
             return Ribbons.Where(loaded.Contains).SelectMany(r => r.Tabs.SelectMany(t => Walk(t, true)));
         }
 
+        /// <summary>A control by name or label; a path of names or labels (menu/item/...) looks each one up under the one before.</summary>
         private object Control(string name, bool mustBeUsable = true)
         {
             Need(name, "a control name");
             var all = AllControls().ToList();
-            var hit = all.FirstOrDefault(x => string.Equals(Get(x.Key, "Name") as string, name, StringComparison.OrdinalIgnoreCase));
-            if (hit.Key == null) hit = all.FirstOrDefault(x => x.Value && string.Equals(Get(x.Key, "Label") as string, name, StringComparison.OrdinalIgnoreCase));
-            if (hit.Key == null) throw new CommandException("no control '" + name + "' on a loaded ribbon");
+            var hit = Match(all, name);
+            var path = hit.Key == null ? name.Split('/') : new string[0];
+            for (int i = 0; i < path.Length; i++)
+            {
+                hit = Match(all, path[i]);
+                if (hit.Key == null) throw new CommandException("no control '" + path[i] + "' " + (i == 0 ? "on a loaded ribbon" : "in " + path[i - 1]));
+                if (i < path.Length - 1) Call(hit.Key, "PerformItemsLoading"); // the user opens the menu first
+                all = Walk(hit.Key, hit.Value).Skip(1).ToList();
+            }
             if (mustBeUsable && !hit.Value) throw new CommandException(name + " is not visible");
             if (mustBeUsable && Get(hit.Key, "Enabled") as bool? == false) throw new CommandException(name + " is disabled");
             return hit.Key;
+        }
+
+        private static KeyValuePair<object, bool> Match(List<KeyValuePair<object, bool>> controls, string name)
+        {
+            var hit = controls.FirstOrDefault(x => string.Equals(Get(x.Key, "Name") as string, name, StringComparison.OrdinalIgnoreCase));
+            return hit.Key != null ? hit : controls.FirstOrDefault(x => x.Value && string.Equals(Get(x.Key, "Label") as string, name, StringComparison.OrdinalIgnoreCase));
         }
 
         private void ListRibbon(string arg)
@@ -300,6 +370,9 @@ namespace OfficeHost
             if (parts.Length < 1) throw new CommandException("set <control> <text>");
             var f = TopForm("");
             var c = Find(f, parts[0]);
+            // A text box without a name is addressed by its index among the form's text boxes (from 1).
+            int i;
+            if (c == null && int.TryParse(parts[0], out i) && i >= 1) c = Descendants(f).Where(x => x.Visible).OfType<TextBoxBase>().Skip(i - 1).FirstOrDefault();
             if (c == null) throw new CommandException("no control '" + parts[0] + "' on " + f.Text);
             var value = parts.Length > 1 ? parts[1] : "";
             var box = c as CheckBox;
@@ -317,18 +390,19 @@ namespace OfficeHost
             // Mono draws a message box's text itself; it keeps it in a field.
             var message = c.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
             if (message != null) sb.Append(Environment.NewLine + indent + "message: " + message.GetValue(c));
+            int boxes = 0;
             foreach (var d in Descendants(c).Where(x => x.Visible))
             {
-                string text = null;
+                string text = null, name = d.Name;
                 if (d is Label || d is GroupBox) text = d.Text;
                 else if (d is ButtonBase && !(d is CheckBox) && !(d is RadioButton)) text = "[" + d.Text + "]";
                 else if (d is CheckBox) text = (((CheckBox)d).Checked ? "[x] " : "[ ] ") + d.Text;
                 else if (d is RadioButton) text = (((RadioButton)d).Checked ? "(o) " : "( ) ") + d.Text;
-                else if (d is TextBoxBase) text = "text: " + d.Text;
+                else if (d is TextBoxBase) { text = "text: " + d.Text; boxes++; if (string.IsNullOrEmpty(name)) name = boxes.ToString(); }
                 else if (d is ComboBox) text = "combo: " + d.Text + " {" + string.Join(", ", ((ComboBox)d).Items.Cast<object>()) + "}";
                 else if (d is ListBox) text = "list: {" + string.Join(", ", ((ListBox)d).Items.Cast<object>()) + "}";
                 else if (d is TreeView || d is ListView || d is DataGridView || d is WebBrowser || d is UserControl) text = d.GetType().Name;
-                if (!string.IsNullOrEmpty(text)) sb.Append(Environment.NewLine + indent + (string.IsNullOrEmpty(d.Name) ? "" : d.Name + ": ") + text.Replace("\r", "").Replace("\n", " / "));
+                if (!string.IsNullOrEmpty(text)) sb.Append(Environment.NewLine + indent + (string.IsNullOrEmpty(name) ? "" : name + ": ") + text.Replace("\r", "").Replace("\n", " / "));
             }
             return sb.ToString();
         }

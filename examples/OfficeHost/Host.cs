@@ -14,6 +14,7 @@ namespace OfficeHost
     using System.Threading;
     using System.Windows.Forms;
     using System.Windows.Threading;
+    using Microsoft.Office.Core;
     using Microsoft.Office.Tools;
     using Microsoft.Office.Tools.Ribbon;
     using Microsoft.VisualStudio.Tools.Applications.Runtime;
@@ -44,8 +45,9 @@ namespace OfficeHost
             get { return Factory == null ? new List<RibbonBase>() : Factory.Ribbons.Ribbons.Concat(created.OfType<RibbonBase>()).Distinct().ToList(); }
         }
 
-        /// <summary>Starts the host thread, creates the application (opening <paramref name="file"/> or a new document),
-        /// loads the add-in (by default the part's build output) and runs its start-up. Returns what was printed.</summary>
+        /// <summary>Starts the host thread, creates the application (with a new document when no <paramref name="file"/> is
+        /// given), loads the add-in (by default the part's build output), runs its start-up, then opens the file. Returns
+        /// what was printed.</summary>
         public string Start(string app, string file = null, string addInPath = null)
         {
             var ready = new ManualResetEvent(false);
@@ -148,9 +150,11 @@ namespace OfficeHost
 
         private void StartUp(string kind, string file, string addInPath)
         {
+            // Started on a file, Office loads the add-in before it opens the file; started without one, its new document is
+            // there first.
             App = OfficeApp.Create(kind);
-            if (file != null) App.Open(file); else App.New();
-            Print("application " + App.Kind + " started; document " + App.NameOf(App.Active));
+            if (file == null) App.New();
+            Print("application " + App.Kind + " started" + (file == null ? "; document " + App.NameOf(App.Active) : ""));
 
             addInPath = Path.GetFullPath(addInPath ?? Environment.GetEnvironmentVariable("OFFICEHOST_ADDIN") ?? Path.Combine(RepoRoot(), OfficeApp.DefaultAddIn(App.Kind)));
             if (!File.Exists(addInPath)) throw new CommandException("no add-in at " + addInPath + " (build its part, or give --addin <dll> or OFFICEHOST_ADDIN)");
@@ -186,11 +190,15 @@ namespace OfficeHost
             entry.InitializeDataBindings();
             try { created = entry.CreateRibbonObjects() ?? created; }
             catch (Exception e) { Print(Error("CreateRibbonObjects", e)); }
+            // Office asks the add-in for its automation object and publishes it as COMAddIns.Item(<add-in>).Object.
+            var addIns = App.Application.GetType().GetProperty("COMAddIns");
+            if (addIns != null) ((COMAddInsImpl)addIns.GetValue(App.Application, null)).Add(new COMAddInImpl(assembly.GetName().Name, entry.RequestComAddInAutomationService()));
             entry.FinishInitialization();
             foreach (var twice in AppDomain.CurrentDomain.GetAssemblies().GroupBy(a => a.GetName().Name).Where(g => g.Count() > 1))
                 Print("! " + twice.Key + " is loaded twice: " + string.Join(", ", twice.Select(a => a.Location)));
             Print(AddIn.IsStarted ? type.FullName + " started (Startup ran)" : "! " + type.FullName + ": Startup was not raised by FinishInitialization");
             LoadRibbons();
+            if (file != null) { App.Open(file); Print("opened " + App.NameOf(App.Active)); }
         }
 
         private static string RepoRoot()

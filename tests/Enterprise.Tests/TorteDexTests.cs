@@ -34,7 +34,10 @@ namespace Enterprise.Tests
             if (!client.AttemptLogin(false, Server.WebRoot, Email, "Alice-Pass-1", out error)) throw new InvalidOperationException(error);
             string agreement = StandInWordFile("agreement.docx", "This supply agreement is made between Example Legal and Acme Ltd.", 1000);
             StartOutput = Host.Start("Word", agreement, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TorteDex.dll"));
-            StartOutput += Host.Execute("wait mnuLists 60");
+            StartOutput += Host.Execute("wait mnuLists 60") + Host.Execute("wait grpLoading hidden 60");
+            // Startup's ribbon load and the one the document's activation starts run one after the other under the
+            // ribbon's lock: the second has finished once the lock is free.
+            lock (typeof(TorteDex.wordRibbon).GetField("thisLockAll", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Host.Ribbons[0])) { }
         }
 
         /// <summary>A Word file (the stand-in's format) with the properties the add-in gives a document of the server.</summary>
@@ -132,7 +135,7 @@ namespace Enterprise.Tests
         public void TheComApiOpensADocumentOfTheServerAndSaveSendsANewVersion()
         {
             int id = f.SeedWordDocument("Lease " + Path.GetRandomFileName());
-            Assert.Equal("", Api(a => a.OpenDocument("office-addin", "s3cret", id)));
+            Assert.Contains("called OpenDocument", Run("com OpenDocument office-addin s3cret " + id));
             Assert.Equal(id.ToString(), ActiveProperty("EWSID"));
             Run("wait btnSave 30");
             f.Host.Invoke(() => { ActiveDocument().Content.Text = "Amended lease"; return 0; });
@@ -140,7 +143,7 @@ namespace Enterprise.Tests
             Assert.DoesNotContain("!", saved);
             Assert.DoesNotContain("[form]", saved + Run("sleep 500"));
             // The API refuses an app the server doesn't know.
-            Assert.Contains("App not registered correctly", Api(a => a.OpenDocument("office-addin", "wrong", id)));
+            Assert.Contains("App not registered correctly", Run("com OpenDocument office-addin wrong " + id));
         }
 
         [Fact]
@@ -320,24 +323,20 @@ namespace Enterprise.Tests
 
         // ---- helpers ----
 
-        string Api(Action<TorteDex.AddinUtilities> call)
-        {
-            var api = f.Host.Invoke(() => (TorteDex.AddinUtilities)typeof(TorteDex.ThisAddIn).GetMethod("RequestComAddInAutomationService",
-                System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f.Host.AddIn, null));
-            return f.Host.Invoke(() => { try { call(api); return ""; } catch (Exception e) { return e.Message; } });
-        }
-
         Word.Document ActiveDocument() { return ((Word.Application)f.Host.App.Application).ActiveDocument; }
 
         string ActiveProperty(string name) { return f.Host.Invoke(() => TorteDex.AppGlobals.officeGlobals.ExtractProperties(name, ActiveDocument())); }
 
-        /// <summary>Makes the start-up document (document 1000 of the server) the active one again; its activation refreshes
-        /// the buttons from its properties.</summary>
+        /// <summary>Makes the start-up document (document 1000 of the server) the active one again, with its buttons. Its
+        /// activation can't load its windows here (LoadDocumentWindows names frmValidate, which hosts WPF), so the buttons
+        /// follow it at Refresh, as the user gets them.</summary>
         void ActivateAgreement()
         {
             CloseForms();
-            if (f.Host.Invoke(() => ActiveDocument().Name) == "agreement.docx") Run("new");
             Run("activate agreement.docx");
+            Run("wait grpLoading hidden 30");
+            Run("click btnRefresh");
+            Run("wait grpLoading hidden 30");
             Run("wait btnSave 30");
         }
 

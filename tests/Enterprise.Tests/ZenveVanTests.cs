@@ -34,22 +34,22 @@ namespace Enterprise.Tests
         public ZenveVan.MailRibbon Mail { get { return Host.Ribbons.OfType<ZenveVan.MailRibbon>().Single(); } }
         public Outlook.ApplicationClass Outlook { get { return (Outlook.ApplicationClass)Host.App.Application; } }
 
-        /// <summary>Opens a mail window on the item, as the user does; Outlook raises the mail ribbon's Load for
-        /// each new window (the host raises it only for the first).</summary>
-        public string ShowInMailWindow(Outlook.MailItemClass mail)
+        /// <summary>Opens a mail window as the user does (a new mail, or an item of the explorer); returns its mail once
+        /// the mail ribbon Outlook loads for the window shows.</summary>
+        public Outlook.MailItemClass MailWindow(string item)
         {
-            Host.Invoke(() => { mail.Display(false); Mail.PerformLoad(); return 0; });
-            return Host.Execute("wait btnSearchSingle visible 30");
+            Host.Execute("mail " + item);
+            Host.Execute("wait btnSearchSingle visible 30");
+            return (Outlook.MailItemClass)Host.Invoke(() => Host.App.Active);
         }
 
-        /// <summary>A received mail saved to a file, as the user gets one; opened in a mail window.</summary>
-        public Outlook.MailItemClass ReceivedMail(string subject)
+        /// <summary>A received mail saved to a file, as the user gets one: the file.</summary>
+        public string ReceivedMail(string subject)
         {
             var sent = new Outlook.MailItemClass(Outlook) { Subject = subject, To = "alice@example.test", Body = "Please file this." };
             string path = Path.Combine(Path.GetTempPath(), "zenvevan-" + Path.GetRandomFileName() + ".msg");
             sent.SaveAs(path, Microsoft.Office.Interop.Outlook.OlSaveAsType.olMSG);
-            Host.Execute("open " + path);
-            return (Outlook.MailItemClass)Host.Invoke(() => Host.App.Active);
+            return path;
         }
 
         /// <summary>A control of a ribbon by its field name (both ribbons have controls of the same names).</summary>
@@ -165,8 +165,7 @@ namespace Enterprise.Tests
         [Fact]
         public void SearchFromAMailOpensTheSearchPageAndFilingStaysFileOnly()
         {
-            var mail = (Outlook.MailItemClass)f.Outlook.CreateItem(Outlook.OlItemType.olMailItem);
-            f.ShowInMailWindow(mail);
+            f.MailWindow("new");
             string output = f.Click("btnSearchSingle");
             Assert.Contains("message: Error Opening Search Explorer : Cannot find the specified file", output);
             // Room 20 asks for neither sending mode, so the compose button files only.
@@ -181,13 +180,13 @@ namespace Enterprise.Tests
         [Fact]
         public void FilingSelectedMailsNeedsAMailAndFilesEachSelectedMailOnItsOwn()
         {
-            f.Outlook.Explorer.Select();
+            f.Host.Execute("explorer none");
             Assert.Contains("message: Please Select at least 1 email.", f.Click("btnTabSingleSubmit"));
             f.CloseForms();
 
-            var first = new Outlook.MailItemClass(f.Outlook) { Subject = "Invoice 1", To = "alice@example.test", Body = "One" };
-            var second = new Outlook.MailItemClass(f.Outlook) { Subject = "Invoice 2", To = "alice@example.test", Body = "Two" };
-            f.Outlook.Explorer.Select(first, "not a mail", second);
+            // The explorer's folder holds another kind of item too.
+            f.Host.Invoke(() => { ((OutlookApp)f.Host.App).Items.Add("not a mail"); return 0; });
+            f.Host.Execute("explorer " + f.ReceivedMail("Invoice 1") + "; not a mail; " + f.ReceivedMail("Invoice 2"));
             string output = f.Click("btnTabSingleSubmit");
             // Only the mails are taken; a mail that fails is reported and the next one is still filed.
             Assert.Contains("lblStatus: Filing e-mail 1 of 2: Invoice 1", output);
@@ -202,11 +201,13 @@ namespace Enterprise.Tests
         {
             string attachment = Path.Combine(Path.GetTempPath(), "zenvevan-terms.txt");
             File.WriteAllText(attachment, "Terms");
-            var mail = (Outlook.MailItemClass)f.Outlook.CreateItem(Outlook.OlItemType.olMailItem);
-            mail.Subject = "Terms for Acme";
-            mail.To = "bob@example.test";
-            mail.Attachments.Add(attachment, Type.Missing, Type.Missing, Type.Missing);
-            f.ShowInMailWindow(mail);
+            var mail = f.MailWindow("new");
+            f.Host.Invoke(() =>
+            {
+                mail.Subject = "Terms for Acme";
+                mail.To = "bob@example.test";
+                return mail.Attachments.Add(attachment, Type.Missing, Type.Missing, Type.Missing);
+            });
             Assert.Contains("message: SaveClick " + NoDispatcherInvoke, f.Click("btnSendAndFileAsSingle"));
             Assert.False(mail.Sent);
         }
@@ -214,8 +215,7 @@ namespace Enterprise.Tests
         [Fact]
         public void AReceivedMailIsOfferedForFilingInItsRoom()
         {
-            var mail = f.ReceivedMail("Signed contract from Acme");
-            f.ShowInMailWindow(mail);
+            var mail = f.MailWindow(f.ReceivedMail("Signed contract from Acme"));
             Assert.True(ZenveVanFixture.Control<RibbonButton>(f.Mail, "btnFileAs").Visible);
             Assert.Equal(20, ((dynamic)ZenveVanFixture.Control<RibbonButton>(f.Mail, "btnFileAs").Tag).DataID);
             Assert.Contains("message: File Error " + NoDispatcherInvoke, f.Click("btnFileAs"));
@@ -227,9 +227,9 @@ namespace Enterprise.Tests
         {
             string path = Path.Combine(Path.GetTempPath(), "Liability cap.txt");
             File.Delete(path);
-            // The first "Open" of the menu: Precedents, Liability clause (document 1100). The download is written to a
-            // temp file and handed to the shell, which has nothing to open it with here.
-            string output = f.Click("Open");
+            // Precedents, Liability clause (document 1100). The download is written to a temp file and handed to the shell,
+            // which has nothing to open it with here.
+            string output = f.Click("mnuListsTabs/Precedents/Liability clause/Open");
             Assert.Equal("The liability of each party is capped at the fees paid.", File.ReadAllText(path));
             Assert.Contains("message: Unable to open document", output);
         }

@@ -41,7 +41,9 @@ namespace Microsoft.Office.Core
                 new XElement("Attachments", Attachments.Select(a => new XElement("Attachment", new XAttribute("name", a.Key), Convert.ToBase64String(a.Value ?? new byte[0])))));
             var dir = Path.GetDirectoryName(Path.GetFullPath(path));
             if (!string.IsNullOrEmpty(dir)) Directory.CreateDirectory(dir);
-            new XDocument(root).Save(path);
+            // Paragraph marks (\r) are written as character references, so reading the file back keeps them.
+            using (var writer = XmlWriter.Create(path, new XmlWriterSettings { Indent = true, NewLineHandling = NewLineHandling.Entitize }))
+                new XDocument(root).Save(writer);
         }
 
         /// <summary>Reads a saved stand-in file; any other file gives an empty one of the given kind.</summary>

@@ -159,6 +159,9 @@ namespace Microsoft.Office.Interop.Word
         public Document Add(ref object Template, ref object NewTemplate, ref object DocumentType, ref object Visible)
         {
             var template = Arg.Str(Template);
+            // A bare file name is looked up in the user templates folder, as Word does.
+            if (template != null && template.IndexOfAny(new[] { '/', '\\' }) < 0)
+                template = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Microsoft", "Templates", template);
             var file = template != null && File.Exists(template) ? StandInFile.Load(template, "Word") : null;
             var doc = app.CreateDocument(file, null, false);
             doc.Saved = true;
@@ -590,6 +593,7 @@ namespace Microsoft.Office.Interop.Word
         public void InsertFile(string FileName, ref object Range, ref object ConfirmConversions, ref object Link, ref object Attachment)
         {
             RangeObject.InsertFile(FileName, ref Range, ref ConfirmConversions, ref Link, ref Attachment);
+            RangeObject.StartValue = RangeObject.EndValue; // Word leaves the insertion point after the inserted content
         }
         public void Collapse(ref object Direction) { RangeObject.Collapse(ref Direction); }
         public void InsertAfter(string Text) { RangeObject.InsertAfter(Text); }
@@ -627,7 +631,8 @@ namespace Microsoft.Office.Interop.Word
         public WdContentControlType Type { get; set; }
         public Range Range { get { return RangeObject; } }
         public BuildingBlock PlaceholderText { get { return placeholder; } }
-        public bool ShowingPlaceholderText { get { return RangeObject.StartValue == RangeObject.EndValue; } }
+        /// <summary>An empty control, or one whose range holds just its placeholder text, shows the placeholder.</summary>
+        public bool ShowingPlaceholderText { get { return RangeObject.StartValue == RangeObject.EndValue || RangeObject.Text == placeholder.Value; } }
         public bool LockContentControl { get; set; }
         public bool LockContents { get; set; }
         public bool Temporary { get; set; }
@@ -642,7 +647,10 @@ namespace Microsoft.Office.Interop.Word
 
         public void SetPlaceholderText(BuildingBlock BuildingBlock, Range Range, ref object Text)
         {
+            bool showing = ShowingPlaceholderText;
             placeholder.Value = Arg.Given(Text) ? Convert.ToString(Text) : BuildingBlock != null ? BuildingBlock.Value : Range != null ? Range.Text : "";
+            // The placeholder text the control shows is in the document, inside the control's range.
+            if (showing) RangeObject.Text = placeholder.Value;
         }
 
         public void Delete(bool DeleteContents) { doc.DeleteContentControl(this, DeleteContents); }

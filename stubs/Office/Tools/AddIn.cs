@@ -87,6 +87,8 @@ namespace Microsoft.Office.Tools
             Control = control;
             Title = title;
             Window = window;
+            // The pane's window holds the control from the start, so the control and its children get their handles.
+            if (control != null) { var pane = new System.Windows.Forms.Control(); pane.Controls.Add(control); pane.CreateControl(); }
         }
 
         public event EventHandler VisibleChanged;
