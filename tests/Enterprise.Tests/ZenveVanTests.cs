@@ -34,22 +34,22 @@ namespace Enterprise.Tests
         public ZenveVan.MailRibbon Mail { get { return Host.Ribbons.OfType<ZenveVan.MailRibbon>().Single(); } }
         public Outlook.ApplicationClass Outlook { get { return (Outlook.ApplicationClass)Host.App.Application; } }
 
-        /// <summary>Opens a mail window on the item, as the user does; Outlook raises the mail ribbon's Load for
-        /// each new window (the host raises it only for the first).</summary>
-        public string ShowInMailWindow(Outlook.MailItemClass mail)
+        /// <summary>Opens a mail window as the user does (a new mail, or an item of the explorer); returns its mail once
+        /// the mail ribbon Outlook loads for the window shows.</summary>
+        public Outlook.MailItemClass MailWindow(string item)
         {
-            Host.Invoke(() => { mail.Display(false); Mail.PerformLoad(); return 0; });
-            return Host.Execute("wait btnSearchSingle visible 30");
+            Host.Execute("mail " + item);
+            Host.Execute("wait btnSearchSingle visible 30");
+            return (Outlook.MailItemClass)Host.Invoke(() => Host.App.Active);
         }
 
-        /// <summary>A received mail saved to a file, as the user gets one; opened in a mail window.</summary>
-        public Outlook.MailItemClass ReceivedMail(string subject)
+        /// <summary>A received mail saved to a file, as the user gets one: the file.</summary>
+        public string ReceivedMail(string subject)
         {
             var sent = new Outlook.MailItemClass(Outlook) { Subject = subject, To = "alice@example.test", Body = "Please file this." };
             string path = Path.Combine(Path.GetTempPath(), "zenvevan-" + Path.GetRandomFileName() + ".msg");
             sent.SaveAs(path, Microsoft.Office.Interop.Outlook.OlSaveAsType.olMSG);
-            Host.Execute("open " + path);
-            return (Outlook.MailItemClass)Host.Invoke(() => Host.App.Active);
+            return path;
         }
 
         /// <summary>A control of a ribbon by its field name (both ribbons have controls of the same names).</summary>
@@ -165,8 +165,7 @@ namespace Enterprise.Tests
         [Fact]
         public void SearchFromAMailOpensTheSearchPageAndFilingStaysFileOnly()
         {
-            var mail = (Outlook.MailItemClass)f.Outlook.CreateItem(Outlook.OlItemType.olMailItem);
-            f.ShowInMailWindow(mail);
+            f.MailWindow("new");
             string output = f.Click("btnSearchSingle");
             Assert.Contains("message: Error Opening Search Explorer : Cannot find the specified file", output);
             // Room 20 asks for neither sending mode, so the compose button files only.
@@ -181,13 +180,13 @@ namespace Enterprise.Tests
         [Fact]
         public void FilingSelectedMailsNeedsAMailAndFilesEachSelectedMailOnItsOwn()
         {
-            f.Outlook.Explorer.Select();
+            f.Host.Execute("explorer none");
             Assert.Contains("message: Please Select at least 1 email.", f.Click("btnTabSingleSubmit"));
             f.CloseForms();
 
-            var first = new Outlook.MailItemClass(f.Outlook) { Subject = "Invoice 1", To = "alice@example.test", Body = "One" };
-            var second = new Outlook.MailItemClass(f.Outlook) { Subject = "Invoice 2", To = "alice@example.test", Body = "Two" };
-            f.Outlook.Explorer.Select(first, "not a mail", second);
+            // The explorer's folder holds another kind of item too.
+            f.Host.Invoke(() => { ((OutlookApp)f.Host.App).Items.Add("not a mail"); return 0; });
+            f.Host.Execute("explorer " + f.ReceivedMail("Invoice 1") + "; not a mail; " + f.ReceivedMail("Invoice 2"));
             string output = f.Click("btnTabSingleSubmit");
             // Only the mails are taken; a mail that fails is reported and the next one is still filed.
             Assert.Contains("lblStatus: Filing e-mail 1 of 2: Invoice 1", output);
@@ -204,7 +203,7 @@ namespace Enterprise.Tests
             f.Host.Invoke(() => ZenveVanFixture.Control<RibbonGallery>(f.Explorer, "ddlSubmitGaltenia").Visible = true);
             try
             {
-                f.Outlook.Explorer.Select(new Outlook.MailItemClass(f.Outlook) { Subject = "Invoice 3", To = "alice@example.test", Body = "Three" });
+                f.Host.Execute("explorer " + f.ReceivedMail("Invoice 3"));
                 Assert.Contains("lblStatus: Filing e-mail 1 of 1: Invoice 3", f.Host.Execute("select ddlSubmitGaltenia Contracts") + f.Host.Execute("sleep 300"));
             }
             finally
@@ -218,11 +217,13 @@ namespace Enterprise.Tests
         {
             string attachment = Path.Combine(Path.GetTempPath(), "zenvevan-terms.txt");
             File.WriteAllText(attachment, "Terms");
-            var mail = (Outlook.MailItemClass)f.Outlook.CreateItem(Outlook.OlItemType.olMailItem);
-            mail.Subject = "Terms for Acme";
-            mail.To = "bob@example.test";
-            mail.Attachments.Add(attachment, Type.Missing, Type.Missing, Type.Missing);
-            f.ShowInMailWindow(mail);
+            var mail = f.MailWindow("new");
+            f.Host.Invoke(() =>
+            {
+                mail.Subject = "Terms for Acme";
+                mail.To = "bob@example.test";
+                return mail.Attachments.Add(attachment, Type.Missing, Type.Missing, Type.Missing);
+            });
             Assert.Matches(NoFilingDialog, f.Click("btnSendAndFileAsSingle"));
             Assert.False(mail.Sent);
         }
@@ -230,8 +231,7 @@ namespace Enterprise.Tests
         [Fact]
         public void AReceivedMailIsOfferedForFilingInItsRoomAndFiledWithoutTheDialog()
         {
-            var mail = f.ReceivedMail("Signed contract from Acme");
-            f.ShowInMailWindow(mail);
+            var mail = f.MailWindow(f.ReceivedMail("Signed contract from Acme"));
             Assert.True(ZenveVanFixture.Control<RibbonButton>(f.Mail, "btnFileAs").Visible);
             Assert.Equal(20, ((dynamic)ZenveVanFixture.Control<RibbonButton>(f.Mail, "btnFileAs").Tag).DataID);
             Assert.DoesNotContain("message:", f.Click("btnFileAs"));
@@ -244,13 +244,16 @@ namespace Enterprise.Tests
             // Room 23, the one Outlook room of site 2, skips the filing dialog (SkipTaxonomySubmission).
             string attachment = Path.Combine(Path.GetTempPath(), "zenvevan-schedule.txt");
             File.WriteAllText(attachment, "Schedule 1");
-            var mail = new Outlook.MailItemClass(f.Outlook) { Subject = "Training schedule", To = "alice@example.test", Body = "Attached." };
-            mail.Attachments.Add(attachment, Type.Missing, Type.Missing, Type.Missing);
+            var sent = new Outlook.MailItemClass(f.Outlook) { Subject = "Training schedule", To = "alice@example.test", Body = "Attached." };
+            sent.Attachments.Add(attachment, Type.Missing, Type.Missing, Type.Missing);
+            string file = Path.Combine(Path.GetTempPath(), "zenvevan-" + Path.GetRandomFileName() + ".msg");
+            sent.SaveAs(file, Microsoft.Office.Interop.Outlook.OlSaveAsType.olMSG);
             try
             {
                 f.Host.Execute("select ddlCompany 1");
                 for (int i = 0; i < 50 && !Ribbon(f.Host, "ddlSubmitGaltenia").Contains("\"Training mail\""); i++) f.Host.Execute("sleep 100");
-                f.Outlook.Explorer.Select(mail);
+                f.Host.Execute("explorer " + file);
+                var mail = (Outlook.MailItemClass)f.Host.Invoke(() => ((OutlookApp)f.Host.App).Item(file));
                 string output = f.Click("btnTabSingleSubmit");
                 for (int i = 0; i < 50 && f.Host.Execute("forms").Contains("Filing e-mails"); i++) output += f.Host.Execute("sleep 100");
                 Assert.DoesNotContain("message:", output);
@@ -274,9 +277,9 @@ namespace Enterprise.Tests
         {
             string path = Path.Combine(Path.GetTempPath(), "Liability cap.txt");
             File.Delete(path);
-            // The first "Open" of the menu: Precedents, Liability clause (document 1100). The download is written to a
-            // temp file and handed to the shell, which has nothing to open it with here.
-            string output = f.Click("Open");
+            // Precedents, Liability clause (document 1100). The download is written to a temp file and handed to the shell,
+            // which has nothing to open it with here.
+            string output = f.Click("mnuListsTabs/Precedents/Liability clause/Open");
             Assert.Equal("The liability of each party is capped at the fees paid.", File.ReadAllText(path));
             Assert.Contains("message: Unable to open document", output);
         }
