@@ -413,9 +413,8 @@ namespace Enterprise.Tests
 
         string ActiveProperty(string name) { return f.Host.Invoke(() => TorteDex.AppGlobals.officeGlobals.ExtractProperties(name, ActiveDocument())); }
 
-        /// <summary>Makes the start-up document (document 1000 of the server) the active one again, with its buttons. Its
-        /// activation can't load its windows here (LoadDocumentWindows names frmValidate, which hosts WPF), so the buttons
-        /// follow it at Refresh, as the user gets them.</summary>
+        /// <summary>Makes the start-up document (document 1000 of the server) the active one again, with its buttons, and
+        /// refreshes the ribbon, so that no load its activation started still runs when the next step begins.</summary>
         void ActivateAgreement()
         {
             CloseForms();
