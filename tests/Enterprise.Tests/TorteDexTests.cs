@@ -319,6 +319,8 @@ namespace Enterprise.Tests
             for (int i = 0; i < 50 && !(tags = Tags()).Contains("_Mapped_"); i++) Run("sleep 100");
             Assert.Matches("Galtenia_TextField1=.*Signature 1", tags);
             Assert.Contains("Galtenia_TextField2_Mapped_TextField1", tags);
+            // The signee name starts a paragraph of its own, below the signature.
+            Assert.Equal("[Signature 1]\r[Signee Name 1]", f.Host.Invoke(() => ActiveDocument().Content.Text));
             Assert.Equal("true", ActiveProperty("HasAutoSign"));
         }
 

@@ -271,6 +271,11 @@ namespace Microsoft.Office.Interop.Word
             Saved = false;
         }
 
+        /// <summary>Word counts a content control's start and end marks as a character each in the document's positions
+        /// (Range.End + 1 is past the control); they stand in the text as these two characters, which no Text shows.</summary>
+        internal const char StartMark = '\uE000', EndMark = '\uE001';
+        internal static string Plain(string value) { return value.Replace(StartMark.ToString(), "").Replace(EndMark.ToString(), ""); }
+
         internal string Substring(int start, int end)
         {
             start = Math.Max(0, Math.Min(start, text.Length));
@@ -302,7 +307,10 @@ namespace Microsoft.Office.Interop.Word
 
         internal ContentControlImpl AddContentControl(WdContentControlType type, RangeImpl range)
         {
-            var control = new ContentControlImpl(this, Track(new RangeImpl(this, range.StartValue, range.EndValue)), type);
+            int start = range.StartValue, end = range.EndValue;
+            ReplaceText(end, end, EndMark.ToString());
+            ReplaceText(start, start, StartMark.ToString());
+            var control = new ContentControlImpl(this, Track(new RangeImpl(this, start + 1, end + 1)), type);
             ContentControlList.Add(control);
             Saved = false;
             if (ContentControlAfterAdd != null) ContentControlAfterAdd(control, false);
@@ -315,6 +323,9 @@ namespace Microsoft.Office.Interop.Word
             ContentControlList.Remove(control);
             if (currentControl == control) currentControl = null;
             if (deleteContents) ReplaceText(control.RangeObject.StartValue, control.RangeObject.EndValue, "");
+            int s = control.RangeObject.StartValue, e = control.RangeObject.EndValue;
+            if (e < text.Length && text[e] == EndMark) ReplaceText(e, e + 1, "");
+            if (s > 0 && text[s - 1] == StartMark) ReplaceText(s - 1, s, "");
             Untrack(control.RangeObject);
             Saved = false;
         }
@@ -499,7 +510,7 @@ namespace Microsoft.Office.Interop.Word
         public Application Application { get { return doc.Application; } }
         public string Text
         {
-            get { return doc.Substring(StartValue, EndValue); }
+            get { return DocumentClass.Plain(doc.Substring(StartValue, EndValue)); }
             set { int s = StartValue; doc.ReplaceText(StartValue, EndValue, value); StartValue = s; EndValue = s + (value ?? "").Length; }
         }
         public int Start { get { return StartValue; } set { StartValue = value; if (EndValue < value) EndValue = value; } }
@@ -563,7 +574,7 @@ namespace Microsoft.Office.Interop.Word
 
         public void InsertFile(string FileName, ref object Range, ref object ConfirmConversions, ref object Link, ref object Attachment)
         {
-            Text = StandInFile.Load(FileName, "Word").Text;
+            Text = DocumentClass.Plain(StandInFile.Load(FileName, "Word").Text);
         }
 
         public int Delete(ref object Unit, ref object Count)
@@ -917,18 +928,19 @@ namespace Microsoft.Office.Interop.Word
         {
             var what = Arg.Str(FindText) ?? Text ?? "";
             var comparison = Arg.Bool(MatchCase, false) ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
-            int at = what.Length == 0 ? -1 : range.Text.IndexOf(what, comparison);
+            var doc = (DocumentClass)range.Document;
+            int at = what.Length == 0 ? -1 : doc.Substring(range.StartValue, range.EndValue).IndexOf(what, comparison);
             Found = at >= 0;
             if (!Found) return false;
             int replaceMode = Arg.Given(Replace) ? Convert.ToInt32(Replace) : 0;
             var with = Arg.Str(ReplaceWith);
             if (replaceMode == 2 && with != null)
             {
-                var scope = new RangeImpl((DocumentClass)range.Document, range.StartValue, range.EndValue);
+                var scope = new RangeImpl(doc, range.StartValue, range.EndValue);
                 int pos;
-                while ((pos = scope.Text.IndexOf(what, comparison)) >= 0)
+                while ((pos = doc.Substring(scope.StartValue, scope.EndValue).IndexOf(what, comparison)) >= 0)
                 {
-                    var hit = new RangeImpl((DocumentClass)range.Document, scope.StartValue + pos, scope.StartValue + pos + what.Length);
+                    var hit = new RangeImpl(doc, scope.StartValue + pos, scope.StartValue + pos + what.Length);
                     hit.Text = with;
                     scope.StartValue = hit.EndValue;
                     scope.EndValue = Math.Max(scope.StartValue, scope.EndValue + with.Length - what.Length);
