@@ -191,8 +191,8 @@ namespace OfficeHost
             try { created = entry.CreateRibbonObjects() ?? created; }
             catch (Exception e) { Print(Error("CreateRibbonObjects", e)); }
             // Office asks the add-in for its automation object and publishes it as COMAddIns.Item(<add-in>).Object.
-            var addIns = App.Application.GetType().GetProperty("COMAddIns");
-            if (addIns != null) ((COMAddInsImpl)addIns.GetValue(App.Application, null)).Add(new COMAddInImpl(assembly.GetName().Name, entry.RequestComAddInAutomationService()));
+            var addIns = Get(App.Application, "COMAddIns") as COMAddInsImpl;
+            if (addIns != null) addIns.Add(new COMAddInImpl(assembly.GetName().Name, entry.RequestComAddInAutomationService()));
             entry.FinishInitialization();
             foreach (var twice in AppDomain.CurrentDomain.GetAssemblies().GroupBy(a => a.GetName().Name).Where(g => g.Count() > 1))
                 Print("! " + twice.Key + " is loaded twice: " + string.Join(", ", twice.Select(a => a.Location)));

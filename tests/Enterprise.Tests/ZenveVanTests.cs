@@ -43,10 +43,11 @@ namespace Enterprise.Tests
             return (Outlook.MailItemClass)Host.Invoke(() => Host.App.Active);
         }
 
-        /// <summary>A received mail saved to a file, as the user gets one: the file.</summary>
-        public string ReceivedMail(string subject)
+        /// <summary>A received mail (with the attachment, when given) saved to a file, as the user gets one: the file.</summary>
+        public string ReceivedMail(string subject, string attachment = null)
         {
             var sent = new Outlook.MailItemClass(Outlook) { Subject = subject, To = "alice@example.test", Body = "Please file this." };
+            if (attachment != null) sent.Attachments.Add(attachment, Type.Missing, Type.Missing, Type.Missing);
             string path = Path.Combine(Path.GetTempPath(), "zenvevan-" + Path.GetRandomFileName() + ".msg");
             sent.SaveAs(path, Microsoft.Office.Interop.Outlook.OlSaveAsType.olMSG);
             return path;
@@ -244,10 +245,7 @@ namespace Enterprise.Tests
             // Room 23, the one Outlook room of site 2, skips the filing dialog (SkipTaxonomySubmission).
             string attachment = Path.Combine(Path.GetTempPath(), "zenvevan-schedule.txt");
             File.WriteAllText(attachment, "Schedule 1");
-            var sent = new Outlook.MailItemClass(f.Outlook) { Subject = "Training schedule", To = "alice@example.test", Body = "Attached." };
-            sent.Attachments.Add(attachment, Type.Missing, Type.Missing, Type.Missing);
-            string file = Path.Combine(Path.GetTempPath(), "zenvevan-" + Path.GetRandomFileName() + ".msg");
-            sent.SaveAs(file, Microsoft.Office.Interop.Outlook.OlSaveAsType.olMSG);
+            string file = f.ReceivedMail("Training schedule", attachment);
             try
             {
                 f.Host.Execute("select ddlCompany 1");
