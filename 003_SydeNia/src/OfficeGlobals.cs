@@ -642,7 +642,7 @@ namespace SydeNia
             {
                 using (galteniaCTXDataService ws = new galteniaCTXDataService())
                 {
-
+                    ws.Url = GalteniaCTX_DataWebserviceURL;
                     GalteniaCTXDataService.SupportingDocumentInformation[] docInfo = ws.DocumentSearch(GalteniaCTX_CompanyName, GalteniaCTX_CompanyGUID, GalteniaBPM_Email, GalteniaCTX_DefaultCompanyID, ApplicationID, SearchText);
 
                     return ConversionClass.ConvertSupportingDocuments(docInfo);

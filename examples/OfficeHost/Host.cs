@@ -46,7 +46,7 @@ namespace OfficeHost
         }
 
         /// <summary>Starts the host thread, creates the application (with a new document when no <paramref name="file"/> is
-        /// given), loads the add-in (by default the part's build output), runs its start-up, then opens the file. Returns
+        /// given; Outlook with its explorer alone), loads the add-in (by default the part's build output), runs its start-up, then opens the file. Returns
         /// what was printed.</summary>
         public string Start(string app, string file = null, string addInPath = null)
         {
@@ -151,10 +151,10 @@ namespace OfficeHost
         private void StartUp(string kind, string file, string addInPath)
         {
             // Started on a file, Office loads the add-in before it opens the file; started without one, its new document is
-            // there first.
+            // there first (Outlook starts with its explorer alone).
             App = OfficeApp.Create(kind);
-            if (file == null) App.New();
-            Print("application " + App.Kind + " started" + (file == null ? "; document " + App.NameOf(App.Active) : ""));
+            if (file == null && !(App is OutlookApp)) App.New();
+            Print("application " + App.Kind + " started" + (App.Active == null ? "" : "; document " + App.NameOf(App.Active)));
 
             addInPath = Path.GetFullPath(addInPath ?? Environment.GetEnvironmentVariable("OFFICEHOST_ADDIN") ?? Path.Combine(RepoRoot(), OfficeApp.DefaultAddIn(App.Kind)));
             if (!File.Exists(addInPath)) throw new CommandException("no add-in at " + addInPath + " (build its part, or give --addin <dll> or OFFICEHOST_ADDIN)");

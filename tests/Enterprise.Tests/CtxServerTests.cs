@@ -91,6 +91,13 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void DocumentSearchFindsADocumentOfTheRoomByItsText()
+        {
+            OfficeGlobals og = SignedIn();
+            Assert.Equal(new[] { 1100 }, og.DocumentSearch(21, "capped at the fees").Select(d => d.ID).ToArray());
+        }
+
+        [Fact]
         public void CommentsAreAddedAndReadBack()
         {
             OfficeGlobals og = SignedIn();

@@ -391,7 +391,8 @@ namespace Enterprise.Tests
                 ((Microsoft.Office.Tools.Ribbon.RibbonButtonImpl)clauses.Items.OfType<Microsoft.Office.Tools.Ribbon.RibbonButton>().First(b => b.Label == "Liability clause")).PerformClick();
                 return 0;
             });
-            Assert.Contains("Sys_ExampleLegal_1100_20260102090000", f.Host.Invoke(() => ActiveDocument().Bookmarks.Cast<Word.Bookmark>().Select(b => b.Name).ToList()));
+            Assert.Contains("The liability of each party is capped at the fees paid.", f.Host.Invoke(() =>
+                ActiveDocument().Bookmarks.Cast<Word.Bookmark>().Single(b => b.Name == "Sys_ExampleLegal_1100_20260102090000").Range.Text));
         }
 
         [Fact]

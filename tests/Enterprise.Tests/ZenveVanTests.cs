@@ -101,6 +101,7 @@ namespace Enterprise.Tests
         {
             Assert.Contains("ZenveVan.ThisAddIn started (Startup ran)", f.StartOutput);
             Assert.Contains("ribbon OutlookRibbon loaded", f.StartOutput);
+            Assert.DoesNotContain("MailRibbon", f.StartOutput);   // no mail window is open yet
             string tab = Ribbon(f.Host, "GalteniaCTX");
             // Room 20 is the one Outlook room of site 1: single buttons, no galleries; the sites the user may use.
             Assert.Contains("button btnTabSingleSubmit \"File\"", tab);

@@ -1,6 +1,7 @@
 // Stand-in for: the Office file formats. A stand-in document, workbook, presentation or mail item is saved as a small
 // XML file that keeps its text, custom document properties and custom XML parts (and, for Word, bookmarks and content
-// controls); opening such a file restores them. A file in any other format opens empty, under its own name.
+// controls); opening such a file restores them. A plain-text file opens with its text (in Word, its line breaks as
+// paragraph marks); a file in any other format opens empty, under its own name.
 namespace Microsoft.Office.Core
 {
     using System;
@@ -46,15 +47,20 @@ namespace Microsoft.Office.Core
                 new XDocument(root).Save(writer);
         }
 
-        /// <summary>Reads a saved stand-in file; any other file gives an empty one of the given kind.</summary>
+        /// <summary>Reads a saved stand-in file; a plain-text file gives its text, any other file an empty one of the given kind.</summary>
         public static StandInFile Load(string path, string kind)
         {
             var file = new StandInFile { Kind = kind };
-            XDocument doc;
+            XDocument doc = null;
             try { doc = XDocument.Load(path, LoadOptions.PreserveWhitespace); }
-            catch (XmlException) { return file; }
-            var root = doc.Root;
-            if (root == null || root.Name.LocalName != "StandInOfficeFile") return file;
+            catch (XmlException) { }
+            var root = doc == null ? null : doc.Root;
+            if (root == null || root.Name.LocalName != "StandInOfficeFile")
+            {
+                string text = File.ReadAllText(path);
+                if (text.IndexOf('\0') < 0) file.Text = kind == "Word" ? text.Replace("\r\n", "\r").Replace('\n', '\r') : text;
+                return file;
+            }
             file.Kind = (string)root.Attribute("kind") ?? kind;
             file.Text = (string)root.Element("Text") ?? "";
             foreach (var f in root.Elements("Fields").Elements("Field")) file.Fields.Add(new KeyValuePair<string, string>((string)f.Attribute("name"), f.Value));
