@@ -46,8 +46,8 @@ namespace OfficeHost
         }
 
         /// <summary>Starts the host thread, creates the application (with a new document when no <paramref name="file"/> is
-        /// given; Outlook with its explorer alone), loads the add-in (by default the part's build output), runs its start-up, then opens the file. Returns
-        /// what was printed.</summary>
+        /// given; Outlook with its explorer alone), loads the add-in (by default the part's build output), runs its
+        /// start-up, then opens the file. Returns what was printed.</summary>
         public string Start(string app, string file = null, string addInPath = null)
         {
             var ready = new ManualResetEvent(false);
