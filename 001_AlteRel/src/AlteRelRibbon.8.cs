@@ -54,9 +54,9 @@ namespace AlteRel
                         try
                         {
                             // InProgressLoad stops a second load from starting while one is still
-                            // running. It is set back to false only on the two paths that finish.
-                            // If WebServiceCalls or LoadRibbonButtons throws, the flag stays true
-                            // and later calls skip the load.
+                            // running. It is set back to false on the two paths that finish.
+                            // If WebServiceCalls or LoadRibbonButtons throws, the catch below sets
+                            // it back to false so later calls can load again.
                             bool flag3 = !this.s.InProgressLoad;
                             if (flag3)
                             {
@@ -98,6 +98,7 @@ namespace AlteRel
                         catch (System.Exception ex2)
                         {
                             AppGlobals.officeGlobals.Logger("Error FullRibbonLoad (3) " + ex2.Message, ex2.StackTrace, "AlteRel.FullRibbonLoad", false, false, true, OfficeGlobals.ErrorType.General);
+                            this.s.InProgressLoad = false;
                         }
                         try
                         {
