@@ -28,7 +28,7 @@ namespace OfficeHost
 
         public new CustomTaskPaneCollection CreateCustomTaskPaneCollection(IServiceProvider serviceProvider, IHostItemProvider hostItemProvider, string primaryCookie, string identifier, object containerComponent)
         {
-            var c = new CustomTaskPaneCollection();
+            var c = new CustomTaskPaneCollection(containerComponent as AddInBase);
             PaneCollections.Add(c);
             return c;
         }

@@ -44,6 +44,7 @@ namespace Microsoft.Office.Interop.Excel
         string Name { get; }
         Workbooks Workbooks { get; }
         Workbook ActiveWorkbook { get; }
+        Window ActiveWindow { get; }
         ProtectedViewWindow ActiveProtectedViewWindow { get; }
         bool DisplayAlerts { get; set; }
         MsoAutomationSecurity AutomationSecurity { get; set; }
@@ -60,6 +61,16 @@ namespace Microsoft.Office.Interop.Excel
     public interface ProtectedViewWindow
     {
         Workbook Workbook { get; }
+    }
+
+    [ComImport, Guid("5c7f0b8e-2a61-4f0e-9d3c-8b1e6a2f4d71")]
+    public interface Window
+    {
+    }
+
+    [ComImport, Guid("a3d94e62-7b15-4c8a-b0f3-2e9c5d6a1b84")]
+    public interface Windows : IEnumerable
+    {
     }
 
     [ComImport, Guid("d9ad0509-c3b9-47aa-a9ac-66901670a8b9")]
@@ -83,6 +94,7 @@ namespace Microsoft.Office.Interop.Excel
         object CustomDocumentProperties { get; }
         object BuiltinDocumentProperties { get; }
         CustomXMLParts CustomXMLParts { get; }
+        Windows Windows { get; }
         void Activate();
         void Close([Optional] object SaveChanges, [Optional] object Filename, [Optional] object RouteWorkbook);
         void Save();
@@ -120,6 +132,7 @@ namespace Microsoft.Office.Interop.Excel
         public string Name { get { return "Microsoft Excel"; } }
         public Workbooks Workbooks { get; private set; }
         public Workbook ActiveWorkbook { get { return active; } }
+        public Window ActiveWindow { get { return active == null ? null : active.Window; } }
         public ProtectedViewWindow ActiveProtectedViewWindow { get { return null; } }
         public bool DisplayAlerts { get; set; }
         public MsoAutomationSecurity AutomationSecurity { get; set; }
@@ -187,6 +200,18 @@ namespace Microsoft.Office.Interop.Excel
         public IEnumerator GetEnumerator() { return app.List.ToList().GetEnumerator(); }
     }
 
+    /// <summary>A workbook's one window.</summary>
+    public class WindowImpl : Window
+    {
+    }
+
+    public class WindowsImpl : Windows
+    {
+        private readonly List<Window> windows;
+        internal WindowsImpl(params Window[] windows) { this.windows = windows.ToList(); }
+        public IEnumerator GetEnumerator() { return windows.GetEnumerator(); }
+    }
+
     public class WorkbookClass : Workbook
     {
         private readonly ApplicationClass app;
@@ -217,6 +242,8 @@ namespace Microsoft.Office.Interop.Excel
         public object CustomDocumentProperties { get { return properties; } }
         public object BuiltinDocumentProperties { get; private set; }
         public CustomXMLParts CustomXMLParts { get { return parts; } }
+        internal Window Window { get; } = new WindowImpl();
+        public Windows Windows { get { return new WindowsImpl(Window); } }
 
         internal void Load(StandInFile file) { Text = file.Text; file.Restore(properties, parts); }
 
@@ -292,6 +319,11 @@ namespace Microsoft.Office.Interop.PowerPoint
         Presentation Presentation { get; }
     }
 
+    [ComImport, Guid("7e2b6c14-9f3a-4d58-a1c7-5b0e8d3f2a96")]
+    public interface DocumentWindows : IEnumerable
+    {
+    }
+
     [ComImport, Guid("0bb5231d-da68-4095-82c5-e4c70f22324e")]
     public interface ProtectedViewWindow
     {
@@ -305,6 +337,7 @@ namespace Microsoft.Office.Interop.PowerPoint
         string Name { get; }
         Presentations Presentations { get; }
         Presentation ActivePresentation { get; }
+        DocumentWindow ActiveWindow { get; }
         ProtectedViewWindow ActiveProtectedViewWindow { get; }
         MsoAutomationSecurity AutomationSecurity { get; set; }
         COMAddIns COMAddIns { get; }
@@ -337,6 +370,7 @@ namespace Microsoft.Office.Interop.PowerPoint
         object CustomDocumentProperties { get; }
         object BuiltInDocumentProperties { get; }
         CustomXMLParts CustomXMLParts { get; }
+        DocumentWindows Windows { get; }
         void Close();
         void Save();
         void SaveAs(string FileName, PpSaveAsFileType FileFormat = PpSaveAsFileType.ppSaveAsDefault, MsoTriState EmbedTrueTypeFonts = MsoTriState.msoTriStateMixed);
@@ -365,6 +399,7 @@ namespace Microsoft.Office.Interop.PowerPoint
         {
             get { if (active == null) throw new COMException("Application (unknown member) : Invalid request.  There is no active presentation."); return active; }
         }
+        public DocumentWindow ActiveWindow { get { return active == null ? null : active.Window; } }
         public ProtectedViewWindow ActiveProtectedViewWindow { get { return null; } }
         public MsoAutomationSecurity AutomationSecurity { get; set; }
         public COMAddIns COMAddIns { get; private set; }
@@ -436,6 +471,13 @@ namespace Microsoft.Office.Interop.PowerPoint
         public Presentation Presentation { get; private set; }
     }
 
+    public class DocumentWindowsImpl : DocumentWindows
+    {
+        private readonly List<DocumentWindow> windows;
+        internal DocumentWindowsImpl(params DocumentWindow[] windows) { this.windows = windows.ToList(); }
+        public IEnumerator GetEnumerator() { return windows.GetEnumerator(); }
+    }
+
     public class PresentationClass : Presentation
     {
         private readonly ApplicationClass app;
@@ -457,6 +499,7 @@ namespace Microsoft.Office.Interop.PowerPoint
         }
 
         internal DocumentWindow Window { get; private set; }
+        public DocumentWindows Windows { get { return new DocumentWindowsImpl(Window); } }
 
         /// <summary>The presentation's content as plain text (the stand-in keeps no slides).</summary>
         public string Text { get; set; } = "";

@@ -68,7 +68,7 @@ namespace Microsoft.Office.Tools
         public RibbonFactory GetRibbonFactory() { return ribbonFactory; }
         public CustomTaskPaneCollection CreateCustomTaskPaneCollection(IServiceProvider serviceProvider, IHostItemProvider hostItemProvider, string primaryCookie, string identifier, object containerComponent)
         {
-            return new CustomTaskPaneCollection();
+            return new CustomTaskPaneCollection(containerComponent as AddInBase);
         }
         public SmartTagCollection CreateSmartTagCollection(IServiceProvider serviceProvider, IHostItemProvider hostItemProvider, string primaryCookie, string identifier, object containerComponent)
         {
@@ -124,11 +124,15 @@ namespace Microsoft.Office.Tools
     public class CustomTaskPaneCollection : IEnumerable<CustomTaskPane>, IDisposable, ISupportInitialize
     {
         private readonly List<CustomTaskPane> panes = new List<CustomTaskPane>();
+        private readonly AddInBase addIn;
+
+        public CustomTaskPaneCollection(AddInBase addIn) { this.addIn = addIn; }
 
         public int Count { get { return panes.Count; } }
         public CustomTaskPane this[int index] { get { return panes[index]; } }
 
-        public CustomTaskPane Add(UserControl control, string title) { return Add(control, title, null); }
+        /// <summary>A pane added without a window belongs to the host's active window.</summary>
+        public CustomTaskPane Add(UserControl control, string title) { return Add(control, title, addIn == null ? null : addIn.ActiveWindow()); }
 
         public CustomTaskPane Add(UserControl control, string title, object window)
         {
@@ -180,6 +184,7 @@ namespace Microsoft.Office.Tools
     public abstract class AddInBase : Component, IEntryPoint, ISupportInitialize
     {
         private readonly IServiceProvider serviceProvider;
+        private object host;
 
         protected AddInBase(Factory factory, IServiceProvider serviceProvider, string primaryCookie, string identifier)
         {
@@ -208,7 +213,16 @@ namespace Microsoft.Office.Tools
             if (serviceProvider == null) return default(T);
             var provider = serviceProvider.GetService(typeof(IHostItemProvider)) as IHostItemProvider;
             object item = provider != null ? provider.GetHostObject(primaryType, primaryCookie) : serviceProvider.GetService(primaryType);
+            host = item;
             return (T)item;
+        }
+
+        /// <summary>The host application's ActiveWindow; null when it has none or no window is open.</summary>
+        internal object ActiveWindow()
+        {
+            var property = host == null ? null : host.GetType().GetProperty("ActiveWindow");
+            try { return property == null ? null : property.GetValue(host, null); }
+            catch { return null; }
         }
 
         protected virtual void Initialize() { }
