@@ -43,7 +43,7 @@ namespace PrileNex
             Background.RunWorkerCompleted += Background_RunWorkerCompleted;
 
             // Initiate background load.
-            if (TorteDex.Globals.ThisAddIn.Application.ActiveDocument != null)
+            if (TorteDex.Globals.ThisAddIn.Application.Documents.Count > 0)
             {
                 var doc = (Document)TorteDex.Globals.ThisAddIn.Application.ActiveDocument;
                 // The custom XML part is read here, on the creating thread, before the worker
@@ -144,8 +144,8 @@ namespace PrileNex
             List<ContentControl> Locators = new List<ContentControl>();
 
             // The document's ContentControls collection does not include controls in other stories
-            // such as headers, so each story range is scanned as well. A control seen by both
-            // scans sits in Locators twice.
+            // such as headers, so each story range is scanned as well. The main text story is
+            // skipped there because the first scan already lists its controls.
             foreach (ContentControl cc in ccs)
             {
                 Locators.Add(cc);
@@ -155,7 +155,7 @@ namespace PrileNex
             foreach (Range range in storyRanges)
             {
                 ccs = range.ContentControls;
-                if (ccs != null && ccs.Count > 0)
+                if (range.StoryType != WdStoryType.wdMainTextStory && ccs != null && ccs.Count > 0)
                 {
                     foreach (ContentControl cc in ccs)
                     {
@@ -298,7 +298,12 @@ namespace PrileNex
 
         private void Background_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // ErrorFields is null if DoWork threw, and the summary line below dereferences it.
+            // An error raised in DoWork is shown here and the result is not read.
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Galtenia", MessageBoxButton.OK);
+                return;
+            }
             List<TorteDex.FieldErrorInformation> ErrorFields = e.Result as List<TorteDex.FieldErrorInformation>;
             if (ErrorFields != null && ErrorFields.Count > 0)
             {

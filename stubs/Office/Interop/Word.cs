@@ -28,6 +28,11 @@ namespace Microsoft.Office.Interop.Word
         wdFormatPDF = 17
     }
 
+    public enum WdStoryType
+    {
+        wdMainTextStory = 1
+    }
+
     public enum WdAlertLevel
     {
         wdAlertsNone = 0,
@@ -282,6 +287,7 @@ namespace Microsoft.Office.Interop.Word
         Hyperlinks Hyperlinks { get; }
         Find Find { get; }
         Range Duplicate { get; }
+        WdStoryType StoryType { get; }
         object Style { get; set; }
         void Select();
         void SetRange(int Start, int End);

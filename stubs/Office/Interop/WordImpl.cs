@@ -540,6 +540,8 @@ namespace Microsoft.Office.Interop.Word
         public Hyperlinks Hyperlinks { get { return new HyperlinksImpl(doc, this); } }
         public Find Find { get { return new FindImpl(this); } }
         public Range Duplicate { get { return new RangeImpl(doc, StartValue, EndValue); } }
+        /// <summary>The stand-in keeps the main text story alone.</summary>
+        public WdStoryType StoryType { get { return WdStoryType.wdMainTextStory; } }
         public object Style { get; set; }
 
         internal bool Contains(RangeImpl r) { return StartValue <= r.StartValue && r.EndValue <= EndValue; }
