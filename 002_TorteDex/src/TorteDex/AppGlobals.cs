@@ -23,10 +23,11 @@ namespace TorteDex
                 if ((!string.IsNullOrEmpty(officeGlobals.ExtractProperties("EWSID", currDoc)) && officeGlobals.CheckIsEWSDocument(currDoc)) ||
                     !string.IsNullOrEmpty(officeGlobals.ExtractProperties("GalteniaID", currDoc)))
                 {
-                    // EWSID is read first even when only GalteniaID is set; an empty EWSID makes
-                    // Convert.ToInt32 return 0 rather than throw, so the later override can still
+                    // EWSID is read first even when only GalteniaID is set; an empty EWSID is
+                    // taken as 0 rather than converted, so the later override can still
                     // apply.
-                    var GalteniaID = Convert.ToInt32(officeGlobals.ExtractProperties("EWSID", currDoc));
+                    var ewsidText = officeGlobals.ExtractProperties("EWSID", currDoc);
+                    var GalteniaID = string.IsNullOrEmpty(ewsidText) ? 0 : Convert.ToInt32(ewsidText);
                     // GalteniaID replaces EWSID only when AdminCoGUID is also present; a
                     // GalteniaID on its own keeps the EWSID value, possibly 0.
                     if (!string.IsNullOrEmpty(officeGlobals.ExtractProperties("GalteniaID", currDoc)) &&
