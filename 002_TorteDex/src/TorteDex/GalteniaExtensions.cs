@@ -245,6 +245,7 @@ namespace TorteDex
                             return true;
                         if (ToIntOrNullToDefault(inObject, 2) == 0)
                             return false;
+                        returnValue = defaultBool;
                     }
                 }
                 return returnValue;
