@@ -767,6 +767,7 @@ namespace TorteDex
             else
             {
                 vstoDoc.CustomXMLParts.Add(blankXml, Type.Missing);
+                xmlParts = vstoDoc.CustomXMLParts.SelectByNamespace("http://www.tornefen.com/Style");
                 for (int i = 0; i < 3; i++)
                     XMLPart = xmlParts[1];
                 Log("New Style XML created", 5);
@@ -1393,6 +1394,10 @@ namespace TorteDex
                 // do a lazy load if need be: 
                 int appID = AppGlobals.officeGlobals.ExtractProperties(TBGlobal.ApplicationWordPropertyName, Globals.ThisAddIn.Application.ActiveDocument).ToIntOrNullToDefault();
                 TBGlobal.LoadXML(appID);
+                if (tbFormXML == null)
+                {
+                    return;
+                }
             }
             foreach (Microsoft.Office.Interop.Word.ContentControl contentControl in ActiveDocument.ContentControls)
             {
@@ -1599,7 +1604,7 @@ namespace TorteDex
             CustomXMLNode dependentNode = part.SelectSingleNode(string.Format("//*[local-name()='ChoiceDependent'][@*[local-name()=\"ID\"]=\"{0}\"]", ControlTag));
             if (dependentNode != null)
             {
-                string ChoiceDependentXml = dependentNode.NodeValue;
+                string ChoiceDependentXml = dependentNode.XML;
                 XmlDocument DependnetXmlDoc = new XmlDocument();
                 try
                 {
