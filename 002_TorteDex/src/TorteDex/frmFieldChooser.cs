@@ -163,8 +163,8 @@ namespace TorteDex
                 catch
                 {
                 }
-                frm.ShowDialog();
                 frm.ParentSectionGUID = ParentSectionGUID;
+                frm.ShowDialog();
             }
             RefreshFields();
         }
@@ -420,8 +420,8 @@ namespace TorteDex
                     frm.wordApplication = this.wordApplication;
                     frm.Party = cbxParty.SelectedItem.ToString();
                     frm.ParentChooseField = this;
-                    frm.ShowDialog();
                     frm.ParentSectionGUID = ParentSectionGUID;
+                    frm.ShowDialog();
                 }
             }
         }
