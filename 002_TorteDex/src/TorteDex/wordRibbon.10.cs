@@ -136,12 +136,15 @@ namespace TorteDex
                     }
 
                     wRange = destHeaderFooter.Range;
-                    // The file is re-read from disk, so the renumbered tags on the open srcDoc
-                    // never reach the destination; the source is closed without saving afterwards.
-                    wRange.InsertFile(selectedPath);
+                    // The open srcDoc, with its renumbered tags, is written to a temporary copy that
+                    // is inserted; the original file is left untouched and the copy removed afterwards.
+                    string tempPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString() + System.IO.Path.GetExtension(selectedPath));
+                    srcDoc.SaveAs2(tempPath, srcDoc.SaveFormat, AddToRecentFiles: false);
+                    wRange.InsertFile(tempPath);
 
                     object docSaveAs = false;
                     srcDoc.Close(ref docSaveAs);
+                    System.IO.File.Delete(tempPath);
                 }
             }
             catch

@@ -234,6 +234,7 @@ namespace Microsoft.Office.Interop.Word
         bool ReadOnly { get; }
         bool TrackRevisions { get; set; }
         int CompatibilityMode { get; }
+        int SaveFormat { get; }
         Window ActiveWindow { get; }
         Windows Windows { get; }
         Range Content { get; }

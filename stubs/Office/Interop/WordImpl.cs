@@ -234,6 +234,21 @@ namespace Microsoft.Office.Interop.Word
         public bool ReadOnly { get; private set; }
         public bool TrackRevisions { get; set; }
         public int CompatibilityMode { get; private set; }
+        /// <summary>The format of the document's file, read from its extension as SaveTo writes it.</summary>
+        public int SaveFormat
+        {
+            get
+            {
+                switch (System.IO.Path.GetExtension(FullName).ToLowerInvariant())
+                {
+                    case ".dotx": return (int)WdSaveFormat.wdFormatXMLTemplate;
+                    case ".dotm": return (int)WdSaveFormat.wdFormatXMLTemplateMacroEnabled;
+                    case ".docm": return (int)WdSaveFormat.wdFormatXMLDocumentMacroEnabled;
+                    case ".doc": return (int)WdSaveFormat.wdFormatDocument;
+                    default: return (int)WdSaveFormat.wdFormatXMLDocument;
+                }
+            }
+        }
         public Window ActiveWindow { get { return WindowObject; } }
         public Windows Windows { get { return new WindowsImpl(new Window[] { WindowObject }); } }
         public Range Content { get { return new RangeImpl(this, 0, text.Length); } }
