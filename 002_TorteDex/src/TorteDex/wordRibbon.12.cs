@@ -462,7 +462,7 @@ namespace TorteDex
                         // above the highest one seen. For tags 2 and 5 the result is 6, and with
                         // no matches it stays 1. A missing tag, or a number that is zero or does
                         // not parse, leaves the count as it is.
-                        var signatureMatch = Regex.Match(cc.Tag, @"Galtenia_TextField(\d+)");
+                        var signatureMatch = Regex.Match(cc.Tag ?? string.Empty, @"Galtenia_TextField(\d+)");
                         if (signatureMatch.Success)
                         {
                             var signatureMatched = signatureMatch.Groups[1].Value.ToIntOrNullToDefault(0);
