@@ -108,6 +108,7 @@ namespace TorteDex
 						}
 						catch (Exception ex)
 						{
+							InProgressLoad = false;
 							officeGlobals.Logger("Error Removing Privilages FullRibbonLoad (2) " + ex.Message, ex.StackTrace, "wordRibbon.FullRibbonLoad", false, true, true);
 						}
 
