@@ -87,9 +87,9 @@ namespace TorteDex
 
                     else if (EnabledAddExisting == 1)
                     {
-                        // The tag is read from the submit dropdown, not from ddlSaveExisting, so
-                        // it depends on ddlTabSubmit having an item.
-                        AppGlobals.officeGlobals.SetTag(btnSaveExisting, ddlTabSubmit.Items[0].Tag);
+                        // The tag is read from the add-existing dropdown, so it depends on
+                        // ddlSaveExisting having an item.
+                        AppGlobals.officeGlobals.SetTag(btnSaveExisting, ddlSaveExisting.Items[0].Tag);
                         AppGlobals.officeGlobals.SetVisible(btnSaveExisting, true);
                         AppGlobals.officeGlobals.SetVisible(ddlSaveExisting, false);
                     }
@@ -272,6 +272,12 @@ namespace TorteDex
 
                             AppGlobals.officeGlobals.SetVisible(btnSaveExisting, false);
                             AppGlobals.officeGlobals.SetVisible(ddlSaveExisting, false);
+                        }
+                        else
+                        {
+                            AppGlobals.officeGlobals.SetVisible(btnTabSave, false);
+                            AppGlobals.officeGlobals.SetVisible(btnCompareMaster, false);
+                            AppGlobals.officeGlobals.SetVisible(btnSave, false);
                         }
 
                         AppGlobals.officeGlobals.SetVisible(btnProfile, true);
