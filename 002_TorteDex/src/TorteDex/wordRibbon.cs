@@ -308,14 +308,15 @@ namespace TorteDex
 								}
 								AppGlobals.officeGlobals.Logger("After Main load sequence", "", "wordRibbon.FullRibbonLoad", false, false, false);
 
-								// This reset is skipped when an exception is thrown above, which
-								// leaves InProgressLoad true and makes later loads skip the main
+								// When an exception is thrown above, the catch below clears
+								// InProgressLoad instead so later loads still run the main
 								// sequence.
 								InProgressLoad = false;
 							}
 						}
 						catch (Exception ex)
 						{
+							InProgressLoad = false;
 							AppGlobals.officeGlobals.Logger("Error Removing Privilages FullRibbonLoad (2) " + ex.Message, ex.StackTrace, "wordRibbon.FullRibbonLoad", false, true, true);
 						}
 
