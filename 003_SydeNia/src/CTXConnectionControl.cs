@@ -1127,10 +1127,10 @@ namespace SydeNia
                     devForm.Text = "Developer Tools";
                     devPanel.BringToFront();
                     chromeBrowser.WebView.ShowDevTools(devPanel.Handle);
+                    return true;
                 }
-                return true;
             }
-            else return base.ProcessCmdKey(ref msg, keyData);
+            return base.ProcessCmdKey(ref msg, keyData);
         }
     }
 }
