@@ -704,11 +704,12 @@ namespace SydeNia
                         // Closing here also closes frmParent when one was set, so both windows go
                         // away after a save.
                         this.DialogResult = System.Windows.Forms.DialogResult.OK;
-                        this.Close();
+                        CloseForm(true);
 
                         if (frmParent != null)
                         {
-                            frmParent.Close();
+                            var parentForm = frmParent;
+                            parentForm.BeginInvoke(new Action(() => { parentForm.Close(); }));
                         }
 
                     }
@@ -914,7 +915,7 @@ namespace SydeNia
 
         private Form devForm = null;
         /// <summary>
-        /// For users with AllowEditRoles, every command key is marked handled here. F12 opens a new
+        /// For users with AllowEditRoles, F12 is marked handled here. F12 opens a new
         /// developer tools window each time, and devForm keeps only the latest.
         /// </summary>
         protected override Boolean ProcessCmdKey(ref Message msg, Keys keyData)
@@ -936,8 +937,9 @@ namespace SydeNia
                     devForm.Text = "Developer Tools";
                     devPanel.BringToFront();
                     chromeBrowser.WebView.ShowDevTools(devPanel.Handle);
+                    return true;
                 }
-                return true;
+                return base.ProcessCmdKey(ref msg, keyData);
             }
             else
                 return base.ProcessCmdKey(ref msg, keyData);
