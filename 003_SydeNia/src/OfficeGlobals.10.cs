@@ -470,14 +470,18 @@ namespace SydeNia
                 return false;
             string[] version = ServerVersion.Split('.');
             string[] minver = minVersion.Split('.');
-            // Pads a three-digit third part to four digits so the concatenated numbers line up.
-            // Example: "16.2.105" gives "2" + "0105" = 20105, which is compared against
-            // "16.3.0000", giving 30000, so the result is false.
+            // Pads a three-digit third part to four digits. The parts are compared as numbers,
+            // so the padding does not change the result.
+            // Example: "16.2.105" against "16.3.0000" has second part 2 below 3, so the result is false.
             if (version[2].Length == 3)
                 version[2] = "0" + version[2];
-            // Second and third parts are joined as text and then parsed. Text that does not parse
-            // counts as 0.
-            if ((version[1] + version[2]).ToIntOrNullToDefault(0) < (minver[1] + minver[2]).ToIntOrNullToDefault(0))
+            // Second parts are compared first, then third parts, each parsed as a number. Text
+            // that does not parse counts as 0.
+            int serverMinor = version[1].ToIntOrNullToDefault(0);
+            int minMinor = minver[1].ToIntOrNullToDefault(0);
+            if (serverMinor != minMinor)
+                return serverMinor > minMinor;
+            if (version[2].ToIntOrNullToDefault(0) < minver[2].ToIntOrNullToDefault(0))
                 return false;
             return true;
         }
