@@ -144,6 +144,9 @@ namespace SydeNia {
 						// exception can come before the out parameter is set.
 						return Err;
 					}
+					finally {
+						if (File.Exists(tempFileName)) File.Delete(tempFileName);
+					}
 					// The link can only be built after a successful upload, because it needs the
 					// supporting id the server returns.
 					if (attToSecure.Contains(aAttachment)) {
