@@ -575,6 +575,10 @@ namespace SydeNia
                             return false;
                         }
                     }
+                    else
+                    {
+                        return false;
+                    }
 
                     System.IO.File.WriteAllBytes(Path, documentData);
                     return true;
