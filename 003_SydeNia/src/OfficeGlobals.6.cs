@@ -448,18 +448,21 @@ namespace SydeNia {
                         frm.Close();
                         Logger("Memory Error: " + ex.Message, ex.StackTrace, "OfficeGlobals.SubmitUpdate",
                             true, true, false, ErrorType.CriticalError);
+                        return false;
                     }
                     catch (Exception ex) {
                         frm.Close();
                         Logger("Error Saving document: " + ex.Message, ex.StackTrace, "OfficeGlobals.SubmitUpdate",
                             true, true, false, ErrorType.CriticalError);
+                        return false;
                     }
                 }
             }
             catch {
+                return false;
                 
             }
-            // True is also returned after logged exceptions; only the early returns report false.
+            // Exceptions and the early returns report false.
             return true;
         }
 
