@@ -30,7 +30,7 @@ namespace SydeNia
         /// Files the active Office document: gathers classification, saves a local copy, creates
         /// the record, uploads the file, stamps properties and may open the record page. Returns
         /// false on cancel or on a failed cache save, upload or data update; a failed record
-        /// creation or any caught exception is logged and still returns true.
+        /// creation or any caught exception is logged and also returns false.
         /// </summary>
         public bool SubmitDocument(dynamic app, object ActiveDocument = null, bool IsClause = false)
         {
@@ -403,8 +403,9 @@ namespace SydeNia
                     }
                     else
                     {
-                        // A failed record creation is only logged; the method still returns true.
+                        // A failed record creation is logged and the method returns false.
                         Logger("Error Processing Document (AddNewClaim) :" + errorMessage, "", "AppGlobals.SubmitDocument", true, true, false, ErrorType.CriticalError);
+                        return false;
                     }
                 }
 
@@ -413,6 +414,7 @@ namespace SydeNia
             catch (Exception e)
             {
                 Logger("Error Processing Document (SubmitDocument Generic) :" + e.Message, e.StackTrace, "AppGlobals.SubmitDocument", true, true, false, ErrorType.CriticalError);
+                return false;
             }
             return true;
         }
