@@ -205,9 +205,9 @@ namespace SydeNia
             // MaxLength must be at least 3, or Substring throws.
             if (Text.Contains(' ') == false) return Text.Substring(0, MaxLength - 3) + "...";
             var tmp = Text.Substring(0, MaxLength - 3);
-            // If the only spaces come after the cut point, LastIndexOf returns -1 and Substring
-            // throws.
-            return tmp.Substring(0, tmp.LastIndexOf(' ')) + "...";
+            // If the only spaces come after the cut point, the cut text is kept whole.
+            var lastSpace = tmp.LastIndexOf(' ');
+            return (lastSpace < 0 ? tmp : tmp.Substring(0, lastSpace)) + "...";
         }
 
         public string DomainToCompanyName(string p)
