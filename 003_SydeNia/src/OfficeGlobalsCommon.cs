@@ -254,11 +254,19 @@ namespace SydeNia
                     // The content id is read before saving so it can be restored on the copy; an
                     // HTML body that refers to inline images by content id would otherwise lose
                     // them.
-                    var pid = var.PropertyAccessor.GetProperty("http://schemas.microsoft.com/mapi/proptag/0x3712001E");
+                    string pid = null;
+                    try
+                    {
+                        pid = var.PropertyAccessor.GetProperty("http://schemas.microsoft.com/mapi/proptag/0x3712001E") as string;
+                    }
+                    catch
+                    {
+                        // Attachments without a content id do not carry the property.
+                    }
                     var.SaveAsFile(strLoc);
                     var _a = oNewMail.Attachments.Add(strLoc, var.Type, Type.Missing, var.DisplayName);
                     // Only set when a content id is present; an empty value is not copied across.
-                    if (pid != "")
+                    if (!string.IsNullOrEmpty(pid))
                         _a.PropertyAccessor.SetProperty("http://schemas.microsoft.com/mapi/proptag/0x3712001E", pid);
                     File.Delete(strLoc);
                 }
@@ -412,7 +420,9 @@ namespace SydeNia
                 AddEmailToFilings(filings, ActiveDocument.Sender.Address);
 
             // Get current user manually since if we are sending the email we may not BE the sender
-            AddEmailToFilings(filings, (OfficeApplicationObject as Application).Session.CurrentUser.AddressEntry.GetExchangeUser().PrimarySmtpAddress);
+            AddressEntry currentEntry = (OfficeApplicationObject as Application).Session.CurrentUser.AddressEntry;
+            ExchangeUser exchangeUser = currentEntry.GetExchangeUser();
+            AddEmailToFilings(filings, exchangeUser != null ? exchangeUser.PrimarySmtpAddress : (currentEntry.Address ?? ""));
             return filings;
         }
 
