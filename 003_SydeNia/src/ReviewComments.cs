@@ -233,6 +233,7 @@ namespace SydeNia
                 if (Uri.TryCreate(URL, UriKind.Absolute, out iwlUri) && iwlUri.Scheme.Equals("iwl", StringComparison.OrdinalIgnoreCase))
                 {
                     using (Process.Start(URL)) { }
+                    return true;
                 }
                 return false;
             }
