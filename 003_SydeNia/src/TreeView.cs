@@ -252,7 +252,7 @@ namespace SydeNia
         {
             try
             {
-                string URL = e.NewUrl.ToString().ToLower();
+                string URL = e.NewUrl.ToString();
                 // A cancelled navigation still counts as a successful load, because the add-in
                 // handled the link.
                 e.Cancel = CheckURL(URL, true);
@@ -305,7 +305,7 @@ namespace SydeNia
                 if (officeGlobals.IsWhiteListed(URL) && officeGlobals.IsExternalURL(URL) == true)
                 {
                     using (Process.Start(URL)) { }
-                    return false; //Don't process the page over to chrome browser
+                    return true; //Don't process the page over to chrome browser
                 }
                 else if (!officeGlobals.IsValidProtocol(URL))
                 {
@@ -318,12 +318,10 @@ namespace SydeNia
 
                 Uri uriReference2 = new Uri(URL);
                 var pageMatch = ChromeQueryLib.GetFileName(uriReference2).ToLower();                    
-                // The scheme test is case-sensitive; it matches here because navigation URLs
-                // arrive lowercased.
-                var label = URL.StartsWith("galtenia://");
+                // The scheme test ignores case, so it matches whatever the case of the URL.
+                var label = URL.StartsWith("galtenia://", StringComparison.OrdinalIgnoreCase);
                 // ParseQueryString returns a collection with case-insensitive keys, so lookups
-                // such as "SingleUseGUID" and "documentid" still match after the URL has been
-                // lowercased.
+                // such as "SingleUseGUID" and "documentid" match whatever the case of the URL.
                 var queryString = HttpUtility.ParseQueryString(uriReference2.Query);
                 // Only a completed load (noNavigate false) of login2 without a SingleUseGUID is
                 // replaced by a one-time login URL that keeps ReturnURL. A login2 URL that already
@@ -436,6 +434,7 @@ namespace SydeNia
                         foreach (string E in items)
                         {
                             DataRoomItemInformation info = officeGlobals.GetClaimDetails(E.ToIntOrNullToDefault(0));
+                            if (info == null) continue;
                             foreach (SupportingDocumentInformation OneDocument in info.SupportingDocuments)
                                 AttachDocumentEvent(this, new AttachDocumentEventArgs(OneDocument, attr));
                         }
