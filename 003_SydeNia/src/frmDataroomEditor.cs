@@ -245,10 +245,10 @@ namespace SydeNia
                     {
                         (tcBrowser.SelectedTab.Controls[0] as EO.WinForm.WebControl).WebView.ShowDevTools(panel2.Handle);
                     }
+                    return true;
                 }
-                return true;
             }
-            else return base.ProcessCmdKey(ref msg, keyData);
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         private Form devForm;
@@ -497,12 +497,9 @@ namespace SydeNia
             {
                 ClaimID = cid;
                 
-                // An existing entry for the application is not replaced here. Closing the form
-                // saves the current ClaimID over it.
-                if (!officeGlobals.ApplicationTestClaims.ContainsKey(ApplicationID))
-                {
-                    officeGlobals.ApplicationTestClaims.Add(ApplicationID, ClaimID);
-                }
+                // The entry for the application is set to the new claim, so InputFormPage opens
+                // it. Closing the form saves the current ClaimID over it.
+                officeGlobals.ApplicationTestClaims[ApplicationID] = ClaimID;
                 LoadClaim(ClaimID);
             }
         }
