@@ -295,7 +295,11 @@ namespace SydeNia
                 }
 
             }
-            catch { }
+            catch (Exception ex)
+            {
+                officeGlobals.Logger("Error loading login form. Details: " + ex.Message, ex.StackTrace, "frmLogin.frmLogin_Load", false, false, false, OfficeGlobals.ErrorType.CriticalError);
+                MessageBox.Show("Error loading login form: " + ex.Message);
+            }
         }
 
         private void NewSiteAdded(System.Object sender, System.EventArgs e)
@@ -359,9 +363,9 @@ namespace SydeNia
                     }
                     else
                     {
-                        // A bare url is checked against the display names, so it is skipped when
-                        // an earlier entry already shows that text.
-                        if (!si.ContainsValue(s)) si.Add(s, s);
+                        // A bare url is checked against the stored urls, so it is skipped when
+                        // an earlier entry already holds that url.
+                        if (!si.ContainsKey(s)) si.Add(s, s);
                     }
 
                 }
