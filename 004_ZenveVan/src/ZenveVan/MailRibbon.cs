@@ -665,8 +665,8 @@ namespace ZenveVan
 
                 // The send button label follows the static mode flags. SecureAttachmentsMode takes
                 // precedence over SendAndFileMode; with neither set the label is the file-only
-                // text. These flags are only assigned in OpenSearchExplorer, so they hold whatever
-                // the last search read.
+                // text. These flags are assigned in OpenSearchExplorer and SaveClick, so they hold
+                // whatever the last search or send read.
                 if (SecureAttachmentsMode)
                 {
                     AppGlobals.officeGlobals.SetLabelText(this.btnSendAndFileAsSingle, AppGlobals.officeGlobals.DisplayValues.SendAndShareText);
@@ -723,6 +723,8 @@ namespace ZenveVan
             try
             {
                 Outlook.MailItem mailItem = Globals.ThisAddIn.Application.ActiveInspector().CurrentItem as Outlook.MailItem;
+                XmlDocument xmlDoc = AppGlobals.officeGlobals.ExtractIntegrationXML(app);
+                AppGlobals.officeGlobals.ExtractTaxonomySettings(xmlDoc, out iTaxonomyID, out iDefaultTaxonomyParent, out iDomainLocation, out AutoClassify, out TaxonomyPrimarySection, out SecureAttachmentsMode, out SendAndFileMode);
                 // The button label is passed as both the button and header text, so the dialog
                 // matches what the user clicked.
                 if (AppGlobals.officeGlobals.SubmitDocumentOutlook(app, mailItem, false, false, ButtonText: this.btnSendAndFileAsSingle.Label, HeaderText: this.btnSendAndFileAsSingle.Label, SecureAttachments: SecureAttachmentsMode, ShowFilingDialog: !AppGlobals.officeGlobals.SkipTaxonomySubmission))
