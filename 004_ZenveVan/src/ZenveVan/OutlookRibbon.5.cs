@@ -24,6 +24,7 @@ namespace ZenveVan
             try
             {
                 string emailBody = "";
+                object rtfBody = null;
 
                 // The format is read once and used twice: to pick which body property to read, and
                 // to set the copy's format before its body is written.
@@ -37,7 +38,7 @@ namespace ZenveVan
                         emailBody = aDoc.Body;
                         break;
                     case Microsoft.Office.Interop.Outlook.OlBodyFormat.olFormatRichText:
-                        emailBody = aDoc.RTFBody;
+                        rtfBody = aDoc.RTFBody;
                         break;
                     case Microsoft.Office.Interop.Outlook.OlBodyFormat.olFormatUnspecified:
                         break;
@@ -76,7 +77,12 @@ namespace ZenveVan
                     // The content id is read before the file is saved so it can be set again on
                     // the new attachment. HTML bodies that refer to inline images by this id keep
                     // their links only when it is carried over.
-                    dynamic cid = attachment.PropertyAccessor.GetProperty("http://schemas.microsoft.com/mapi/proptag/0x3712001E");
+                    dynamic cid = "";
+                    try
+                    {
+                        cid = attachment.PropertyAccessor.GetProperty("http://schemas.microsoft.com/mapi/proptag/0x3712001E");
+                    }
+                    catch { }
 
                     attachment.SaveAsFile(savedAttachmentPath);
 
@@ -107,7 +113,7 @@ namespace ZenveVan
                         copy.Body = emailBody;
                         break;
                     case Microsoft.Office.Interop.Outlook.OlBodyFormat.olFormatRichText:
-                        copy.RTFBody = emailBody;
+                        copy.RTFBody = rtfBody;
                         break;
                     case Microsoft.Office.Interop.Outlook.OlBodyFormat.olFormatUnspecified:
                         break;
