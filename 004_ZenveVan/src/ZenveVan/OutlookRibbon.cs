@@ -314,8 +314,11 @@ namespace ZenveVan
                 }).Start();
 
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                AppGlobals.officeGlobals.Logger("Error RibbonSetup " + ex.Message, ex.StackTrace, "OutlookRibbon.RibbonSetup", false, false, true, OfficeGlobals.ErrorType.CriticalError);
+                Logout(null, null);
+            }
 
         }
 
