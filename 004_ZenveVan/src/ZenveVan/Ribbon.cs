@@ -344,6 +344,8 @@ namespace ZenveVan
             return true;
           else if (inObject.ToIntOrNullToDefault(2) == 0)
             return false;
+          else
+            return defaultBool;
         }
       }
 
