@@ -88,8 +88,8 @@ namespace CynoFen
 
                             AppGlobals.officeGlobals.Logger("After Main load suquence", "", "CynoFenRibbon.FullRibbonLoad", false, false, false);
 
-                            // If anything above throws, this line is skipped and the flag stays
-                            // true, so later loads skip the web service calls.
+                            // If anything above throws, this line is skipped and the catch below
+                            // clears the flag instead.
                             InProgressLoad = false;
 
                         }
@@ -97,6 +97,7 @@ namespace CynoFen
                     catch (Exception e)
                     {
                         AppGlobals.officeGlobals.Logger("Error FullRibbonLoad (3) " + e.Message, e.StackTrace, "CynoFenRibbon.FullRibbonLoad", false, false, true);
+                        InProgressLoad = false;
                     }
 
 
