@@ -102,6 +102,8 @@ namespace PrileNex
                 d.Add("Attachments");
                 d.AddRange(listOfAttached);
                 lvAttachments.ItemsSource = d;
+                lvAttachments.Visibility = System.Windows.Visibility.Visible;
+                tvFilings.ClearValue(Grid.RowSpanProperty);
             }
             else
             {
