@@ -28,6 +28,7 @@ namespace WPFSharedLibrary
         public bool useAttachMode = false;
         public bool canEdit = false;
         public bool PendingMode = false;
+        private bool documentOpen = false;
         public List<PrileNex.DocumentInformation> ListOfDocuments;
         public InsertDocumentControls()
         {
@@ -57,6 +58,7 @@ namespace WPFSharedLibrary
         public void LoadClaimData(String name, List<PrileNex.DocumentInformation> existingDocs, bool IsDocumentOpen, bool attachMode = false)
         {
             useAttachMode = attachMode;
+            documentOpen = IsDocumentOpen;
             // Duplicates are removed with DocumentInformationComparer, so equality here follows
             // that comparer and not reference identity. A single-item list is left as it is.
             if (existingDocs.Count > 1)
@@ -200,6 +202,7 @@ namespace WPFSharedLibrary
                 }
                 else
                 {
+                    btnOpenDocument.Visibility = Visibility.Visible;
                     if (canEdit == true && useAttachMode == false)
                     {
                         btnEditDocument.Visibility = Visibility.Visible;
@@ -216,11 +219,11 @@ namespace WPFSharedLibrary
                             btnAttachDocumentPDF.Visibility = Visibility.Visible;
                         }
                     }
-                    // Plain files show Insert and Link whatever IsDocumentOpen was in
-                    // LoadClaimData, so a later selection can show buttons that the load hid.
+                    // Plain files show Insert and Link only when a target document was open in
+                    // LoadClaimData, and Insert only for Word files.
                     btnEasyComplete.Visibility = Visibility.Hidden;
-                    btnAddToDocument.Visibility = Visibility.Visible;
-                    btnAddLink.Visibility = Visibility.Visible;
+                    btnAddToDocument.Visibility = (documentOpen && IsWordDocType(Path.GetExtension(doc.FileName))) ? Visibility.Visible : Visibility.Hidden;
+                    btnAddLink.Visibility = documentOpen ? Visibility.Visible : Visibility.Hidden;
                 }
             }
         }
