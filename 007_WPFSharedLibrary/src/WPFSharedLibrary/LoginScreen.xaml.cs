@@ -307,13 +307,13 @@ namespace WPFSharedLibrary
         }
 
         /// <summary>
-        /// Restores the login view. It hides the site controls as Hidden rather than Collapsed, and
-        /// that value is what btnSwitch_Click checks.
+        /// Restores the login view. It collapses the site picker, and that value is what
+        /// btnSwitch_Click checks.
         /// </summary>
         private void btnCancel_Click(object sender, RoutedEventArgs e)
         {
             lblSite.Visibility = Visibility.Hidden;
-            cbSite.Visibility = Visibility.Hidden;
+            cbSite.Visibility = Visibility.Collapsed;
             btnNewSite.Visibility = Visibility.Hidden;
             btnCancel.Visibility = Visibility.Hidden;
             lblEmail.Visibility = Visibility.Visible;
@@ -340,7 +340,7 @@ namespace WPFSharedLibrary
         /// </summary>
         private void btnCancelNew_Click(object sender, RoutedEventArgs e)
         {
-            lblNewSite.Visibility = Visibility.Hidden;
+            lblNewSite.Visibility = Visibility.Collapsed;
             tbNewSite.Visibility = Visibility.Hidden;
             btnCancelNew.Visibility = Visibility.Hidden;
             btnSwitch.Visibility = Visibility.Visible;
