@@ -110,6 +110,10 @@ namespace WPFSharedLibrary
         /// </summary>
         private void cbValue_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            if (cbValue.SelectedItem == null)
+            {
+                return;
+            }
             string c = ((ComboBoxItem)cbValue.SelectedItem).Name.ToString();
             if (c == "customval")
             {
