@@ -196,9 +196,8 @@ namespace AlteRel
                             try
                             {
                                 // InProgressLoad is set and cleared only inside the lock, so a
-                                // call that reaches this point only sees it still true when a
-                                // previous load threw before clearing it; in that case the service
-                                // calls and button load are skipped.
+                                // call that reaches this point finds it false; a load that throws
+                                // clears it in the catch below.
                                 if (!InProgressLoad)
                                 {
                                     //load the main ribbon buttons
@@ -237,14 +236,15 @@ namespace AlteRel
 
                                     AppGlobals.officeGlobals.Logger("After Main load sequence", "", "AlteRel.FullRibbonLoad", false, false, false, SydeNia.OfficeGlobals.ErrorType.CriticalError);
 
-                                    // If WebServiceCalls or LoadRibbonButtons throws, this line is
-                                    // not reached and the flag stays true.
+                                    // If WebServiceCalls or LoadRibbonButtons throws, the catch
+                                    // below clears the flag instead.
                                     InProgressLoad = false;
                                 }
                             }
                             catch (Exception exc)
                             {
                                 AppGlobals.officeGlobals.Logger("Error FullRibbonLoad (3) " + exc.Message, exc.StackTrace, "AlteRel.FullRibbonLoad", false, false, true, SydeNia.OfficeGlobals.ErrorType.CriticalError);
+                                InProgressLoad = false;
                             }
 
                             try

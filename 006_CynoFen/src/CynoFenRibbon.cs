@@ -227,14 +227,14 @@ namespace CynoFen
 
                                 AppGlobals.officeGlobals.Logger("After Main load suquence", "", "CynoFenRibbon.FullRibbonLoad");
                                 // If WebServiceCalls or LoadRibbonButtons throws, this line is not
-                                // reached and the flag stays set, so later passes skip loading
-                                // until something else clears it.
+                                // reached and the catch below clears the flag instead.
                                 InProgressLoad = false;
                             }
                         }
                         catch (Exception x)
                         {
                             AppGlobals.officeGlobals.Logger("Error FullRibbonLoad (3) " + x.Message, x.StackTrace, "CynoFenRibbon.FullRibbonLoad", false, false, true, OfficeGlobals.ErrorType.CriticalError);
+                            InProgressLoad = false;
                         }
 
                         try
