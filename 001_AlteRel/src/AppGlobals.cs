@@ -26,7 +26,8 @@ namespace AlteRel
                 if ((!string.IsNullOrEmpty(officeGlobals.ExtractProperties("EWSID", currDoc)) && officeGlobals.CheckIsEWSDocument(currDoc)) ||
                     !string.IsNullOrEmpty(officeGlobals.ExtractProperties("GalteniaID", currDoc)))
                 {
-                    var GalteniaID = Convert.ToInt32(officeGlobals.ExtractProperties("EWSID", currDoc));
+                    var ewsidText = officeGlobals.ExtractProperties("EWSID", currDoc);
+                    var GalteniaID = string.IsNullOrEmpty(ewsidText) ? 0 : Convert.ToInt32(ewsidText);
                     if (!string.IsNullOrEmpty(officeGlobals.ExtractProperties("GalteniaID", currDoc)) &&
                         !string.IsNullOrEmpty(officeGlobals.ExtractProperties("AdminCoGUID", currDoc)))
                     {

@@ -28,7 +28,8 @@ namespace CynoFen
                 if ((!string.IsNullOrEmpty(officeGlobals.ExtractProperties("EWSID", currDoc)) && officeGlobals.CheckIsEWSDocument(currDoc)) ||
                     !string.IsNullOrEmpty(officeGlobals.ExtractProperties("GalteniaID", currDoc)))
                 {
-                    var GalteniaID = Convert.ToInt32(officeGlobals.ExtractProperties("EWSID", currDoc));
+                    var ewsidText = officeGlobals.ExtractProperties("EWSID", currDoc);
+                    var GalteniaID = string.IsNullOrEmpty(ewsidText) ? 0 : Convert.ToInt32(ewsidText);
                     // A GalteniaID counts only together with an AdminCoGUID.
                     if (!string.IsNullOrEmpty(officeGlobals.ExtractProperties("GalteniaID", currDoc)) &&
                         !string.IsNullOrEmpty(officeGlobals.ExtractProperties("AdminCoGUID", currDoc)))
