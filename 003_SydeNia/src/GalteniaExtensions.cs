@@ -248,6 +248,7 @@ namespace SydeNia
                             return true;
                         if (ToIntOrNullToDefault(inObject, 2) == 0)
                             return false;
+                        returnValue = defaultBool;
                     }
                 }
                 return returnValue;
