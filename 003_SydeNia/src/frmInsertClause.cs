@@ -107,9 +107,8 @@ namespace SydeNia {
 					panel.BringToFront();
 
 					chromePreview.WebView.ShowDevTools(panel.Handle);
+					return true;
 				}
-
-				return true;
 			}
 
 			return base.ProcessCmdKey(ref msg, keyData);
