@@ -214,6 +214,7 @@ namespace SydeNia
             try
             {
                 string strBody = "";
+                object rtfBody = null;
                 OlBodyFormat oFormat = aDoc.BodyFormat;
                 switch (oFormat)
                 {
@@ -224,7 +225,7 @@ namespace SydeNia
                         strBody = aDoc.Body;
                         break;
                     case OlBodyFormat.olFormatRichText:
-                        strBody = aDoc.RTFBody;
+                        rtfBody = aDoc.RTFBody;
                         break;
                     case OlBodyFormat.olFormatUnspecified:
                         break;
@@ -281,7 +282,7 @@ namespace SydeNia
                         oNewMail.Body = strBody;
                         break;
                     case OlBodyFormat.olFormatRichText:
-                        oNewMail.RTFBody = strBody;
+                        oNewMail.RTFBody = rtfBody;
                         break;
                     case OlBodyFormat.olFormatUnspecified:
                         break;
