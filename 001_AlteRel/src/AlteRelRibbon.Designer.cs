@@ -221,7 +221,7 @@ namespace AlteRel
                         }
                         else if (EnabledAddExisting == 1)
                         {
-                            AppGlobals.officeGlobals.SetTag(btnSaveExisting, ddlTabSubmit.Items[0].Tag);
+                            AppGlobals.officeGlobals.SetTag(btnSaveExisting, ddlSaveExisting.Items[0].Tag);
                             AppGlobals.officeGlobals.SetVisible(btnSaveExisting, true);
                             AppGlobals.officeGlobals.SetVisible(ddlSaveExisting, false);
                         }

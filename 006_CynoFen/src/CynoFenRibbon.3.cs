@@ -247,9 +247,8 @@ namespace CynoFen
                     }
                     else if (EnabledAddExisting == 1)
                     {
-                        // The tag comes from the submit dropdown's first item, not from
-                        // ddlSaveExisting, so both commands target the same single room.
-                        AppGlobals.officeGlobals.SetTag(this.btnSaveExisting, ddlTabSubmit.Items[0].Tag);
+                        // The tag comes from the add-existing dropdown's one item.
+                        AppGlobals.officeGlobals.SetTag(this.btnSaveExisting, ddlSaveExisting.Items[0].Tag);
                         AppGlobals.officeGlobals.SetVisible(this.btnSaveExisting, true);
                         AppGlobals.officeGlobals.SetVisible(this.ddlSaveExisting, false);
                     }
