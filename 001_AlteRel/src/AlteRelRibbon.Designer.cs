@@ -315,6 +315,11 @@ namespace AlteRel
                             AppGlobals.officeGlobals.SetVisible(btnSaveExisting, false);
                             AppGlobals.officeGlobals.SetVisible(ddlSaveExisting, false);
                         }
+                        else
+                        {
+                            AppGlobals.officeGlobals.SetVisible(btnTabSave, false);
+                            AppGlobals.officeGlobals.SetVisible(btnSave, false);
+                        }
                         AppGlobals.officeGlobals.SetVisible(btnProfile, true);
                         AppGlobals.officeGlobals.SetVisible(btnCommentsHome, enableCommentsButton);
                         AppGlobals.officeGlobals.SetVisible(btnCommentsTab, enableCommentsButton);

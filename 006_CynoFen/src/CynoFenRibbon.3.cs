@@ -364,8 +364,8 @@ namespace CynoFen
                             AppGlobals.officeGlobals.SetLabelText(this.ddlSubmit, DisplayValues["SaveAsText"]);
                         }
 
-                        // When canUpload is false, the Submit and SaveExisting visibility set
-                        // earlier is left as it is. Only the labels have changed to SaveAs.
+                        // When canUpload is false, the Save buttons are hidden and the Submit
+                        // and SaveExisting visibility set earlier is left as it is.
                         if (canUpload)
                         {
                             AppGlobals.officeGlobals.SetVisible(this.btnTabSave, true);
@@ -374,6 +374,11 @@ namespace CynoFen
                             AppGlobals.officeGlobals.SetVisible(this.ddlSubmit, false);
                             AppGlobals.officeGlobals.SetVisible(this.btnSaveExisting, false);
                             AppGlobals.officeGlobals.SetVisible(this.ddlSaveExisting, false);
+                        }
+                        else
+                        {
+                            AppGlobals.officeGlobals.SetVisible(this.btnTabSave, false);
+                            AppGlobals.officeGlobals.SetVisible(this.btnSave, false);
                         }
 
                         AppGlobals.officeGlobals.SetVisible(this.btnProfile, true);
