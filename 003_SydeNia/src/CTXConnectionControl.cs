@@ -491,7 +491,7 @@ namespace SydeNia
                 {
                     this.Close();
                 }));
-                return false;
+                return true;
             }
             else if (URL.Equals("about:blank", StringComparison.CurrentCultureIgnoreCase) || string.IsNullOrEmpty(URL))
             {

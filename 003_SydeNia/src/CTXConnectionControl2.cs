@@ -385,13 +385,12 @@ namespace SydeNia
             try
             {
                 // A whitelisted external http or https link is handed to the system's default
-                // browser. It still returns false, so the embedded navigation is not cancelled by
-                // this branch.
+                // browser, and the embedded navigation is cancelled.
                 if (officeGlobals.IsWhiteListed(URL) && officeGlobals.IsExternalURL(URL) && IsWebAddress(URL))
                 {
                     var extProc = Process.Start(URL);
                     extProc.Dispose();
-                    return false;
+                    return true;
                 }
                 if (!officeGlobals.IsValidProtocol(URL))
                     return false;

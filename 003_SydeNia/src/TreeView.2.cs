@@ -364,12 +364,12 @@ namespace SydeNia
 
       if (URL.StartsWith("iwl", StringComparison.CurrentCultureIgnoreCase))
       {
-        // iwl links are passed to the operating system. The method returns false, so the browser
-        // is not cancelled.
+        // iwl links are passed to the operating system. The method returns true, so the browser
+        // does not load them too.
         using (Process SysProcess = Process.Start(URL))
         {
         }
-        return false;
+        return true;
       }
       if (URL.Equals("about:blank", StringComparison.CurrentCultureIgnoreCase) || String.IsNullOrEmpty(URL)) return false;
       if (!URL.StartsWith("http", StringComparison.CurrentCultureIgnoreCase)) return false;
