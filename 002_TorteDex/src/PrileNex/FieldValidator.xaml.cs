@@ -63,7 +63,7 @@ namespace PrileNex
             DatabaseValue = "";
             // Control.Tag is read before the null check below, so a null control throws here and
             // never reaches that check.
-            string TagName = Control.Tag;
+            string TagName = Control.Tag ?? "";
             if (Control != null)
             {
                 int FieldID = 0;
@@ -175,7 +175,7 @@ namespace PrileNex
                 string FieldText = GetFieldLabelText(cc, CustomXml, DocumentToValidate, out DatabaseValue);
                 // Only Galtenia_ tags are checked, and only they report progress. Other controls
                 // are still resolved by GetFieldLabelText above.
-                if (cc.Tag.StartsWith("Galtenia_"))
+                if (cc.Tag != null && cc.Tag.StartsWith("Galtenia_"))
                 {
                     string FileGuid = cc.Tag.Replace("Galtenia_", "");
                     if (cc.Tag.EndsWith("_RStart"))

@@ -1401,7 +1401,7 @@ namespace TorteDex
             }
             foreach (Microsoft.Office.Interop.Word.ContentControl contentControl in ActiveDocument.ContentControls)
             {
-                if (contentControl.Tag.StartsWith("Galtenia_"))
+                if (contentControl.Tag != null && contentControl.Tag.StartsWith("Galtenia_"))
                 {
                     //Save original font to reapply unless controls are being removed
                     Microsoft.Office.Interop.Word.Font currentFont = contentControl.Range.Font;

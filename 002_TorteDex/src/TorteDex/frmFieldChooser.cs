@@ -1869,7 +1869,7 @@ namespace TorteDex
             }
             foreach (ContentControl cc in ContentControlCollection)
             {
-                if (cc.Tag.StartsWith("Galtenia_"))
+                if (cc.Tag != null && cc.Tag.StartsWith("Galtenia_"))
                 {
                     // Every Galtenia control inspected overwrites SelectedFieldTag. After a search
                     // it holds the tag of the last control looked at, which need not be the field
