@@ -24,9 +24,11 @@ namespace CynoFen
         {
             try
             {
-                // A pane counts as open only if it holds a DraftingNote and is visible. A hidden
-                // DraftingNote pane still returns false, so OpenTaskPane can add a second one.
-                int TaskPanes = Globals.ThisAddIn.CustomTaskPanes.Where(cTP => cTP.Control.GetType() == typeof(DraftingNote) && cTP.Visible).Count();
+                // A pane counts as open only if it holds a DraftingNote, is visible and belongs to
+                // a window of doc. A hidden DraftingNote pane still returns false, so OpenTaskPane
+                // can add a second one.
+                int TaskPanes = Globals.ThisAddIn.CustomTaskPanes.Where(cTP => cTP.Control.GetType() == typeof(DraftingNote) && cTP.Visible
+                    && (doc == null || doc.Windows.Cast<Microsoft.Office.Interop.PowerPoint.DocumentWindow>().Any(w => (object)w == cTP.Window))).Count();
                 return (TaskPanes > 0);
             }
             catch
@@ -177,9 +179,9 @@ namespace CynoFen
                 }
                 else
                 {
-                    // Unlike the TreeView branch, this always toggles, so a request for a specific
-                    // folder can hide an already visible pane.
-                    oTaskPane.Visible = !oTaskPane.Visible;
+                    // Toggles visibility, except that a non-zero FolderID always leaves the pane
+                    // visible, so a request for a specific folder never hides it.
+                    oTaskPane.Visible = !oTaskPane.Visible || FolderID != 0;
 
                     if ((oTaskPane.Control as TreeView2).application != dataRoomInfo)
                     {
