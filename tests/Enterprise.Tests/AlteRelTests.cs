@@ -260,8 +260,11 @@ namespace Enterprise.Tests
                 Assert.Contains("Liability cap.txt", panes);
                 x.Host.Execute("click btnOpenDraftingNote");
                 Assert.Single(Regex.Matches(x.Host.Execute("panes"), "pane \"Drafting Information\" visible").Cast<Match>());
+                // Another workbook with a note shows it in its own window, beside the first one's pane.
+                x.Open(x.SupplyXlsx);
+                Assert.Equal(2, Regex.Matches(x.Host.Execute("panes"), "pane \"Drafting Information\" visible").Count);
             }
-            finally { x.Close(x.Supply); }
+            finally { x.Close(x.SupplyXlsx); x.Close(x.Supply); }
         }
 
         [Fact]

@@ -82,11 +82,21 @@ namespace Enterprise.Tests
         [InlineData("1.22.1117", false)]
         [InlineData("1.23.0101", true)]
         [InlineData("1.22.118", false)]   // a three-digit build is read as 0118
+        [InlineData("1.23.5", true)]      // a newer minor passes whatever its build
         [InlineData("", false)]           // no server version yet
         public void ServerVersionCheckerGatesOnMinorAndBuild(string serverVersion, bool passes)
         {
             OfficeGlobals og = new OfficeGlobals { ServerVersion = serverVersion };
             Assert.Equal(passes, og.ServerVersionChecker("1.22.1118"));
+        }
+
+        [Fact]
+        public void MaxStringCutsALongNameAtItsLastSpaceBeforeTheLimit()
+        {
+            OfficeGlobals og = new OfficeGlobals();
+            Assert.Equal("hello...", og.MaxString("hello world again", 10));
+            // With no space before the cut, the cut text is kept whole.
+            Assert.Equal("Intellectualprope...", og.MaxString("Intellectualproperty matters", 20));
         }
 
         [Fact]

@@ -166,9 +166,11 @@ namespace Enterprise.Tests
         [InlineData("1", false, true)]      // numbers as text: the integer fallback
         [InlineData("0", true, false)]
         [InlineData(null, true, true)]
+        [InlineData("", true, true)]        // text that is neither gives the default
         public void ToBooleanOrNullToDefaultReadsWordsAndDigits(string value, bool fallback, bool expected)
         {
             Assert.Equal(expected, TorteDex.GalteniaExtensions.ToBooleanOrNullToDefault(value, fallback));
+            Assert.Equal(expected, SydeNia.GalteniaExtensions.ToBooleanOrNullToDefault(value, fallback));
         }
 
         [Fact]

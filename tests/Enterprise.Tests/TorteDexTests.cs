@@ -322,6 +322,14 @@ namespace Enterprise.Tests
             // The signee name starts a paragraph of its own, below the signature.
             Assert.Equal("[Signature 1]\r[Signee Name 1]", f.Host.Invoke(() => ActiveDocument().Content.Text));
             Assert.Equal("true", ActiveProperty("HasAutoSign"));
+
+            // A content control without a tag is passed over when the next pair is numbered.
+            f.Host.Invoke(() => { var doc = ActiveDocument(); object end = doc.Content.End; object at = doc.Range(ref end, ref end); doc.ContentControls.Add(Word.WdContentControlType.wdContentControlText, ref at); return 0; });
+            ClickShown("btnTabAddSignature");
+            Run("press OK");
+            for (int i = 0; i < 50 && !(tags = Tags()).Contains("Signature 2"); i++) Run("sleep 100");
+            Assert.Contains("Galtenia_TextField3=", tags);
+            Assert.Contains("Signature 2", tags);
         }
 
         [Fact]
