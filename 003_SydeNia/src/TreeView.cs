@@ -1,557 +1,729 @@
-using EO.WebBrowser;
-using EO.WinForm;
 using System;
-using System.Diagnostics;
-using System.Windows.Forms;
-using WPFSharedLibrary;
 using System.Collections.Generic;
-using SydeNia.GalteniaCTXDataService;
-using System.Web;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Web;
+using System.Windows.Forms;
+using EO.WebBrowser;
+using SydeNia.GalteniaCTXDataService;
+using SydeNia.Properties;
 
 namespace SydeNia
 {
-    public class TreeView2 : UserControl
+  /// <summary>
+  /// Hosts the Chromium control over the progress panel. Both fill the control, and the panel is
+  /// hidden after the first completed load.
+  /// </summary>
+  public class TreeView : UserControl
+  {
+    public EO.WinForm.WebControl chromeBrowser;
+    /// <summary>
+    /// Stays BrowserClosed unless an upload page with ctxoclose sets it to UploadClose.
+    /// </summary>
+    public BrowserResult BrowserResult = BrowserResult.BrowserClosed;
+    public DialogAction Action = DialogAction.Default;
+    public OfficeGlobals officeGlobals;
+    public object DataRoomLists;
+    public object application;
+    public string ActiveDocumentName;
+    public int UploadingDocumentListItemID;
+    public string UploadingDocumentTitle;
+    public bool AutomateAfterUpload;
+    public int AutoTemplateID;
+    public frmDownloadAssembly frmDownload = null;
+    public bool stopBrowser = true;
+    public Point lastPos;
+    public bool loadSuccess = false;
+    public bool IsAuthor = false;
+    public bool attachMode = false;
+
+    public event AttachDocumentEventHandler AttachDocumentEvent;
+    public event DownloadDocumentEventHandler DownloadDocumentEvent;
+    public event DownloadDocumentMultipleEventHandler DownloadDocumentMultipleEvent;
+    public event UploadDocumentEventHandler UploadDocumentEvent;
+    public event OpenDocumentEventHandler OpenDocumentEvent;
+    public event InsertDocumentEventHandler InsertDocumentEvent;
+    public event InsertHyperlinkEventHandler InsertHyperlinkEvent;
+    public event EasyCompleteEventHandler EasyCompleteEvent;
+    public event SubmitDocumentToClaimEventHandler SubmitDocumentToClaimEvent;
+    public event SaveAsEventHandler SaveAsEvent;
+    public event SubmitUpdateEventHandler SubmitUpdateEvent;
+    public event RefreshListsEventHandler RefreshLists;
+    public Form frmParent = null;
+    public bool ShowExternalLink = true;
+    public bool failedOnce = false;
+    public bool DocumentOpen = false;
+    public PictureBox imgProgress = new PictureBox();
+    public int TaxonomyID = 0;
+
+    public void InitializeChromium()
     {
-        public WebControl chromeBrowser;
-        public OfficeGlobals officeGlobals;
-        public object DataRoomLists;
-        public dynamic application;
-        public event OpenDocumentEventHandler OpenDocumentEvent;
-        public event InsertDocumentEventHandler InsertDocumentEvent;
-        public event InsertHyperlinkEventHandler InsertHyperlinkEvent;
-        public event EasyCompleteEventHandler EasyCompleteEvent;
-        public event AttachDocumentEventHandler AttachDocumentEvent;
-        public BrowserResult BrowserResult = BrowserResult.BrowserClosed;
-        public DialogAction Action = DialogAction.Default;
-        public frmDownloadAssembly frmDownload = null;
-        public bool stopBrowser = true;
-        public bool loadSuccess = false;
-        public bool IsAuthor = false;
-        public bool attachMode = false;
-        public Form frmParent = null;
-        public bool ShowExternalLink = true;
+      // The licence is registered before any WebControl or WebView is created.
+      EO.WebBrowser.Runtime.AddLicense(officeGlobals.EOBrowserKey);
 
-        public string ActiveDocumentName;
+      chromeBrowser = new EO.WinForm.WebControl();
+      chromeBrowser.Location = new Point(0, 0);
+      chromeBrowser.MinimumSize = new Size(20, 20);
+      chromeBrowser.Dock = DockStyle.Fill;
+      chromeBrowser.WebView = new EO.WebBrowser.WebView();
+      chromeBrowser.WebView.CustomUserAgent = officeGlobals.AgentString;
+      chromeBrowser.WebView.LoadCompleted += WebView_LoadCompleted;
+      chromeBrowser.WebView.CertificateError += WebView_CertificateError;
+      chromeBrowser.WebView.BeforeNavigate += WebView_BeforeNavigate;
+      chromeBrowser.WebView.LoadFailed += WebView_LoadFailed;
+      chromeBrowser.WebView.RenderUnresponsive += WebView_RenderUnresponsive;
+      chromeBrowser.WebView.BeforeContextMenu += WebView_BeforeContextMenu;
+      // Without a scheme in the web root, no extra command-line arguments are set.
+      if (officeGlobals.GalteniaCTX_WebRoot != null && officeGlobals.GalteniaCTX_WebRoot.Contains("://"))
+      {
+        string ctxURL = officeGlobals.GalteniaCTX_WebRoot.Split(new string[] { "://" }, StringSplitOptions.None)[1].Split('/')[0];
+        if (officeGlobals.GalteniaCTX_NTLM != "") ctxURL = officeGlobals.GalteniaCTX_NTLM;
+        chromeBrowser.WebView.Engine.Options.ExtraCommandLineArgs = "--auth-server-whitelist=\"" + ctxURL + "\"";
+      }
+      // The cache folder name includes the add-in version, so different versions do not share a
+      // browser cache.
+      chromeBrowser.WebView.Engine.Options.CachePath = Path.GetTempPath() + "\\eo.webbrowser.cache.galtenia." + officeGlobals.GetVersion();
 
-        /// <summary>
-        /// Allows one automatic reload after a failed load. Every completed load clears it, which
-        /// allows one more retry.
-        /// </summary>
-        public bool failedOnce = false;
-        public bool DocumentOpen = false;
-        public int UploadingDocumentListItemID;
-        public string UploadingDocumentTitle;
-        public bool AutomateAfterUpload;
-        public int AutoTemplateID;
-
-        public int TaxonomyID = 0;
-        public void InitializeChromium()
-        {
-            EO.WebBrowser.Runtime.AddLicense(officeGlobals.EOBrowserKey);
-            chromeBrowser = new WebControl();
-            chromeBrowser.Location = new Point(0, 0);
-            chromeBrowser.MinimumSize = new Size(20, 20);                        
-            chromeBrowser.Dock = DockStyle.Fill;
-            chromeBrowser.WebView = new WebView();
-            chromeBrowser.WebView.CustomUserAgent = officeGlobals.GetTargetedAgentString(DialogAction.TreeView);
-            chromeBrowser.WebView.LoadCompleted += WebView_LoadCompleted;
-            chromeBrowser.WebView.CertificateError += WebView_CertificateError;
-            chromeBrowser.WebView.BeforeNavigate += WebView_BeforeNavigate;
-            chromeBrowser.WebView.NewWindow += WebView_NewWindow;
-            chromeBrowser.WebView.LoadFailed += WebView_LoadFailed;
-            chromeBrowser.WebView.IsReadyChanged += WebView_IsReadyChanged;
-            chromeBrowser.WebView.BeforeContextMenu += WebView_BeforeContextMenu;
-            chromeBrowser.WebView.ConsoleMessage += WebView_ConsoleMessage;
-            if (officeGlobals.GalteniaCTX_WebRoot != null && officeGlobals.GalteniaCTX_WebRoot.Contains("://"))
-            {
-                var authServer = officeGlobals.GalteniaCTX_WebRoot.Split(new string[] { "://" }, System.StringSplitOptions.None)[1].Split('/')[0];
-                // A non-empty NTLM setting replaces the host derived from the web root.
-                if (officeGlobals.GalteniaCTX_NTLM != "") authServer = officeGlobals.GalteniaCTX_NTLM; //use custom NTLM ADS server instead
-                // Chromium's auth-server whitelist lets this host receive integrated Windows
-                // credentials. It is set on the engine options before any URL is loaded.
-                chromeBrowser.WebView.Engine.Options.ExtraCommandLineArgs = "--auth-server-whitelist=\"" + authServer + "\"";
-            }
-            // The cache folder name includes the add-in version, so different versions do not
-            // share a cache.
-            chromeBrowser.WebView.Engine.Options.CachePath = System.IO.Path.GetTempPath() + "\\eo.webbrowser.cache.galtenia." + officeGlobals.GetVersion();
-            this.Controls.Add(chromeBrowser);
-        }
-        List<string> ConsoleLog = new List<string>();
-        /// <summary>
-        /// Console messages are batched into one log entry after each completed load. The list is
-        /// cleared before logging, so a failing Logger drops that batch rather than resending it.
-        /// </summary>
-        void ProcessConsoleLog()
-        {
-            try
-            {
-                if (ConsoleLog.Count >= 1)
-                {
-                    var stJoin = string.Join(",", ConsoleLog);
-                    ConsoleLog.Clear();
-                    officeGlobals.Logger("Office TreeView WebView Console Error", stJoin, "TreeView2.WebView_ConsoleMessage", false, true, false, OfficeGlobals.ErrorType.MinorError);
-                }
-            }
-            catch { }
-        }
-
-        void WebView_ConsoleMessage(object sender, EO.WebBrowser.ConsoleMessageEventArgs e)
-        {
-            string Url = "";
-            try
-            {
-                Url = (chromeBrowser.WebView.Url).ToStringOrNullToDefault("");
-            }
-            catch { }
-            // The message is kept even when the current URL cannot be read, in which case the URL
-            // part is empty.
-            ConsoleLog.Add(e.Message + " " + e.Source + " " + Url);
-        }
-
-        void WebView_IsReadyChanged(object sender, EventArgs e)
-        {
-            // The tree view is first loaded only once the WebView reports ready.
-            if (chromeBrowser.WebView.IsReady == true)
-            {
-                NavigateReady();
-            }
-        }
-        private void WebView_NewWindow(object sender, NewWindowEventArgs e)
-        {
-            // New-window requests never open a window here; the URL is only passed to CheckURL and
-            // the result is ignored.
-            string URL = e.TargetUrl.ToLower();
-            CheckURL(URL, true);
-        }
-        private void WebView_BeforeContextMenu(object sender, BeforeContextMenuEventArgs e)
-        {
-            // The page menu is replaced so that only Refresh is offered.
-            e.Menu.Items.Clear();
-            e.Menu.Items.Add(new EO.WebBrowser.MenuItem("Refresh", 103));
-        }
-        void WebView_RenderUnresponsive(object sender, RenderUnresponsiveEventArgs e)
-        {
-            officeGlobals.Logger("", e.JavaScriptStackTrace.ToStringOrNullToDefault(""), "TreeView.WebView_RenderUnresponsive", false, true, false, OfficeGlobals.ErrorType.CriticalError);
-        }
-        private void WebView_LoadFailed(object sender, EO.WebBrowser.LoadFailedEventArgs e)
-        {
-            loadSuccess = false;
-            if (!failedOnce)
-            {
-                // BeginInvoke runs the retry on the UI thread after this handler has returned,
-                // instead of reloading from inside the failure event.
-                this.BeginInvoke(new Action(() => {
-                    failedOnce = true;
-                    NavigateReady();
-                }));
-            }
-        }
-        private void WebView_CertificateError(object sender, CertificateErrorEventArgs e)
-        {
-        }
-        public TreeView2(OfficeGlobals oGlobals, DataRoomInformation2 dataRoomInfo, List<DataRoomInformation2> daLists)
-        {
-            this.DataRoomLists = daLists;
-            officeGlobals = oGlobals;
-            // A missing or non-numeric DefaultTaxonomy setting gives 0.
-            TaxonomyID = officeGlobals.GetXmlSetting(officeGlobals.ExtractIntegrationXML(dataRoomInfo), "DefaultTaxonomy", "0").ToIntOrNullToDefault(0);
-            InitializeComponent();
-            imgProgress.Image = SydeNia.Properties.Resources.ajax_loader;
-            // This centres the image in the panel with integer division. With a 302x685 panel and
-            // a 100x50 image, it gives (101, 317). Anchor None keeps it centred when the panel
-            // resizes.
-            var lX = (pnlProgress.Width / 2) - (imgProgress.Width / 2);
-            var tY = (pnlProgress.Height / 2) - (imgProgress.Height / 2);
-            imgProgress.Anchor = AnchorStyles.None;
-            imgProgress.Dock = DockStyle.None;
-            imgProgress.Location = new Point(lX, tY);
-            pnlProgress.Controls.Add(imgProgress);
-            // officeGlobals must already be set, because the browser setup reads the license key,
-            // the agent string and the web root from it.
-            InitializeChromium();
-        }
-        public PictureBox imgProgress = new PictureBox();
-        private void TreeView_Load(object sender, EventArgs e)
-        {
-
-        }
-        /// <summary>
-        /// Marshalled to the UI thread because it is reached from browser events. An item with no
-        /// supporting documents goes straight to the guided-completion summary page; otherwise the
-        /// dialog's result picks the action.
-        /// </summary>
-        void OpenExisting(DataRoomItemInformation item)
-        {
-            this.BeginInvoke(new Action(() => {
-                if (item.SupportingDocuments == null || item.SupportingDocuments.Count() == 0)
-                {
-                    var EasyCompleteURL = string.Format("{0}/summary.aspx?id={1}&companyid={2}&cxtoformat=true", officeGlobals.GalteniaCTX_WebRoot, item.DataID, officeGlobals.GalteniaCTX_DefaultCompanyID);
-                    EasyCompleteEvent(this, new EasyCompleteEventArgs(EasyCompleteURL));
-                }
-                else
-                {
-                    using (var frm = new frmInsertClause(officeGlobals))
-                    {
-                        frm.IsDocumentOpen = DocumentOpen; 
-                        frm.claimInfo = item;
-                        frm.DataRoomsList = DataRoomLists;
-                        frm.attachMode = attachMode;
-                        frm.ShowDialog();
-                        if (frm.InsertResult == frmInsertClause.InsertClauseResult.Insert)
-                        {
-                            InsertDocumentEventArgs args = new InsertDocumentEventArgs(ConversionClass.ConvertDocumentInformation(frm.documentInformation));
-                            InsertDocumentEvent(this, args);
-                        }
-                        else if (frm.InsertResult == frmInsertClause.InsertClauseResult.HyperLink)
-                        {
-                            // A questionnaire URL is linked when present; otherwise the link
-                            // downloads the document as docx by its ID.
-                            if (frm.documentInformation.QuestionnaireURL != "")
-                            {
-                                InsertHyperlinkEvent(this, new InsertHyperlinkEventArgs(frm.documentInformation.QuestionnaireURL, frm.documentInformation.ShownText));
-                            }
-                            else
-                            {
-                                string U = officeGlobals.GalteniaCTX_WebRoot + "/downloaddocument.aspx?doctype=docx&docid=" + frm.documentInformation.ID.ToString();
-                                InsertHyperlinkEvent(this, new InsertHyperlinkEventArgs(U, frm.documentInformation.ShownText));
-                            }
-                        }
-                        else if (frm.InsertResult == frmInsertClause.InsertClauseResult.EasyComplete)
-                        {
-                            EasyCompleteEvent(this, new EasyCompleteEventArgs(frm.documentInformation.QuestionnaireURL));
-                        }
-                        else if (frm.InsertResult == frmInsertClause.InsertClauseResult.Edit)
-                        {
-                            // Edit and Open use the same flag pairs as the editdocument and
-                            // opendocument links in CheckURL.
-                            OpenDocumentEvent(this, new OpenDocumentEventArgs(ConversionClass.ConvertDocumentInformation(frm.documentInformation), false, true));
-                        }
-                        else if (frm.InsertResult == frmInsertClause.InsertClauseResult.Open)
-                        {
-                            OpenDocumentEvent(this, new OpenDocumentEventArgs(ConversionClass.ConvertDocumentInformation(frm.documentInformation), true, false));
-                        }
-                        else if (frm.InsertResult == frmInsertClause.InsertClauseResult.Attach)
-                        {
-                            AttachDocumentEvent(this, new AttachDocumentEventArgs(ConversionClass.ConvertDocumentInformation(frm.documentInformation), false));
-                        }
-                        else if (frm.InsertResult == frmInsertClause.InsertClauseResult.AttachPDF)
-                        {
-                            AttachDocumentEvent(this, new AttachDocumentEventArgs(ConversionClass.ConvertDocumentInformation(frm.documentInformation), true));
-                        }
-                        else if (frm.InsertResult == frmInsertClause.InsertClauseResult.Cancel)
-                        {
-                            return;
-                        }
-                    }
-                }
-            }));
-        }
-        private void WebView_BeforeNavigate(object sender, BeforeNavigateEventArgs e)
-        {
-            try
-            {
-                string URL = e.NewUrl.ToString();
-                // A cancelled navigation still counts as a successful load, because the add-in
-                // handled the link.
-                e.Cancel = CheckURL(URL, true);
-                if (e.Cancel)
-                {
-                    loadSuccess = true;
-                    chromeBrowser.WebView.StopLoad();
-                }
-            }
-            catch (Exception ex)
-            {
-                officeGlobals.Logger("Chrome Navigating : " + ex.Message, ex.StackTrace, "TreeView.WebView_BeforeNavigate", false, true, false, OfficeGlobals.ErrorType.CriticalError);
-            }
-
-        }
-        private void WebView_LoadCompleted(object sender, EO.WebBrowser.LoadCompletedEventArgs e)
-        {
-            loadSuccess = true;
-            failedOnce = false;
-            try
-            {
-                var Url = (sender as WebView).Url;
-                // The progress panel stays visible over the login page while the one-time sign-in
-                // redirects.
-                if(!Url.ToLower().Contains("/login2.aspx"))
-                {
-                    pnlProgress.Visible = false; 
-                }
-                // This is the only call with noNavigate false, so only here can a login page
-                // trigger the one-time login redirect. The URL is not lowercased on this path.
-                CheckURL(Url, false);
-            }
-            catch (Exception ex)
-            {
-                officeGlobals.Logger("Chrome Document Loaded : " + ex.Message, ex.StackTrace, "TreeView.WebView_LoadCompleted", false, true, false, OfficeGlobals.ErrorType.CriticalError);
-            }
-            ProcessConsoleLog();
-        }
-       
-        /// <summary>
-        /// Returns true when the add-in has handled the URL itself and the browser navigation
-        /// should be cancelled, and false when the browser should load it. The checks run in a
-        /// fixed order: whitelisted external links go to the system handler, invalid protocols and
-        /// the tree view page itself are left to the browser, and any exception also yields false.
-        /// </summary>
-        public bool CheckURL(string URL, bool noNavigate)
-        {
-            try
-            {
-                if (officeGlobals.IsWhiteListed(URL) && officeGlobals.IsExternalURL(URL) == true)
-                {
-                    using (Process.Start(URL)) { }
-                    return true; //Don't process the page over to chrome browser
-                }
-                else if (!officeGlobals.IsValidProtocol(URL))
-                {
-                    return false;
-                }
-                else if (IsTreeViewURL(URL))
-                {
-                    return false;
-                }
-
-                Uri uriReference2 = new Uri(URL);
-                var pageMatch = ChromeQueryLib.GetFileName(uriReference2).ToLower();                    
-                // The scheme test ignores case, so it matches whatever the case of the URL.
-                var label = URL.StartsWith("galtenia://", StringComparison.OrdinalIgnoreCase);
-                // ParseQueryString returns a collection with case-insensitive keys, so lookups
-                // such as "SingleUseGUID" and "documentid" match whatever the case of the URL.
-                var queryString = HttpUtility.ParseQueryString(uriReference2.Query);
-                // Only a completed load (noNavigate false) of login2 without a SingleUseGUID is
-                // replaced by a one-time login URL that keeps ReturnURL. A login2 URL that already
-                // carries the GUID falls through to the checks below.
-                if (pageMatch.Equals("login2", StringComparison.CurrentCultureIgnoreCase) && !noNavigate )
-                {                        
-                    if (queryString["SingleUseGUID"] == null)
-                    {
-                        var LoginURL = officeGlobals.GenerateOneTimeLoginURL(queryString["ReturnURL"].ToStringOrNullToEmpty());
-                        WebBrowserNavigate(LoginURL);
-                        return false;
-                    }
-
-                }
-                else if (pageMatch.Equals("login2", StringComparison.CurrentCultureIgnoreCase) & noNavigate)
-                {
-                    return false;
-                }
-
-                if (label && pageMatch.ToLower() == "opendocument")
-                {
-                    // A missing or zero documentid opens nothing, but the link is still cancelled.
-                    var attr = queryString["documentid"].ToIntOrNullToDefault(0);
-                    if (attr != 0)
-                    {
-                        SupportingDocumentInformation info = officeGlobals.GetDocumentDetails(attr);
-                        OpenDocumentEvent(this, new OpenDocumentEventArgs(info, true, false));
-                    }
-                    return true;
-                }
-                else if (label && pageMatch.ToLower() == "automation")
-                {
-                    var attr = queryString["id"].ToIntOrNullToDefault(0);
-                    string url = System.Web.HttpUtility.UrlDecode(queryString["url"].ToStringOrNullToDefault(""));
-                    officeGlobals.CTXConnection(url, DialogAction.Default, application, new List<string>(), true, true);
-                    return true;
-                }
-                else if (label && pageMatch.ToLower() == "editdocument")
-                {
-                    var attr = queryString["documentid"].ToIntOrNullToDefault(0);
-                    var attr2 = queryString["id"].ToIntOrNullToDefault(0);
-                    // Permission is checked against the id parameter, not against documentid.
-                    if (officeGlobals.CanEditClaim(attr2))
-                    {
-                        if (attr != 0)
-                        {
-                            SupportingDocumentInformation info = officeGlobals.GetDocumentDetails(attr);
-                            OpenDocumentEvent(this, new OpenDocumentEventArgs(info, false, true));
-                        }
-                    }
-                    else
-                    {
-                        officeGlobals.Logger("You do not have access to edit document!", "", "TreeView2.CheckURL", true, false, false, OfficeGlobals.ErrorType.AccessError);
-                    }
-                    return true;
-                }
-                else if (label && pageMatch.ToLower() == "editprofile")
-                {
-                    var attr2 = queryString["id"].ToIntOrNullToDefault(0);
-                    if (officeGlobals.CanEditClaim(attr2))
-                    {
-                        string url = System.Web.HttpUtility.UrlDecode(queryString["url"].ToStringOrNullToDefault(""));
-                        officeGlobals.CTXConnection(url, DialogAction.Default, application, new List<string>(), true, true);
-                    }
-                    else
-                    {
-                        officeGlobals.Logger("You do not have access to edit profile!", "", "TreeView2.CheckURL", true, false, false, OfficeGlobals.ErrorType.AccessError);
-                    }
-                    return true;
-                }
-                else if (label && pageMatch.ToLower() == "insertcontent")
-                {
-                    var attr = queryString["documentid"].ToIntOrNullToDefault(0);
-                    if (attr != 0)
-                    {
-                        SupportingDocumentInformation info = officeGlobals.GetDocumentDetails(attr);
-                        InsertDocumentEventArgs args = new InsertDocumentEventArgs(info);
-                        InsertDocumentEvent(this, args);
-                    }
-                    return true;
-                }
-                else if (label && pageMatch.ToLower() == "openselector")
-                {
-                    // An item that cannot be found opens no dialog, but the link is still
-                    // cancelled.
-                    var attr = queryString["id"].ToIntOrNullToDefault(0); //ClaimInformation
-                    if (attr != 0)
-                    {
-                        DataRoomItemInformation info = officeGlobals.GetClaimDetails(attr);
-                        if (info != null) OpenExisting(info);
-                    }
-                    return true;
-                }
-                else if (label && pageMatch.ToLower() == "insertlink")
-                {
-                    string url = System.Web.HttpUtility.UrlDecode(queryString["url"].ToStringOrNullToDefault(""));
-                    string title = System.Web.HttpUtility.UrlDecode(queryString["title"].ToStringOrNullToDefault(""));
-                    InsertHyperlinkEvent(this, new InsertHyperlinkEventArgs(url, title));
-                    return true;
-                }
-                else if (label && pageMatch.ToLower() == "attach")
-                {
-                    // idlist is a comma-separated list, for example "12,15". Every supporting
-                    // document of each listed item is attached, as PDF when pdf is true.
-                    var attr = queryString["pdf"].ToBooleanOrNullToDefault(false);
-                    var attr2 = queryString["idlist"].ToStringOrNullToDefault("");
-                    if (attr2 != "")
-                    {
-                        string[] items = attr2.Split(',');
-                        foreach (string E in items)
-                        {
-                            DataRoomItemInformation info = officeGlobals.GetClaimDetails(E.ToIntOrNullToDefault(0));
-                            if (info == null) continue;
-                            foreach (SupportingDocumentInformation OneDocument in info.SupportingDocuments)
-                                AttachDocumentEvent(this, new AttachDocumentEventArgs(OneDocument, attr));
-                        }
-                    }
-                    return true;
-                }
-                else if (officeGlobals.IsExternalURL(URL) == false)
-                {
-                    officeGlobals.CTXConnection(URL, DialogAction.Default, application, new List<string>(), true, true);
-                    return true;
-                }
-                else
-                {
-                    return false;
-                }
-            }
-            catch
-            {
-            }
-            return false;
-        }
-        /// <summary>
-        /// Only the first navigation to the web root for this OfficeGlobals gets ValidateEmail. The
-        /// flag is set even when the URL already carries it.
-        /// </summary>
-        public void WebBrowserNavigate(string URL)
-        {
-            if(officeGlobals.FirstChromeConnectionComplete == false && URL.ToLower().Contains(officeGlobals.GalteniaCTX_WebRoot.ToLower()))
-            {
-                officeGlobals.FirstChromeConnectionComplete = true;
-                if (!URL.Contains("ValidateEmail=")) //avoid possible issues with older links unnecessarily.
-                {
-                    // For example, "page.aspx" becomes "page.aspx?ValidateEmail=<email>", and
-                    // "page.aspx?a=1" becomes "page.aspx?a=1&ValidateEmail=<email>".
-                    if (URL.Contains("?"))
-                    {
-                        URL = URL + "&ValidateEmail=" + officeGlobals.GalteniaBPM_Email;
-                    }
-                    else
-                    {
-                        URL = URL + "?ValidateEmail=" + officeGlobals.GalteniaBPM_Email;
-                    }
-                }
-            }
-            chromeBrowser.WebView.Url = URL;
-        }
-        /// <summary>
-        /// For example, company 5 and taxonomy 0 give
-        /// "&lt;webroot&gt;/OfficeTreeView.aspx?CompanyID=5&amp;TaxonomyID=0&amp;ctxoformat=true".
-        /// </summary>
-        public string NavURL
-        {
-            get
-            {
-                return officeGlobals.GalteniaCTX_WebRoot + "/OfficeTreeView.aspx?CompanyID=" + officeGlobals.GalteniaCTX_DefaultCompanyID.ToString() + "&TaxonomyID=" + TaxonomyID.ToString() + "&ctxoformat=true";
-            }
-        }
-
-        /// <summary>
-        /// This is a case-insensitive prefix match. Extra trailing parameters still count as the
-        /// tree view, but the existing parameters must appear in this exact order.
-        /// </summary>
-        public bool IsTreeViewURL(string URL)
-        {
-            return URL.ToLower().StartsWith(NavURL.ToLower());
-        }
-        public void NavigateReady()
-        {
-            chromeBrowser.WebView.LoadUrl(NavURL);
-
-        }
-        /// <summary> 
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        #region Component Designer generated code
-
-        /// <summary> 
-        /// Required method for Designer support - do not modify 
-        /// the contents of this method with the code editor.
-        /// </summary>
-        private void InitializeComponent()
-        {
-            this.pnlProgress = new System.Windows.Forms.Panel();
-            this.SuspendLayout();
-            //
-            // pnlProgress
-            //
-            this.pnlProgress.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pnlProgress.Location = new System.Drawing.Point(0, 0);
-            this.pnlProgress.Name = "pnlProgress";
-            this.pnlProgress.Size = new System.Drawing.Size(302, 685);
-            this.pnlProgress.TabIndex = 0;
-            //
-            // TreeView
-            //
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.pnlProgress);
-            this.Name = "TreeView";
-            this.Size = new System.Drawing.Size(302, 685);
-            this.Load += new System.EventHandler(this.TreeView_Load);
-            this.ResumeLayout(false);
-
-        }
-        #endregion
-
-        System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.Panel pnlProgress;
+      this.Controls.Add(chromeBrowser);
     }
+
+    private void WebView_BeforeContextMenu(object sender, BeforeContextMenuEventArgs e)
+    {
+      // Every built-in entry is removed; Refresh is the only item left.
+      e.Menu.Items.Clear();
+      e.Menu.Items.Add(new EO.WebBrowser.MenuItem("Refresh", 103));
+    }
+
+    private void WebView_RenderUnresponsive(object sender, RenderUnresponsiveEventArgs e)
+    {
+      officeGlobals.Logger("", e.JavaScriptStackTrace.ToStringOrNullToDefault(""), "TreeView.WebView_RenderUnresponsive", false, true, false, OfficeGlobals.ErrorType.CriticalError);
+    }
+
+    /// <summary>
+    /// Load Failed and stopped - allows us to try on the server again
+    /// </summary>
+    /// <param name="sender"></param>
+    /// <param name="e"></param>
+    private void WebView_LoadFailed(object sender, LoadFailedEventArgs e)
+    {
+      // Retries exactly once. failedOnce is set inside the queued call and cleared again only by
+      // LoadCompleted, so a second failure in a row stops here. Navigate(0) does nothing while
+      // TaxonomyID is 0, and it reloads only because loadSuccess is now false.
+      loadSuccess = false;
+      if (!failedOnce)
+      {
+        WebView webView = (WebView)sender;
+        this.BeginInvoke(new Action(() =>
+        {
+          failedOnce = true;
+          Navigate(0);
+        }));
+      }
+    }
+
+    private void WebView_CertificateError(object sender, CertificateErrorEventArgs e)
+    {
+    }
+
+    /// <summary>
+    /// Checks if we are on the treeview.aspx page so we don't refresh and
+    /// close the browser on what we are looking at.
+    /// </summary>
+    /// <returns>True/False</returns>
+    public bool IsPageOnTreeView()
+    {
+      return chromeBrowser.WebView.Url.ToLower().Contains("treeview.aspx");
+    }
+
+    public TreeView(OfficeGlobals oGlobals, DataRoomInformation2 dataRoomInfo, List<DataRoomInformation2> daLists)
+    {
+      DataRoomLists = daLists;
+      officeGlobals = oGlobals;
+      // A missing DefaultTaxonomy setting leaves TaxonomyID at 0, and Navigate then does nothing.
+      TaxonomyID = officeGlobals.GetXmlSetting(officeGlobals.ExtractIntegrationXML(dataRoomInfo), "DefaultTaxonomy", "0").ToIntOrNullToDefault(0);
+      InitializeComponent();
+      imgProgress.Image = Resources.ajax_loader;
+      // The image is centred on the panel using integer halves. With the designer size 302x685 and
+      // a PictureBox default of 100x50, this gives x = 151 - 50 = 101 and y = 342 - 25 = 317. It
+      // must run after InitializeComponent, which creates pnlProgress.
+      int x = pnlProgress.Width / 2 - imgProgress.Width / 2;
+      int y = pnlProgress.Height / 2 - imgProgress.Height / 2;
+      imgProgress.Anchor = AnchorStyles.None;
+      imgProgress.Dock = DockStyle.None;
+      imgProgress.Location = new Point(x, y);
+      pnlProgress.Controls.Add(imgProgress);
+
+      this.InitializeChromium();
+    }
+
+    private void TreeView_Load(object sender, EventArgs e)
+    {
+    }
+
+    private void SavetoExisting(DataRoomItemInformation item)
+    {
+      // Invoke blocks until the dialog closes, so the save events fire before CheckURL returns. A
+      // DocumentNumber of -1 submits a new document to the claim; any other value updates that
+      // document. The parent form is closed after either.
+      this.Invoke(new MethodInvoker(() =>
+      {
+        using (frmSelectDocument frm = new frmSelectDocument(officeGlobals))
+        {
+          frm.ActiveDocumentName = ActiveDocumentName;
+          frm.docInfo = item;
+          frm.StartPosition = FormStartPosition.CenterParent;
+          if (frm.ShowDialog() == DialogResult.OK)
+          {
+            if (frm.DocumentNumber == -1)
+            {
+              this.SubmitDocumentToClaimEvent(this, new SubmitDocumentToClaimEventArgs(item, frm.FileName));
+            }
+            else
+            {
+              this.SubmitUpdateEvent(this, new SubmitUpdateEventArgs(frm.DocumentNumber));
+            }
+            if (frmParent != null)
+            {
+              frmParent.Close();
+            }
+          }
+          else
+          {
+          }
+        }
+      }));
+    }
+
+    /// <summary>
+    /// Opens an existing claim/case, staright or using insert clause
+    /// This method is called when a claim/case is selected on the treeview.
+    /// </summary>
+    /// <param name="item">Item to browse</param>
+    private void OpenExisting(DataRoomItemInformation item)
+    {
+      // BeginInvoke lets CheckURL return true and cancel the navigation before the modal dialog
+      // opens.
+      this.BeginInvoke(new Action(() =>
+      {
+        if (item.SupportingDocuments == null || item.SupportingDocuments.Count() == 0)
+        {
+          string completeURL = string.Format("{0}/summary.aspx?id={1}&companyid={2}&cxtoformat=true", officeGlobals.GalteniaCTX_WebRoot, item.DataID, officeGlobals.GalteniaCTX_DefaultCompanyID);
+          this.EasyCompleteEvent(this, new EasyCompleteEventArgs(completeURL));
+        }
+        else
+        {
+          using (frmInsertClause frm = new frmInsertClause(officeGlobals))
+          {
+            frm.IsDocumentOpen = this.DocumentOpen;
+            frm.claimInfo = item;
+            frm.DataRoomsList = DataRoomLists;
+            frm.attachMode = attachMode;
+            frm.ShowDialog();
+            if (frm.InsertResult == frmInsertClause.InsertClauseResult.Insert)
+            {
+              InsertDocumentEventArgs e = new InsertDocumentEventArgs(frm.documentInformation.ConvertDocumentInformation());
+              this.InsertDocumentEvent(this, e);
+            }
+            else if (frm.InsertResult == frmInsertClause.InsertClauseResult.HyperLink)
+            {
+              if (frm.documentInformation.QuestionnaireURL != "")
+              {
+                this.InsertHyperlinkEvent(this, new InsertHyperlinkEventArgs(frm.documentInformation.QuestionnaireURL, frm.documentInformation.ShownText));
+              }
+              else
+              {
+                string link = officeGlobals.GalteniaCTX_WebRoot + "/downloaddocument.aspx?doctype=docx&docid=" + frm.documentInformation.ID.ToString();
+                this.InsertHyperlinkEvent(this, new InsertHyperlinkEventArgs(link, frm.documentInformation.ShownText));
+              }
+            }
+            else if (frm.InsertResult == frmInsertClause.InsertClauseResult.EasyComplete)
+            {
+              this.EasyCompleteEvent(this, new EasyCompleteEventArgs(frm.documentInformation.QuestionnaireURL));
+            }
+            else if (frm.InsertResult == frmInsertClause.InsertClauseResult.Edit)
+            {
+              this.OpenDocumentEvent(this, new OpenDocumentEventArgs(frm.documentInformation.ConvertDocumentInformation(), false, true));
+            }
+            else if (frm.InsertResult == frmInsertClause.InsertClauseResult.Open)
+            {
+              this.OpenDocumentEvent(this, new OpenDocumentEventArgs(frm.documentInformation.ConvertDocumentInformation(), true, false));
+            }
+            else if (frm.InsertResult == frmInsertClause.InsertClauseResult.Attach)
+            {
+              this.AttachDocumentEvent(this, new AttachDocumentEventArgs(frm.documentInformation.ConvertDocumentInformation(), false));
+            }
+            else if (frm.InsertResult == frmInsertClause.InsertClauseResult.AttachPDF)
+            {
+              this.AttachDocumentEvent(this, new AttachDocumentEventArgs(frm.documentInformation.ConvertDocumentInformation(), true));
+            }
+            else if (frm.InsertResult == frmInsertClause.InsertClauseResult.Cancel)
+            {
+            }
+          }
+        }
+      }));
+    }
+
+    /// <summary>
+    /// Navigates the chrome browser to a specified page, with appending of the chromeURLFormat skin
+    /// </summary>
+    /// <param name="fullURL"></param>
+    public void LoadPage(string fullURL)
+    {
+      // Only site URLs without ctxoformat get it appended. For example, "page.aspx?id=5" becomes
+      // "page.aspx?id=5&ctxoformat=true", and "page.aspx" becomes "page.aspx?ctxoformat=true".
+      if (fullURL.Contains(officeGlobals.GalteniaCTX_WebRoot, CompareOptions.IgnoreCase) && !fullURL.Contains("ctxoformat", CompareOptions.IgnoreCase))
+        fullURL = fullURL + ((fullURL.Contains("?")) ? "&" : "?") + "ctxoformat=true";
+      this.WebBrowserNavigate(fullURL);
+    }
+
+    /// <summary>
+    /// WebBrowser control is navigating !
+    /// </summary>
+    /// <param name="sender"></param>
+    /// <param name="e"></param>
+    private void WebView_BeforeNavigate(object sender, BeforeNavigateEventArgs e)
+    {
+      try
+      {
+        string url = e.NewUrl.ToString().ToLower();
+        e.Cancel = this.CheckURL(url, true);
+        if (e.Cancel)
+        {
+          // Setting failedOnce here means a LoadFailed raised before the next LoadCompleted does
+          // not start the retry. loadSuccess stays true so Navigate(0) does not reload over the
+          // old page.
+          if (url.Contains("iconclick=true") && Action != DialogAction.Default)
+          {
+            loadSuccess = true;
+            failedOnce = true;
+            chromeBrowser.WebView.StopLoad();
+            this.WebBrowserNavigate(e.OldUrl);
+          }
+          else
+          {
+            loadSuccess = true;
+            chromeBrowser.WebView.StopLoad();
+          }
+        }
+      }
+      catch (Exception ex)
+      {
+        officeGlobals.Logger("Chrome Navigating : " + ex.Message, ex.StackTrace, "TreeView.WebView_BeforeNavigate", false, true, false, OfficeGlobals.ErrorType.CriticalError);
+      }
+    }
+
+    /// <summary>
+    /// WebBrowser control complete loading
+    /// </summary>
+    /// <param name="sender"></param>
+    /// <param name="e"></param>
+    private void WebView_LoadCompleted(object sender, LoadCompletedEventArgs e)
+    {
+      // Clearing failedOnce re-arms the single retry for the next failure.
+      loadSuccess = true;
+      failedOnce = false;
+      pnlProgress.Visible = false;
+      try
+      {
+        string url = (sender as WebView).Url;
+        CheckURL(url, false);
+      }
+      catch (Exception ex)
+      {
+        officeGlobals.Logger("Chrome Document Loaded : " + ex.Message, ex.StackTrace, "TreeView.WebView_LoadCompleted", false, true, false, OfficeGlobals.ErrorType.CriticalError);
+      }
+    }
+
+    /// <summary>
+    /// Checks the URL incase we need to close the framework or download a document... etc
+    /// </summary>
+    /// <param name="URL">The Full URL including querystrings</param>
+    /// <param name="noNavigate">Set to true if we want to make browser view stay visible</param>
+    /// <returns></returns>
+    public bool CheckURL(string URL, bool noNavigate)
+    {
+      // Returns true when the navigation being checked should be cancelled. BeforeNavigate passes
+      // a lower-cased URL with noNavigate true; LoadCompleted passes the page URL as loaded with
+      // noNavigate false and ignores the result. Query lookups below still match mixed-case keys
+      // because ParseQueryString builds a case-insensitive collection.
+      int CTXODocumentID, DocumentID, ListItemID;
+      NameValueCollection querydic;
+      int CTXOEwsID;
+
+      //make sure we are visible
+      if (!noNavigate && !URL.Contains("login2"))
+      {
+        this.WebBrowserVisible(true);
+      }
+
+      if (URL.StartsWith("iwl", StringComparison.CurrentCultureIgnoreCase))
+      {
+        // iwl links are passed to the operating system. The method returns true, so the browser
+        // does not load them too.
+        using (Process SysProcess = Process.Start(URL))
+        {
+        }
+        return true;
+      }
+      if (URL.Equals("about:blank", StringComparison.CurrentCultureIgnoreCase) || String.IsNullOrEmpty(URL)) return false;
+      if (!URL.StartsWith("http", StringComparison.CurrentCultureIgnoreCase)) return false;
+      //all else fails, lets get out of here
+
+      Uri uri = new Uri(URL); //create a URI so we can pick the Page-Name and Querystring out
+      string page = ChromeQueryLib.GetFileName(uri);
+      ListItemID = 0; DocumentID = 0; CTXODocumentID = 0; CTXOEwsID = 0;
+      bool uploadafterprocessed = false, easycompleteredirect = false;
+
+      //if there is querystrings, lets get them out
+      querydic = HttpUtility.ParseQueryString(uri.Query);
+
+      //make sure we are always using the ex version of login or documents.
+      if (!noNavigate && !URL.Contains("login2"))
+      {
+        bool changedURL;
+        // This rewrite runs only after a page has loaded, and never for login2. It re-navigates
+        // only when ModifyCTXUrl reports a change.
+        string newURL = ChromeQueryLib.ModifyCTXUrl(officeGlobals, Action, URL, out changedURL);
+        if (changedURL)
+        {
+          this.WebBrowserNavigate(newURL);
+        }
+      }
+      //if is pesonal..
+      if (URL.Contains("frompersonal="))
+      {
+        // Only used when Action is not Default, where it sends the URL to EasyComplete instead of
+        // looking up a claim.
+        easycompleteredirect = querydic["frompersonal"].ToBooleanOrNullToDefault(false);
+      }
+      //is for specified usage..
+      if (URL.Contains("editclaimtabbed.aspx") &&
+          URL.Contains("listitemid="))
+        UploadingDocumentListItemID =
+          ListItemID = querydic["ListItemID"].ToIntOrNullToDefault(0);
+      else if (URL.Contains("summary.aspx"))
+        UploadingDocumentListItemID =
+          ListItemID = querydic["ID"].ToIntOrNullToDefault(0);
+      //check if its sent as a query string
+      if (querydic["ListItemID"] != null) UploadingDocumentListItemID = ListItemID = querydic["ListItemID"].ToIntOrNullToDefault(0);
+
+      if (querydic["DocumentID"] != null) DocumentID = querydic["DocumentID"].ToIntOrNullToDefault(0);
+      if (querydic["CTXODocumentID"] != null) CTXODocumentID = querydic["CTXODocumentID"].ToIntOrNullToDefault(0);
+      if (querydic["CTXOEwsID"] != null) CTXOEwsID = querydic["CTXOEwsID"].ToIntOrNullToDefault(0);
+
+      if (querydic["uploadafterprocessed"] != null) uploadafterprocessed = querydic["uploadafterprocessed"].ToBooleanOrNullToDefault(false);
+
+      //if is == login2, lets log off
+      if (page.Equals("login2", StringComparison.CurrentCultureIgnoreCase) && !noNavigate)
+      {
+        // A login2 page without SingleUseGUID is swapped for a one-time login URL that keeps
+        // ReturnURL, or an empty string when ReturnURL is absent. A login2 page that already
+        // carries the GUID is left alone, so this does not loop.
+        if (querydic["SingleUseGUID"] == null)
+        {
+          string newURL = officeGlobals.GenerateOneTimeLoginURL(querydic["ReturnURL"].ToStringOrNullToEmpty());
+          this.WebBrowserNavigate(newURL);
+        }
+      }
+      //if we are in managed mode, we need special looks in TreeView
+      else
+      {
+        //Default TreeView mode
+        if (Action == DialogAction.Default)
+        {
+          //check if its from within a document
+          if (page.Equals("editclaimtabbed", StringComparison.CurrentCultureIgnoreCase) &&
+              ListItemID > 0 && CTXODocumentID > 0)
+          {
+            // While frmDownload is set, further document pages are ignored. It is cleared only
+            // after Preview, Cancel, any other result, or SignatureRoute with a URL. The
+            // single-document path, Open and OpenAll leave it set.
+            if (frmDownload == null)
+            {
+              this.Invoke(new MethodInvoker(delegate
+              {
+                frmDownload = new frmDownloadAssembly();
+                frmDownload.EwsID = CTXODocumentID;
+                frmDownload.DocumentID = DocumentID;
+                frmDownload.ClaimID = ListItemID;
+                frmDownload.StartPosition = FormStartPosition.CenterParent;
+                frmDownload.Result = frmDownloadAssembly.DownloadAssemblyResult.Cancel;
+                List<int> docs = new List<int>();
+                List<int> ewstemplates = new List<int>();
+                if (querydic["alldocuments"] != null)
+                {
+                  string alldocuments = System.Web.HttpUtility.UrlDecode(querydic["alldocuments"]);
+                  // For example, "12,15,x" gives [12, 15, 0]. Entries that do not parse become 0
+                  // rather than being dropped.
+                  docs = alldocuments.Split(',').Select(x => x.ToIntOrNullToDefault(0)).ToList();
+                  frmDownload.Documents = docs;
+                }
+                if (querydic["allewsdocuments"] != null)
+                {
+                  string allewsdocuments = System.Web.HttpUtility.UrlDecode(querydic["allewsdocuments"]);
+                  ewstemplates = allewsdocuments.Split(',').Select(x => x.ToIntOrNullToDefault(0)).ToList();
+                  frmDownload.TemplateIDList = ewstemplates;
+                }
+                // The browser steps back off the document page before the download starts or the
+                // dialog opens.
+                WebBrowserGoBack();
+                bool single = true;
+                // Fewer than two ids in alldocuments, including when it is absent, downloads
+                // directly without showing the dialog.
+                if (docs.Count() >= 2) single = false;
+                if (single)
+                {
+                  this.DownloadDocumentEvent(this, new DownloadDocumentEventArgs(CTXODocumentID, CTXOEwsID, false, true, ListItemID, true));
+                }
+                else
+                {
+                  frmDownload.ShowDialog();
+                  if (frmDownload.Result == frmDownloadAssembly.DownloadAssemblyResult.SignatureRoute)
+                  {
+                    if (!string.IsNullOrWhiteSpace(frmDownload.ReNavigateUrl))
+                    {
+                      this.WebBrowserNavigate(frmDownload.ReNavigateUrl);
+                      frmDownload = null;
+                    }
+                    else
+                    {
+                    }
+                  }
+                  else if (frmDownload.Result == frmDownloadAssembly.DownloadAssemblyResult.Preview)
+                  {
+                    this.DownloadDocumentEvent(this, new DownloadDocumentEventArgs(CTXODocumentID, CTXOEwsID, true, false, ListItemID, false));
+                    frmDownload = null;
+                  }
+                  else if (frmDownload.Result == frmDownloadAssembly.DownloadAssemblyResult.Open)
+                  {
+                    this.DownloadDocumentEvent(this, new DownloadDocumentEventArgs(CTXODocumentID, CTXOEwsID, false, true, ListItemID, true));
+                  }
+                  else if (frmDownload.Result == frmDownloadAssembly.DownloadAssemblyResult.OpenAll)
+                  {
+                    this.DownloadDocumentMultipleEvent(this, new DownloadDocumentMultipleEventArgs(docs, ewstemplates, false, false, ListItemID, true));
+                  }
+                  else if (frmDownload.Result == frmDownloadAssembly.DownloadAssemblyResult.Cancel)
+                  {
+                    this.WebBrowserNavigate(chromeBrowser.WebView.Url);
+                    frmDownload = null;
+                  }
+                  else
+                  {
+                    this.WebBrowserNavigate(chromeBrowser.WebView.Url);
+                    frmDownload = null;
+                  }
+                }
+              }));
+            }
+          }
+          //show upload screen
+          else if (uploadafterprocessed && !noNavigate)
+          {
+            if (querydic["uploadtitle"] != null) UploadingDocumentTitle = querydic["uploadtitle"];
+            if (querydic["automateafter"] != null) AutomateAfterUpload = querydic["automateafter"].ToBooleanOrNullToDefault(false);
+            // When ctxoclose is true, only BrowserResult is set and no upload event is raised.
+            // Title and automate flags are still stored for later.
+            if (querydic["ctxoclose"] != null && querydic["ctxoclose"].ToBooleanOrNullToDefault(false))
+            {
+              //document is uploading, close!
+              this.BrowserResult = BrowserResult.UploadClose;
+            }
+            else
+            {
+              this.UploadDocumentEvent(this, new UploadDocumentEventArgs(UploadingDocumentTitle, UploadingDocumentListItemID, AutomateAfterUpload, AutoTemplateID));
+            }
+          }
+          //connection to client tested and success. Download the Scribe File
+          else if (page.Equals("CTXOConnectionPage", StringComparison.CurrentCultureIgnoreCase))
+          {
+            // This page is always cancelled. A download is raised only when DocumentID is
+            // positive.
+            if (DocumentID > 0)
+            {
+              this.DownloadDocumentEvent(this, new DownloadDocumentEventArgs(CTXODocumentID, CTXOEwsID, false, false, ListItemID, true));
+            }
+            return true;
+          }
+        }
+        else
+        {
+          //If its from Insert/Save selector
+          if (easycompleteredirect)
+          {
+            this.EasyCompleteEvent(this, new EasyCompleteEventArgs(URL));
+          }
+          else
+          //See if its a claim-listitem
+          if (ListItemID != 0)
+          {
+            // When no claim details are found, nothing happens and the navigation is allowed.
+            DataRoomItemInformation item = officeGlobals.GetClaimDetails(ListItemID);
+            if (item != null)
+            {
+              switch (Action)
+              {
+                case DialogAction.SearchSave:
+                  //we are saving, close form and start saving operation
+                  this.SavetoExisting(item);
+                  // When stopBrowser is false, it is reset and this one navigation is let through.
+                  // Every later save navigation is cancelled until something sets it false again.
+                  if (!stopBrowser)
+                  {
+                    stopBrowser = true;
+                    return false;
+                  }
+                  return stopBrowser;
+                case DialogAction.SearchOpen:
+                  //we are opening a document, close form and open browser
+                  this.OpenExisting(item);
+                  return true;
+              }
+            }
+          }
+        }
+      }
+      return false;
+    }
+
+    /// <summary>
+    /// Navigate WebBrowser to new URL
+    /// </summary>
+    /// <param name="URL"></param>
+    public void WebBrowserNavigate(string URL)
+    {
+      // Only the first navigation to the site appends ValidateEmail. The flag lives on
+      // officeGlobals, so it is shared by every TreeView using the same globals. It is set even
+      // when the URL already has ValidateEmail.
+      if (!officeGlobals.FirstChromeConnectionComplete && URL.ToLower().Contains(officeGlobals.GalteniaCTX_WebRoot.ToLower()))
+      {
+        officeGlobals.FirstChromeConnectionComplete = true;
+        if (!URL.Contains("ValidateEmail="))
+        {
+          if (URL.Contains("?")) URL = URL + "&ValidateEmail=" + officeGlobals.GalteniaBPM_Email;
+          else URL = URL + "?ValidateEmail=" + officeGlobals.GalteniaBPM_Email;
+        }
+      }
+      chromeBrowser.WebView.Url = URL;
+    }
+
+    /// <summary>
+    /// Make WebBrowser visible/invisible (We always want it to stay visible...just in cases).
+    /// </summary>
+    /// <param name="visible"></param>
+    public void WebBrowserVisible(bool visible)
+    {
+      chromeBrowser.Visible = visible;
+    }
+
+    /// <summary>
+    /// Focus the WebBrowser-ctrl.
+    /// </summary>
+    public void WebBrowserFocus()
+    {
+      chromeBrowser.Focus();
+    }
+
+    /// <summary>
+    /// GoBack in WebBrowser history-stack
+    /// </summary>
+    public void WebBrowserGoBack()
+    {
+      chromeBrowser.WebView.GoBack();
+    }
+
+    /// <summary>
+    /// Navigate by specified folderID
+    /// </summary>
+    /// <param name="FolderID"></param>
+    public void Navigate(int FolderID)
+    {
+      // A TaxonomyID of 0 means there is no tree to show.
+      if (TaxonomyID == 0) return;
+      string path = officeGlobals.GalteniaCTX_WebRoot + "/TreeView.aspx?CompanyID=" + officeGlobals.GalteniaCTX_DefaultCompanyID.ToString() + "&TaxonomyID=" + TaxonomyID.ToString() + "&ctxoformat=true";
+      if (FolderID != 0)
+      {
+        path = path + "&FolderID=" + FolderID.ToString();
+        chromeBrowser.WebView.Url = path;
+      }
+      else
+      {
+        // With FolderID 0, the page reloads only when the browser is not already on the tree view
+        // URL or the last load failed. A non-zero FolderID always navigates. Neither path goes
+        // through WebBrowserNavigate, so ValidateEmail is never added here.
+        if (!chromeBrowser.WebView.Url.StartsWith(path) || !loadSuccess)
+        {
+          chromeBrowser.WebView.Url = path;
+        }
+      }
+    }
+
+    #region Component Designer generated code
+
+    private System.Windows.Forms.Panel pnlProgress;
+
+    /// <summary>
+    /// Required designer variable.
+    /// </summary>
+    private System.ComponentModel.IContainer components = null;
+
+    /// <summary>
+    /// Clean up any resources being used.
+    /// </summary>
+    /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+    protected override void Dispose(bool disposing)
+    {
+      if (disposing && (components != null))
+      {
+        components.Dispose();
+      }
+      base.Dispose(disposing);
+    }
+
+    /// <summary>
+    /// Required method for Designer support - do not modify
+    /// the contents of this method with the code editor.
+    /// </summary>
+    private void InitializeComponent()
+    {
+      this.pnlProgress = new System.Windows.Forms.Panel();
+      this.SuspendLayout();
+      // 
+      // pnlProgress
+      // 
+      this.pnlProgress.Dock = System.Windows.Forms.DockStyle.Fill;
+      this.pnlProgress.Location = new System.Drawing.Point(0, 0);
+      this.pnlProgress.Name = "pnlProgress";
+      this.pnlProgress.Size = new System.Drawing.Size(302, 685);
+      this.pnlProgress.TabIndex = 0;
+      // 
+      // TreeView
+      // 
+      this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+      this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+      this.Controls.Add(this.pnlProgress);
+      this.Name = "TreeView";
+      this.Size = new System.Drawing.Size(302, 685);
+      this.Load += new System.EventHandler(this.TreeView_Load);
+      this.ResumeLayout(false);
+    }
+
+    #endregion EOP
+
+    /// <summary>
+    /// ToString returns Text, so list controls display Text while Value carries the data.
+    /// </summary>
+    public class ComboboxItem
+    {
+      public string Text { get; set; }
+      public object Value { get; set; }
+
+      public override string ToString() => this.Text;
+    }
+  }
 }
