@@ -6,7 +6,8 @@ namespace TorteDex
     using SydeNia.GalteniaCTXDataService;
 
     // The ribbon's generated part (wordRibbon.Designer.cs): the constructor, the designer's container, the control
-    // fields that InitializeComponent (wordRibbon.2.Designer.cs) creates, and the state fields the other wordRibbon files read.
+    // fields that InitializeComponent (wordRibbon.InitializeComponent.Designer.cs) creates, and the state fields the
+    // other wordRibbon files read.
     public partial class wordRibbon : Microsoft.Office.Tools.Ribbon.RibbonBase
     {
         /// <summary>

@@ -1,8 +1,8 @@
 namespace ZenveVan.Properties {
     
     /// <summary>
-    ///   The two images ExecuteDocuments (OutlookRibbon.7.cs) shows that Resources.Designer.cs does not list; they are
-    ///   read from Resources.resx like the others.
+    ///   The two images ExecuteDocuments (OutlookRibbon.Generated.cs) shows that Resources.Designer.cs does not list;
+    ///   they are read from Resources.resx like the others.
     /// </summary>
     internal partial class Resources {
         
