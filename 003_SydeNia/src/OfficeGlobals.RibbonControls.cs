@@ -470,13 +470,9 @@ namespace SydeNia
                 return false;
             string[] version = ServerVersion.Split('.');
             string[] minver = minVersion.Split('.');
-            // Pads a three-digit third part to four digits. The parts are compared as numbers,
-            // so the padding does not change the result.
-            // Example: "16.2.105" against "16.3.0000" has second part 2 below 3, so the result is false.
-            if (version[2].Length == 3)
-                version[2] = "0" + version[2];
             // Second parts are compared first, then third parts, each parsed as a number. Text
-            // that does not parse counts as 0.
+            // that does not parse counts as 0. Example: "16.2.105" against "16.3.0000" has second
+            // part 2 below 3, so the result is false.
             int serverMinor = version[1].ToIntOrNullToDefault(0);
             int minMinor = minver[1].ToIntOrNullToDefault(0);
             if (serverMinor != minMinor)

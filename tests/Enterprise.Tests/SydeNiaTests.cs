@@ -81,7 +81,7 @@ namespace Enterprise.Tests
         [InlineData("1.22.1125", true)]
         [InlineData("1.22.1117", false)]
         [InlineData("1.23.0101", true)]
-        [InlineData("1.22.118", false)]   // a three-digit build is read as 0118
+        [InlineData("1.22.118", false)]   // a three-digit build is read as the number 118
         [InlineData("1.23.5", true)]      // a newer minor passes whatever its build
         [InlineData("", false)]           // no server version yet
         public void ServerVersionCheckerGatesOnMinorAndBuild(string serverVersion, bool passes)
