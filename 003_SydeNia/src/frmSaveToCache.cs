@@ -259,7 +259,9 @@ namespace SydeNia
                     }
                 }
 
-                tbFilename.Text = System.IO.Path.GetFileNameWithoutExtension(officeGlobals.GetDocumentName(wordDocument));
+                // A title set by the override above is kept; otherwise the file name is used.
+                if (tbFilename.Text == "")
+                    tbFilename.Text = System.IO.Path.GetFileNameWithoutExtension(officeGlobals.GetDocumentName(wordDocument));
                 if (!String.IsNullOrWhiteSpace(Application.TitleRegex))
                 {
                     try
