@@ -177,7 +177,7 @@ namespace WPFSharedLibrary
 
                         #region Add item count button
                         GalteniaFieldMenuButton repeaterItemCountButton = new GalteniaFieldMenuButton() { 
-                            Name = "btnField_" + field.DatabaseValue, 
+                            Name = "btnField_" + field.DatabaseValue.Replace("-", ""), 
                             FieldInformation = field, 
                             Focusable = false
                         };
@@ -205,7 +205,7 @@ namespace WPFSharedLibrary
 
                         #region Add item count dependent button
                         GalteniaFieldMenuButton repeaterCountDependantButton = new GalteniaFieldMenuButton() { 
-                            Name = "btnField_" + field.DatabaseValue, 
+                            Name = "btnField_" + field.DatabaseValue.Replace("-", ""), 
                             FieldInformation = field, 
                             Focusable = false
                         };
@@ -230,7 +230,7 @@ namespace WPFSharedLibrary
 
                         #region Add current row button
                         GalteniaFieldMenuButton repeaterCurrentRowButton = new GalteniaFieldMenuButton() { 
-                            Name = "btnField_" + field.DatabaseValue, 
+                            Name = "btnField_" + field.DatabaseValue.Replace("-", ""), 
                             FieldInformation = field, 
                             Focusable = false
                         };
@@ -311,14 +311,14 @@ namespace WPFSharedLibrary
                         FieldInformation = FieldInformation,
                         Header = "Edit field"
                     };
-                    cmiEdit.Click += EditField;
+                    cmiEdit.Click += (s, e) => EditField(s, e);
                     cm.Items.Add(cmiEdit);
 
                     GalteniaFieldContextMenuItem cmiReplace = new GalteniaFieldContextMenuItem() {
                         FieldInformation = FieldInformation,
                         Header = "Replace text with field"
                     };
-                    cmiReplace.Click += ReplaceField;
+                    cmiReplace.Click += (s, e) => ReplaceField(s, e);
                     cm.Items.Add(cmiReplace);
 
                     // Delete is added only when the caller allows it, and FillFields always passes
@@ -328,7 +328,7 @@ namespace WPFSharedLibrary
                             FieldInformation = FieldInformation,
                             Header = "Delete field"
                         };
-                        cmiDelete.Click += DeleteField;
+                        cmiDelete.Click += (s, e) => DeleteField(s, e);
                         cm.Items.Add(cmiDelete);
                     }
                 }
@@ -337,7 +337,7 @@ namespace WPFSharedLibrary
                     FieldInformation = FieldInformation,
                     Header = "View field"
                 };
-                cmiView.Click += ViewField;
+                cmiView.Click += (s, e) => ViewField(s, e);
                 cm.Items.Add(cmiView);
 
                 // Number fields offer form-setting, digits, written, count-dependent and
