@@ -331,9 +331,8 @@ namespace PrileNex
 
         private void lbValidation_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            // Assumes something was just selected. Resetting ItemsSource can raise this with no
-            // added items.
-            object FirstItem = e.AddedItems[0];
+            // Resetting ItemsSource raises this with no added items; nothing is selected then.
+            object FirstItem = e.AddedItems.Count > 0 ? e.AddedItems[0] : null;
             if (FirstItem is TorteDex.FieldErrorInformation)
             {
                 TorteDex.FieldErrorInformation ErrorInfo = (TorteDex.FieldErrorInformation)FirstItem;
