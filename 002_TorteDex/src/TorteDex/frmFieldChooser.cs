@@ -1198,9 +1198,9 @@ namespace TorteDex
 
         /// <summary>
         /// Lets the user choose how a choice field is inserted, then dispatches on that choice. The
-        /// tag is "Galtenia_" + section GUID + ";" + database value followed by the dialog's format
-        /// string. Example: GUID "p1" and "Colour" give "Galtenia_p1;Colour" before the format is
-        /// added.
+        /// tag is "Galtenia_" + section GUID + ";" + database value (without GUID and ";" when the
+        /// GUID is blank) followed by the dialog's format string. Example: GUID "p1" and "Colour"
+        /// give "Galtenia_p1;Colour" before the format is added.
         /// </summary>
         public void AddChoiceField(object sender, PrileNex.GalteniaFieldEventArgs e)
         {
@@ -1211,7 +1211,7 @@ namespace TorteDex
             string SeparatorText;
             string LastSeparatorText;
             string AfterLastItemText;
-            string FieldDatabaseValue = "Galtenia_" + e.FieldInformation.ParentSectionGUID + ";" + e.FieldInformation.DatabaseValue;
+            string FieldDatabaseValue = "Galtenia_" + (string.IsNullOrWhiteSpace(e.FieldInformation.ParentSectionGUID) ? e.FieldInformation.DatabaseValue : e.FieldInformation.ParentSectionGUID + ";" + e.FieldInformation.DatabaseValue);
 
             bool FieldVisability = true;
             Dictionary<string, string> ChoiceValues = new Dictionary<string, string>();
