@@ -138,12 +138,11 @@ namespace WPFSharedLibrary
         {
             get
             {
-                return _LoginAsUser;
+                // The checkbox is read, so a later user click on it counts.
+                return cbLoginAsUser.IsChecked == true;
             }
             set
             {
-                // The backing field is kept separately from the checkbox, so later user clicks on
-                // the checkbox do not change this value.
                 _LoginAsUser = value;
                 cbLoginAsUser.IsChecked = _LoginAsUser;
             }
