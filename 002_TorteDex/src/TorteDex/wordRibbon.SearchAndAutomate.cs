@@ -178,12 +178,11 @@ namespace TorteDex
         public void FillAutomateApplications()
         {
             // Re-entry guard: a second call while one is filling returns without work. The flag is
-            // cleared at the end even when an exception was logged, but not if the data-rooms call
-            // above the try throws.
+            // cleared at the end even when an exception was logged.
             if (FillAppRunning) return;
             FillAppRunning = true;
-            // Fetched before the try, so a failure here escapes to the caller and leaves
-            // FillAppRunning set.
+            // Fetched before the try; the call logs its own failures and returns null, which is
+            // reported below as no data rooms found.
             AutomationApplications = AppGlobals.officeGlobals.GetDataRoomsListAutomate();
             try
             {
