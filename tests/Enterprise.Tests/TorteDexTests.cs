@@ -218,8 +218,7 @@ namespace Enterprise.Tests
             ActivateAgreement();
             int before = f.Host.Invoke(() => ActiveDocument().Content.InlineShapes.Count);
             // The server's display values (UseAutoSignMyself) show this button; the sample data leaves it off.
-            Show("btnTabAddMySig");
-            string output = Run("click btnTabAddMySig");
+            string output = ClickShown("btnTabAddMySig");
             Assert.DoesNotContain("[form]", output);
             Assert.Equal(before + 1, f.Host.Invoke(() => ActiveDocument().Content.InlineShapes.Count));
         }
