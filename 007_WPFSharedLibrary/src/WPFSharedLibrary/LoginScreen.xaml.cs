@@ -133,7 +133,6 @@ namespace WPFSharedLibrary
             }
         }
 
-        bool _LoginAsUser = false;
         public bool LoginAsUser
         {
             get
@@ -143,8 +142,7 @@ namespace WPFSharedLibrary
             }
             set
             {
-                _LoginAsUser = value;
-                cbLoginAsUser.IsChecked = _LoginAsUser;
+                cbLoginAsUser.IsChecked = value;
             }
         }
 
